@@ -1,0 +1,16 @@
+namespace GARBEVEX
+{
+    /// <summary>
+    /// The values follow declaration order from 0, so ABSOLUT_PRESSURE is the default value.
+    /// </summary>
+    public enum ModuleSensorType
+    {
+        ABSOLUT_PRESSURE,
+        ABSOLUTE_DIFFERENTIAL_PRESSURE,
+        GAUGE_PRESSURE,
+        GAUGE_DIFFERENTIAL_PRESSURE,
+        DIFFERENTIAL_LENNO,
+        DIFFERENTIAL_MINDEN
+
+    }
+}
