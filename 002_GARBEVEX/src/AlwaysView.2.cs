@@ -147,7 +147,7 @@ namespace GARBEVEX
                             }
                         }
 
-                        if (this.n != null)
+                        if (this.OnHARTReadOnlyModeChanged != null)
                         {
                             // HSK-1263: Call the HARTReadOnlyModeChanged event
                             HARTReadOnlyModeChanged();
@@ -261,7 +261,7 @@ namespace GARBEVEX
                             // runs.
                             this.objCurrentFrameCulture = new System.Globalization.CultureInfo(intCountrycode);
 
-                            if (this.f != null)
+                            if (this.CultureChanged != null)
                                 OnCultureChanged();
                         }
                         break;

@@ -418,9 +418,9 @@ namespace GARBEVEX
                                 CallFDTItemListChanged();
 
                               
-                                if (UploadSequenceDone != null)
+                                if (OnUploadCompleted != null)
                                 {
-                                    UploadSequenceDone(this, new CustomEventArgs());
+                                    OnUploadCompleted(this, new CustomEventArgs());
                                 }
                                 //Refresh device information after upload
                                 RefreshDeviceInfo();
@@ -527,9 +527,9 @@ namespace GARBEVEX
         {
             //Forward the abort sequence event to the subscribers of this view
             //with the same sender and event argument
-            if (g_AbortSequenceChanged != null)
+            if (OnAbortSequence != null)
             {
-                g_AbortSequenceChanged(sender, e);
+                OnAbortSequence(sender, e);
             }
         }
 
@@ -751,9 +751,9 @@ namespace GARBEVEX
                                 // Code to call the fdt manager after connect sequnece is done
                                 CallFDTItemListChanged();
                                 //Connect sequence is just an upload happens
-                                if (UploadSequenceDone != null)
+                                if (OnUploadCompleted != null)
                                 {
-                                    UploadSequenceDone(this, new CustomEventArgs());
+                                    OnUploadCompleted(this, new CustomEventArgs());
                                 }
                                 CheckSensorPolarity();
                                 // Pruning runs only after connect, once the module type and

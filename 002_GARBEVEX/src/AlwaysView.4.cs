@@ -584,18 +584,18 @@ namespace GARBEVEX
 
         void seqMgr_OnWriteLockComplete(object sender, CustomEventArgs e)
         {
-            if (OnWriteLockReadSequenceComplete != null)
+            if (OnWriteLockCompleted != null)
             {
-                OnWriteLockReadSequenceComplete.Invoke(this, new CustomEventArgs());
+                OnWriteLockCompleted.Invoke(this, new CustomEventArgs());
             }
         }
 
         void seqMgr_OnFrameUploadDownladComplete(object sender, CustomEventArgs e)
         {
             //CallBack to Frame for Screen-refresh.
-            if (OnCustomCommandSeqComplete != null)
+            if (OnUploadCompleted != null)
             {
-                OnCustomCommandSeqComplete.Invoke(this, new CustomEventArgs());
+                OnUploadCompleted.Invoke(this, new CustomEventArgs());
             }
             // The sensor limits are refreshed after the frame has been told to redraw, and
             // SendCallBack runs last.

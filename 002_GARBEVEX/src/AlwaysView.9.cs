@@ -85,9 +85,9 @@ namespace GARBEVEX
         /// </summary>
         private void OnCultureChanged()
         {
-            if (f != null)
+            if (CultureChanged != null)
             {
-                f(this, new CustomEventArgs());
+                CultureChanged(this, new CustomEventArgs());
             }
         }
 
@@ -97,33 +97,33 @@ namespace GARBEVEX
         /// </summary>
         private void SimulationReadSequenceComplete(string seqName)
         {
-            if (j != null)
+            if (OnSimulationReadSequenceComplete != null)
             {
-                j(this, new CustomEventArgs(seqName));
+                OnSimulationReadSequenceComplete(this, new CustomEventArgs(seqName));
             }
         }
 
         private void CalibrationReadSequenceComplete(string seqName)
         {
-            if (k != null)
+            if (OnCalibrationReadSequenceComplete != null)
             {
-                k(this, new CustomEventArgs(seqName));
+                OnCalibrationReadSequenceComplete(this, new CustomEventArgs(seqName));
             }
         }
 
         private void OperateReadSequenceComplete(string seqName)
         {
-            if (l != null)
+            if (OnOperateReadSequenceComplete != null)
             {
-                l(this, new CustomEventArgs(seqName));
+                OnOperateReadSequenceComplete(this, new CustomEventArgs(seqName));
             }
         }
 
         private void ParameterizeReadSequenceComplete(string seqName)
         {
-            if (m != null)
+            if (OnParameterizeReadSequenceComplete != null)
             {
-                m(this, new CustomEventArgs(seqName));
+                OnParameterizeReadSequenceComplete(this, new CustomEventArgs(seqName));
             }
         }
 
@@ -328,9 +328,9 @@ namespace GARBEVEX
 
         private void HARTReadOnlyModeChanged()
         {
-            if (n != null)
+            if (OnHARTReadOnlyModeChanged != null)
             {
-                n(this, new EventArgs());
+                OnHARTReadOnlyModeChanged(this, new EventArgs());
             }
         }
         #region public void CallFDTItemListChanged()

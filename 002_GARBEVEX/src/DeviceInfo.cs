@@ -1,7 +1,6 @@
 #region Using Directives
 using System;
 using DRAVEVIO.DTM500.Library;
-using Helper;
 #endregion
 
 namespace GARBEVEX

@@ -289,7 +289,7 @@ namespace GARBEVEX
             if (Helper.AlwaysView.ModuleType == ModuleSensorType.GAUGE_DIFFERENTIAL_PRESSURE
                 || Helper.AlwaysView.ModuleType == ModuleSensorType.GAUGE_PRESSURE
                 || Helper.AlwaysView.ModuleType == ModuleSensorType.ABSOLUTE_DIFFERENTIAL_PRESSURE
-                || Helper.AlwaysView.ModuleType == ModuleSensorType.NONE)
+                || Helper.AlwaysView.ModuleType == ModuleSensorType.ILLEGAL_SENSOR)
             {
                 if (currentRecord.Identifier == "HART_CMD_157R_CMD_158W"
                     || currentRecord.Identifier == "HART_CMD_159R_CMD_160W")

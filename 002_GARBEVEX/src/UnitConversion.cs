@@ -1,6 +1,6 @@
 namespace GARBEVEX
 {
-    using ABB.DTM500.Library;
+    using DRAVEVIO.DTM500.Library;
     using System;
 
     public enum CommunicateType
@@ -349,7 +349,7 @@ namespace GARBEVEX
             this.svItems.PutItemValue(this.staticPressureSensorLimits_loLim.ItemName, Helper.ChangeUnitValueHart(lowersensorlimitValue, (HARTUnitValue)oldStaticPressureUnit, (HARTUnitValue)newStaticPressureUnit));
 
             //Update Static Pressure Min and Max Limit
-            this.SetRangeLimits(Convert.ToDouble(this.svItems.GetItemCurrentValue(this.staticPressureSensorLimits_loLim)), Convert.ToDouble(this.svItems.GetItemCurrentValue(this.staticPressureSensorLimits_hiLim)));
+            this.SetRangeLimits(Convert.ToDouble(this.svItems.GetItemCurrentValue(this.staticPressureSensorLimits_loLim.ItemName)), Convert.ToDouble(this.svItems.GetItemCurrentValue(this.staticPressureSensorLimits_hiLim.ItemName)));
 
             //Get current Static Pressure Upper and Lower Range value
             var uppervalue = Convert.ToDouble(

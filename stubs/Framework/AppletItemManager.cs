@@ -1,0 +1,283 @@
+// Stand-in for the framework's applet item manager: the DTM's items by name and handle with current, device and old value, the views registered on them, notified on the UI thread.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml.Linq;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    internal class Item
+    {
+        internal string Name;
+        internal int Handle;
+        internal DTGSVItemType Kind;
+        internal DataTypeId? Type;
+        internal object Current;
+        internal object Device;
+        internal object Old;
+        // view handle -> the view wants notifications of device (shadow) values too
+        internal readonly Dictionary<int, bool> Views = new Dictionary<int, bool>();
+    }
+
+    public partial class AppletItemManager : IAppletItemManager, ISequence
+    {
+        private readonly Dictionary<string, Item> items = new Dictionary<string, Item>();
+        private readonly List<Item> handles = new List<Item>();
+        private readonly Dictionary<int, IView> views = new Dictionary<int, IView>();
+        private readonly Control ui = new Control();
+        private int lastView;
+        private int pending;
+        internal readonly DeviceDescription Description;
+
+        /// <summary>Items, records and sequences of DeviceDescription.xml; notifications and sequences run on the creating thread.</summary>
+        public AppletItemManager()
+        {
+            IntPtr uiHandle = ui.Handle;
+            Description = new DeviceDescription(Path.Combine(DeviceDescription.InstallationRoot, "DeviceDescription.xml"));
+            foreach (XElement element in Description.Section("Items", "Item"))
+            {
+                DataTypeId type = (DataTypeId)Enum.Parse(typeof(DataTypeId), (string)element.Attribute("type"));
+                object value = DeviceDescription.Coerce(type, (string)element.Attribute("value") ?? string.Empty);
+                Add(new Item { Name = (string)element.Attribute("name"), Type = type, Current = value, Device = value });
+            }
+            Device = new Transmitter(handles.ToList(), Path.Combine(DeviceDescription.InstallationRoot, "Transmitter.xml"));
+            AddRecords();
+            AddSequences();
+        }
+
+        public Transmitter Device { get; private set; }
+
+        /// <summary>True when no sequence step or state notification is waiting for the UI thread.</summary>
+        public bool Idle
+        {
+            get { return pending == 0; }
+        }
+
+        public ISequence GetISequenceInstance
+        {
+            get { return this; }
+        }
+
+        private Item Add(Item item)
+        {
+            handles.Add(item);
+            item.Handle = handles.Count;
+            items[item.Name] = item;
+            return item;
+        }
+
+        /// <summary>The item of that name; framework-private items ("&amp;&amp;…") are created on demand.</summary>
+        internal Item Find(string name)
+        {
+            Item item = null;
+            if (name == null || items.TryGetValue(name, out item))
+                return item;
+            if (!name.StartsWith("&&", StringComparison.Ordinal))
+                return null;
+            bool number = name.StartsWith("&&Menu_State&&", StringComparison.Ordinal) || name.StartsWith("&&CurrentLimit", StringComparison.Ordinal);
+            DataTypeId? type = number ? DataTypeId.Double : name.StartsWith("&&Record_Response&&", StringComparison.Ordinal) ? DataTypeId.Char_Array : (DataTypeId?)null;
+            return Add(new Item { Name = name, Type = type, Current = number ? (object)0.0 : null, Device = number ? (object)0.0 : null });
+        }
+
+        internal Item At(int handle)
+        {
+            return handle > 0 && handle <= handles.Count ? handles[handle - 1] : null;
+        }
+
+        internal object Value(string name, bool device)
+        {
+            Item item = Find(name);
+            return item == null ? null : device ? item.Device : item.Current;
+        }
+
+        /// <summary>A new current value (an edit); the device value stays until a write commits it.</summary>
+        internal GeneralCodes Put(Item item, object value)
+        {
+            if (item == null)
+                return GeneralCodes.Not_Found;
+            try
+            {
+                SetCurrent(item, DeviceDescription.Coerce(item.Type, value));
+                return GeneralCodes.OK;
+            }
+            catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
+            {
+                return GeneralCodes.NotExecuted;
+            }
+        }
+
+        /// <summary>A value coming from the device (a read): device and current value, each change notified.</summary>
+        public void SetDeviceValue(string name, object value)
+        {
+            Item item = Find(name);
+            object coerced = DeviceDescription.Coerce(item.Type, value);
+            if (!Same(item.Device, coerced))
+            {
+                item.Device = coerced;
+                Notify(item, true);
+            }
+            SetCurrent(item, coerced);
+        }
+
+        /// <summary>Current value or, with device, the device (shadow) value of an item.</summary>
+        public object GetValue(string name, bool device = false)
+        {
+            return Value(name, device);
+        }
+
+        private void SetCurrent(Item item, object value)
+        {
+            if (Same(item.Current, value))
+                return;
+            item.Old = item.Current;
+            item.Current = value;
+            Notify(item, false);
+        }
+
+        /// <summary>current -> device, after a write.</summary>
+        internal void Commit(Item item)
+        {
+            if (Same(item.Device, item.Current))
+                return;
+            item.Device = item.Current;
+            Notify(item, true);
+        }
+
+        private static bool Same(object a, object b)
+        {
+            return a is int[] && b is int[] ? ((int[])a).SequenceEqual((int[])b) : Equals(a, b);
+        }
+
+        /// <summary>Every view registered on the item hears of the change; device value changes only those registered for shadow values.</summary>
+        private void Notify(Item item, bool shadow)
+        {
+            foreach (KeyValuePair<int, bool> registration in item.Views.ToList())
+            {
+                IView view;
+                if ((!shadow || registration.Value) && views.TryGetValue(registration.Key, out view))
+                    OnUi(() => view.NotifyChanged(item.Handle, shadow, shadow ? (int)ItemState.STATE_SHADOW : 0, 0));
+            }
+        }
+
+        private void OnUi(Action action)
+        {
+            if (ui.InvokeRequired)
+                ui.Invoke(action);
+            else
+                action();
+        }
+
+        /// <summary>Runs the action on the UI thread after the caller returns.</summary>
+        internal void Post(Action action)
+        {
+            Interlocked.Increment(ref pending);
+            ui.BeginInvoke((Action)(() =>
+            {
+                try
+                {
+                    action();
+                }
+                finally
+                {
+                    Interlocked.Decrement(ref pending);
+                }
+            }));
+        }
+
+        #region IAppletItemManager
+        public GeneralCodes fncRegisterView(IView view)
+        {
+            views[++lastView] = view;
+            return view.SetAppletItemManagRef(lastView, this) == ViewResult.eResultFail ? GeneralCodes.NotExecuted : GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncUnRegisterView(IView view)
+        {
+            foreach (int handle in views.Where(v => v.Value == view).Select(v => v.Key).ToList())
+            {
+                views.Remove(handle);
+                handles.ForEach(i => i.Views.Remove(handle));
+            }
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes GetItemHandle(string name, out int handle)
+        {
+            Item item = Find(name);
+            handle = item == null ? -1 : item.Handle;
+            return item == null ? GeneralCodes.Not_Found : GeneralCodes.OK;
+        }
+
+        public GeneralCodes GetUInt(int handle, ref int value, bool shadow)
+        {
+            Item item = At(handle);
+            if (item == null)
+                return GeneralCodes.Not_Found;
+            value = Convert.ToInt32(shadow ? item.Device : item.Current, CultureInfo.InvariantCulture);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int itemHandle, int group, int dpType)
+        {
+            Item item = Find(name);
+            if (item == null)
+                return GeneralCodes.Not_Found;
+            item.Views[viewHandle] = shadow;
+            itemHandle = item.Handle;
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncUnRegisterViewAtAppletItem(int viewHandle, int itemHandle, bool remove)
+        {
+            Item item = At(itemHandle);
+            return item != null && item.Views.Remove(viewHandle) ? GeneralCodes.OK : GeneralCodes.Not_Found;
+        }
+
+        public GeneralCodes fncPutUIntValue(int handle, uint value)
+        {
+            return Put(At(handle), value);
+        }
+
+        public GeneralCodes fncGetAsString(int handle, ref string value, bool shadow)
+        {
+            Item item = At(handle);
+            if (item == null)
+                return GeneralCodes.Not_Found;
+            value = Convert.ToString(shadow ? item.Device : item.Current, CultureInfo.InvariantCulture);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncPutValueAsString(int handle, string value)
+        {
+            return Put(At(handle), value);
+        }
+
+        public GeneralCodes fncGetBooleanValue(int handle, ref bool value)
+        {
+            Item item = At(handle);
+            if (item == null)
+                return GeneralCodes.Not_Found;
+            value = Convert.ToBoolean(item.Current, CultureInfo.InvariantCulture);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes fncPutBooleanValue(int handle, bool value)
+        {
+            return Put(At(handle), value);
+        }
+
+        public GeneralCodes fncGetHartDate(int handle, ref int[] date, bool shadow)
+        {
+            Item item = At(handle);
+            if (item == null)
+                return GeneralCodes.Not_Found;
+            date = (shadow ? item.Device : item.Current) as int[];
+            return GeneralCodes.OK;
+        }
+        #endregion
+    }
+}
