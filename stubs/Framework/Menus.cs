@@ -13,7 +13,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public void AddMenu(string identifier, MenuType type)
         {
-            menus[identifier] = new DTGMenu(identifier, type);
+            menus[identifier] = new DTGMenu(identifier);
         }
 
         public DTGMenu GetMenu(string identifier)
@@ -32,15 +32,12 @@ namespace DRAVEVIO.DTM500.Library
 
     public partial class DTGMenu
     {
-        internal DTGMenu(string identifier, MenuType type)
+        internal DTGMenu(string identifier)
         {
             Identifier = identifier;
-            Type = type;
         }
 
         public string Identifier { get; private set; }
-
-        public MenuType Type { get; private set; }
 
         public bool Enabled { get; internal set; }
     }
