@@ -3,13 +3,13 @@ using System.Windows.Forms;
 
 namespace SOLVINIX
 {
-	internal sealed class Current_Output : System.Windows.Forms.UserControl, ABB.DTM500.Library.IView
+	internal sealed class Current_Output : System.Windows.Forms.UserControl, DRAVEVIO.DTM500.Library.IView
 	{
-		private ABB.DTM500.Library.DTGSVItems objAppItems;
-		private ABB.DTM500.Library.DTGSVItem objCurrentOutFailSafeType;
+		private DRAVEVIO.DTM500.Library.DTGSVItems objAppItems;
+		private DRAVEVIO.DTM500.Library.DTGSVItem objCurrentOutFailSafeType;
 		private GARBEVEX.IAlwaysView objAlwaysView;
 		bool blnRegistered = false;
-		private ABB.DTM500.Library.IAppletItemManager objAppletItemManager;
+		private DRAVEVIO.DTM500.Library.IAppletItemManager objAppletItemManager;
 
 		internal event EventHandler<BusinessRuleEventArgs> OnBusinessRuleExecution;
 		public Current_Output()
@@ -56,7 +56,7 @@ namespace SOLVINIX
 		}
 		internal void ExecuteHARTROModeRules()
 		{
-			var roMode = ABB.DTM500.Library.ReadOnlyMode.Off;
+			var roMode = DRAVEVIO.DTM500.Library.ReadOnlyMode.Off;
 			if (objAlwaysView != null)
 			{
 				roMode = objAlwaysView.GetHARTReadOnlyMode;
@@ -67,14 +67,14 @@ namespace SOLVINIX
 				// business-rule events are raised.
 				return;
 			}
-			grpFailSafe.Visible = !(roMode == ABB.DTM500.Library.ReadOnlyMode.Standard);
-			grpAlarmLimits.Visible = !(roMode == ABB.DTM500.Library.ReadOnlyMode.Standard);
-			grpSatLimits.Visible = !(roMode == ABB.DTM500.Library.ReadOnlyMode.Standard);
+			grpFailSafe.Visible = !(roMode == DRAVEVIO.DTM500.Library.ReadOnlyMode.Standard);
+			grpAlarmLimits.Visible = !(roMode == DRAVEVIO.DTM500.Library.ReadOnlyMode.Standard);
+			grpSatLimits.Visible = !(roMode == DRAVEVIO.DTM500.Library.ReadOnlyMode.Standard);
 			// The effective-alarm group sits at the same location as grpFailSafe, so exactly one
 			// of them is shown: it appears only in Standard read-only mode, when the three
 			// editable groups are hidden.
-			grpAlarmSelectionEffective.Visible = roMode == ABB.DTM500.Library.ReadOnlyMode.Standard;
-			bool state = !(roMode == ABB.DTM500.Library.ReadOnlyMode.Standard);
+			grpAlarmSelectionEffective.Visible = roMode == DRAVEVIO.DTM500.Library.ReadOnlyMode.Standard;
+			bool state = !(roMode == DRAVEVIO.DTM500.Library.ReadOnlyMode.Standard);
 			// Listeners receive each group's caption and its new visibility; the captions are the
 			// localized texts, because ApplyResources has already replaced the resource keys.
 			if (OnBusinessRuleExecution != null)
@@ -85,37 +85,37 @@ namespace SOLVINIX
 			}
 		}
 		///--------------------- IView methods.-------------------
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Destroy()
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Destroy()
 		{
-			return ABB.DTM500.Library.ViewResult.Ok;
+			return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 		}
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Hide()
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Hide()
 		{
-			return ABB.DTM500.Library.ViewResult.Ok;
+			return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 		}
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
 		{
-			ABB.DTM500.Library.DTGSVItem objSvItem = default(ABB.DTM500.Library.DTGSVItem);
+			DRAVEVIO.DTM500.Library.DTGSVItem objSvItem = default(DRAVEVIO.DTM500.Library.DTGSVItem);
 			object objDataValue = null;
 			string strItemName = null;
-			ABB.DTM500.Library.DTGSVItemType enuItemType = default(ABB.DTM500.Library.DTGSVItemType);
+			DRAVEVIO.DTM500.Library.DTGSVItemType enuItemType = default(DRAVEVIO.DTM500.Library.DTGSVItemType);
 			try
 			{
 				// Bit 16 of lStateInfo ends the notification early with Ok, so no value is read
 				// and no item event is raised for that state.
 				if ((lStateInfo & 16) != 0)
 				{
-					return ABB.DTM500.Library.ViewResult.Ok;
+					return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 				}
 				if ((objAppItems == null))
 				{
-					return ABB.DTM500.Library.ViewResult.Ok;
+					return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 				}
 				// Get the SValue object.
 				objSvItem = objAppItems.GetItemByHandle(lAppletItemHandle);
 				if ((objSvItem == null))
 				{
-					return ABB.DTM500.Library.ViewResult.Ok;
+					return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 				}
 				// Get the value.
 				objDataValue = objAppItems.GetItemCurrentValue(objSvItem);
@@ -124,18 +124,18 @@ namespace SOLVINIX
 				enuItemType = objSvItem.ItemType;
 				switch (enuItemType)
 				{
-					case ABB.DTM500.Library.DTGSVItemType.Parameter:
+					case DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter:
 						// Only Parameter items forward the value, state and shadow flag to their
 						// subscribers; other item types are read but ignored.
 						objSvItem.RaiseEvent(objDataValue, lStateInfo, bShadowValue);
 						break;
 				}
-				return ABB.DTM500.Library.ViewResult.Ok;
+				return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 			}
 			catch (Exception e)
 			{
-				ABB.DTM500.Library.DebugTrace.LogError("Parameterize - Current Output", e.Message);
-				return ABB.DTM500.Library.ViewResult.Error;
+				DRAVEVIO.DTM500.Library.DebugTrace.LogError("Parameterize - Current Output", e.Message);
+				return DRAVEVIO.DTM500.Library.ViewResult.Error;
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace SOLVINIX
 		/// Value changes may arrive off the UI thread, so ApplyRules is marshalled with BeginInvoke
 		/// before it touches controls.
 		/// </summary>
-		private void currentOutFailSafeType_ValueChanged(object sender, ABB.DTM500.Library.ValueChangedEventArgs e)
+		private void currentOutFailSafeType_ValueChanged(object sender, DRAVEVIO.DTM500.Library.ValueChangedEventArgs e)
 		{
 			//Auto generated code.
 			if (this.InvokeRequired)
@@ -167,7 +167,7 @@ namespace SOLVINIX
 					// Cyclic polling starts only when read-only mode is Off. A null AlwaysView
 					// before SetAppletItemManagRef throws here and lands in the
 					// NullReferenceException handler, so nothing is registered.
-					if (objAlwaysView.GetHARTReadOnlyMode == ABB.DTM500.Library.ReadOnlyMode.Off)
+					if (objAlwaysView.GetHARTReadOnlyMode == DRAVEVIO.DTM500.Library.ReadOnlyMode.Off)
 					{
 						RegisterCyclicObjects();
 					}
@@ -181,7 +181,7 @@ namespace SOLVINIX
 			}
 			catch (NullReferenceException ex)
 			{
-				ABB.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGTraceMessage("Current Output", ABB.DTM500.Library.Severity.Error, "Exception Occured in Current_Output_VisibleChanged :" + ex.Message);
+				DRAVEVIO.DTM500.Library.DTGDebuggerHelper.GetInstance.DTGTraceMessage("Current Output", DRAVEVIO.DTM500.Library.Severity.Error, "Exception Occured in Current_Output_VisibleChanged :" + ex.Message);
 			}
 		}
 		private void RegisterCyclicObjects()
@@ -192,10 +192,10 @@ namespace SOLVINIX
 				return;
 			//Begining of auto generated code.
 			this.cboOutputFault.CycleTimeCombo = 10;
-			this.cboOutputFault.SetIcon = ABB.DTM500.Library.ComboParameterIcon.ReadOnly;
+			this.cboOutputFault.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.ReadOnly;
 			this.cboOutputFault.Register(this.objAppletItemManager, ParamCommonObjects.ParameterizeObject);
 			this.cboCurrentOutFailSafeType.CycleTimeCombo = 10;
-			this.cboCurrentOutFailSafeType.SetIcon = ABB.DTM500.Library.ComboParameterIcon.ReadOnly;
+			this.cboCurrentOutFailSafeType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.ReadOnly;
 			this.cboCurrentOutFailSafeType.Register(this.objAppletItemManager, ParamCommonObjects.ParameterizeObject);
 			//End of auto generated code.
 			this.blnRegistered = true;
@@ -217,10 +217,10 @@ namespace SOLVINIX
 		' Description: Creates all custom objects and its
 		'              behaviors.
 		********************************************************/
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.SetAppletItemManagRef(int lViewHandle, ABB.DTM500.Library.IAppletItemManager clsAppletItemManager)
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.SetAppletItemManagRef(int lViewHandle, DRAVEVIO.DTM500.Library.IAppletItemManager clsAppletItemManager)
 		{
 			//Auto generated code.
-			objAppItems = new ABB.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
+			objAppItems = new DRAVEVIO.DTM500.Library.DTGSVItems(clsAppletItemManager, lViewHandle);
 			//Store a reference to the objAppletItemManager for later use.
 			this.objAppletItemManager = clsAppletItemManager;
 
@@ -228,15 +228,15 @@ namespace SOLVINIX
 			ApplyResources();
 			//End of auto generated code.
 			//Begining of auto generated code.
-			objCurrentOutFailSafeType = objAppItems.Register(ABB.DTM500.Library.DataTypeId.Enumerated, "currentOutFailSafeType", true, ABB.DTM500.Library.DTGSVItemType.Parameter);
+			objCurrentOutFailSafeType = objAppItems.Register(DRAVEVIO.DTM500.Library.DataTypeId.Enumerated, "currentOutFailSafeType", true, DRAVEVIO.DTM500.Library.DTGSVItemType.Parameter);
 			// Subscribing here ties ApplyRules to every later change of the fail-safe type.
-			this.objCurrentOutFailSafeType.ValueChanged += new System.EventHandler<ABB.DTM500.Library.ValueChangedEventArgs>(this.currentOutFailSafeType_ValueChanged);
+			this.objCurrentOutFailSafeType.ValueChanged += new System.EventHandler<DRAVEVIO.DTM500.Library.ValueChangedEventArgs>(this.currentOutFailSafeType_ValueChanged);
 			//End of auto generated code.
-			return ABB.DTM500.Library.ViewResult.Ok;
+			return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 		}
-		ABB.DTM500.Library.ViewResult ABB.DTM500.Library.IView.Show()
+		DRAVEVIO.DTM500.Library.ViewResult DRAVEVIO.DTM500.Library.IView.Show()
 		{
-			return ABB.DTM500.Library.ViewResult.Ok;
+			return DRAVEVIO.DTM500.Library.ViewResult.Ok;
 		}
 		protected override void Dispose(bool disposing)
 		{
@@ -259,15 +259,15 @@ namespace SOLVINIX
 		internal System.Windows.Forms.GroupBox grpFailSafe;
 		internal System.Windows.Forms.GroupBox grpSatLimits;
 		internal System.Windows.Forms.GroupBox grpAlarmLimits;
-		internal ABB.DTM500.Library.DTGLabelTextUnit txtHighAlarm;
-		internal ABB.DTM500.Library.DTGLabelTextUnit txtLowAlarm;
-		internal ABB.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit5;
-		internal ABB.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit6;
-		internal ABB.DTM500.Library.DTGLblCmbUnit cboFailSafe;
-		internal ABB.DTM500.Library.DTGLblCmbUnit cboCurrentOutFailSafeType;
-		internal ABB.DTM500.Library.DTGLblCmbUnit cboOutputFault;
+		internal DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtHighAlarm;
+		internal DRAVEVIO.DTM500.Library.DTGLabelTextUnit txtLowAlarm;
+		internal DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit5;
+		internal DRAVEVIO.DTM500.Library.DTGLabelTextUnit dtgLabelTextUnit6;
+		internal DRAVEVIO.DTM500.Library.DTGLblCmbUnit cboFailSafe;
+		internal DRAVEVIO.DTM500.Library.DTGLblCmbUnit cboCurrentOutFailSafeType;
+		internal DRAVEVIO.DTM500.Library.DTGLblCmbUnit cboOutputFault;
 		internal System.Windows.Forms.GroupBox grpAlarmSelectionEffective;
-		internal ABB.DTM500.Library.DTGLblCmbUnit cboOutputFaultRO;
+		internal DRAVEVIO.DTM500.Library.DTGLblCmbUnit cboOutputFaultRO;
 		//UserControl overrides dispose to clean up the component list.
 		//Required by the Windows Form Designer.
 
@@ -277,17 +277,17 @@ namespace SOLVINIX
 		private void InitializeComponent()
 		{
 			this.grpFailSafe = new System.Windows.Forms.GroupBox();
-			this.cboCurrentOutFailSafeType = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.cboFailSafe = new ABB.DTM500.Library.DTGLblCmbUnit();
+			this.cboCurrentOutFailSafeType = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.cboFailSafe = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
 			this.grpSatLimits = new System.Windows.Forms.GroupBox();
-			this.dtgLabelTextUnit5 = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.dtgLabelTextUnit6 = new ABB.DTM500.Library.DTGLabelTextUnit();
+			this.dtgLabelTextUnit5 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.dtgLabelTextUnit6 = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
 			this.grpAlarmLimits = new System.Windows.Forms.GroupBox();
-			this.cboOutputFault = new ABB.DTM500.Library.DTGLblCmbUnit();
-			this.txtHighAlarm = new ABB.DTM500.Library.DTGLabelTextUnit();
-			this.txtLowAlarm = new ABB.DTM500.Library.DTGLabelTextUnit();
+			this.cboOutputFault = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
+			this.txtHighAlarm = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
+			this.txtLowAlarm = new DRAVEVIO.DTM500.Library.DTGLabelTextUnit();
 			this.grpAlarmSelectionEffective = new System.Windows.Forms.GroupBox();
-			this.cboOutputFaultRO = new ABB.DTM500.Library.DTGLblCmbUnit();
+			this.cboOutputFaultRO = new DRAVEVIO.DTM500.Library.DTGLblCmbUnit();
 			this.grpFailSafe.SuspendLayout();
 			this.grpSatLimits.SuspendLayout();
 			this.grpAlarmLimits.SuspendLayout();
@@ -343,7 +343,7 @@ namespace SOLVINIX
 			this.cboCurrentOutFailSafeType.SelectedIndex = -1;
 			this.cboCurrentOutFailSafeType.SelectedItem = null;
 			this.cboCurrentOutFailSafeType.SelectedValue = null;
-			this.cboCurrentOutFailSafeType.SetIcon = ABB.DTM500.Library.ComboParameterIcon.ReadOnly;
+			this.cboCurrentOutFailSafeType.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.ReadOnly;
 			this.cboCurrentOutFailSafeType.ShowIcon = true;
 			this.cboCurrentOutFailSafeType.Size = new System.Drawing.Size(420, 21);
 			this.cboCurrentOutFailSafeType.Sorted = true;
@@ -396,7 +396,7 @@ namespace SOLVINIX
 			this.cboFailSafe.SelectedIndex = -1;
 			this.cboFailSafe.SelectedItem = null;
 			this.cboFailSafe.SelectedValue = null;
-			this.cboFailSafe.SetIcon = ABB.DTM500.Library.ComboParameterIcon.ReadOnlyOverdo;
+			this.cboFailSafe.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.ReadOnlyOverdo;
 			this.cboFailSafe.ShowIcon = true;
 			this.cboFailSafe.Size = new System.Drawing.Size(419, 21);
 			this.cboFailSafe.Sorted = true;
@@ -457,7 +457,7 @@ namespace SOLVINIX
 			this.dtgLabelTextUnit5.RegisterStatusText = false;
 			this.dtgLabelTextUnit5.RegisterStatusUnit = false;
 			this.dtgLabelTextUnit5.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.dtgLabelTextUnit5.SetIcon = ABB.DTM500.Library.ParameterIcon.Overdo;
+			this.dtgLabelTextUnit5.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Overdo;
 			this.dtgLabelTextUnit5.SetPrecision = 3;
 			this.dtgLabelTextUnit5.ShowIcon = true;
 			this.dtgLabelTextUnit5.Size = new System.Drawing.Size(373, 20);
@@ -511,7 +511,7 @@ namespace SOLVINIX
 			this.dtgLabelTextUnit6.RegisterStatusText = false;
 			this.dtgLabelTextUnit6.RegisterStatusUnit = false;
 			this.dtgLabelTextUnit6.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.dtgLabelTextUnit6.SetIcon = ABB.DTM500.Library.ParameterIcon.Overdo;
+			this.dtgLabelTextUnit6.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Overdo;
 			this.dtgLabelTextUnit6.SetPrecision = 3;
 			this.dtgLabelTextUnit6.ShowIcon = true;
 			this.dtgLabelTextUnit6.Size = new System.Drawing.Size(373, 20);
@@ -579,7 +579,7 @@ namespace SOLVINIX
 			this.cboOutputFault.SelectedIndex = -1;
 			this.cboOutputFault.SelectedItem = null;
 			this.cboOutputFault.SelectedValue = null;
-			this.cboOutputFault.SetIcon = ABB.DTM500.Library.ComboParameterIcon.ReadOnly;
+			this.cboOutputFault.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.ReadOnly;
 			this.cboOutputFault.ShowIcon = true;
 			this.cboOutputFault.Size = new System.Drawing.Size(419, 21);
 			this.cboOutputFault.Sorted = true;
@@ -630,7 +630,7 @@ namespace SOLVINIX
 			this.txtHighAlarm.RegisterStatusText = false;
 			this.txtHighAlarm.RegisterStatusUnit = false;
 			this.txtHighAlarm.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtHighAlarm.SetIcon = ABB.DTM500.Library.ParameterIcon.Overdo;
+			this.txtHighAlarm.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Overdo;
 			this.txtHighAlarm.SetPrecision = 3;
 			this.txtHighAlarm.ShowIcon = true;
 			this.txtHighAlarm.Size = new System.Drawing.Size(373, 20);
@@ -684,7 +684,7 @@ namespace SOLVINIX
 			this.txtLowAlarm.RegisterStatusText = false;
 			this.txtLowAlarm.RegisterStatusUnit = false;
 			this.txtLowAlarm.ScrollBars = System.Windows.Forms.ScrollBars.None;
-			this.txtLowAlarm.SetIcon = ABB.DTM500.Library.ParameterIcon.Overdo;
+			this.txtLowAlarm.SetIcon = DRAVEVIO.DTM500.Library.ParameterIcon.Overdo;
 			this.txtLowAlarm.SetPrecision = 3;
 			this.txtLowAlarm.ShowIcon = true;
 			this.txtLowAlarm.Size = new System.Drawing.Size(373, 20);
@@ -751,7 +751,7 @@ namespace SOLVINIX
 			this.cboOutputFaultRO.SelectedIndex = -1;
 			this.cboOutputFaultRO.SelectedItem = null;
 			this.cboOutputFaultRO.SelectedValue = null;
-			this.cboOutputFaultRO.SetIcon = ABB.DTM500.Library.ComboParameterIcon.ReadOnly;
+			this.cboOutputFaultRO.SetIcon = DRAVEVIO.DTM500.Library.ComboParameterIcon.ReadOnly;
 			this.cboOutputFaultRO.ShowIcon = true;
 			this.cboOutputFaultRO.Size = new System.Drawing.Size(420, 21);
 			this.cboOutputFaultRO.Sorted = true;

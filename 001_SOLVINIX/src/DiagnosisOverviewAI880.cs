@@ -9,7 +9,7 @@ using System.Media;
 using System.Windows.Forms;
 using System.Xml.XPath;
 
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 
 using GARBEVEX;
 
@@ -18,7 +18,7 @@ using Telerik.WinControls.UI;
 
 namespace SOLVINIX
 {
-    public sealed class DiagnosisOverviewAI880 : UserControl, IView, ABB.DTM500.Library.IResource
+    public sealed class DiagnosisOverviewAI880 : UserControl, IView, DRAVEVIO.DTM500.Library.IResource
     {
         #region Fields
 
@@ -36,15 +36,15 @@ namespace SOLVINIX
         private readonly int[] intarrDiagSimln = new int[8];
         private readonly byte[] bytarrDiagSimln = new byte[8];
 
-        private ABB.DTM500.Library.DTGSVItems objDtgItems;
+        private DRAVEVIO.DTM500.Library.DTGSVItems objDtgItems;
         // custom sequence manager
-        private ABB.DTM500.Library.DTGSequenceManager objSeqManager;
+        private DRAVEVIO.DTM500.Library.DTGSequenceManager objSeqManager;
 
         private ListViewColumnSorter objListviewSorter;
-        private ABB.DTM500.Library.IFDTManagerCallback objFDTManagerRef;
-        private ABB.DTM500.Library.IAppletItemManager objAppManager;
+        private DRAVEVIO.DTM500.Library.IFDTManagerCallback objFDTManagerRef;
+        private DRAVEVIO.DTM500.Library.IAppletItemManager objAppManager;
         internal IAlwaysView objAlwaysView;
-        private ABB.DTM500.Library.IDlg objDlg;
+        private DRAVEVIO.DTM500.Library.IDlg objDlg;
 
         private readonly double[] dblarrConditionCodes30 = new double[14];
         private readonly double[] dblarrOldConditionCodes30 = new double[14];
@@ -1235,7 +1235,7 @@ namespace SOLVINIX
             diagOverviewTree.AlarmRemovedHandler += RemoveAlarmFromRecording;
             // The tree reads this configuration file during Initialize below, so the name must be
             // assigned first.
-            diagOverviewTree.ConfigFileName = "ABB DTM 266-HART DiagnosisConfig_ReadOnly.xml";
+            diagOverviewTree.ConfigFileName = "DRAVEVIO DTM 266-HART DiagnosisConfig_ReadOnly.xml";
             ShowOverview();
 
             // The tree's Initialize can raise item notifications, and those are ignored while this
@@ -1616,17 +1616,17 @@ namespace SOLVINIX
 
 
 
-        System.Drawing.Icon ABB.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
+        System.Drawing.Icon DRAVEVIO.DTM500.Library.IResource.GetIconFromResource(string ResourceId)
         {
             return (System.Drawing.Icon)(objAlwaysView.LoadResIcon(ResourceId));
         }
 
-        System.Drawing.Image ABB.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
+        System.Drawing.Image DRAVEVIO.DTM500.Library.IResource.GetImageFromResource(string ResourceId)
         {
             return (System.Drawing.Image)(objAlwaysView.LoadResImage(ResourceId));
         }
 
-        string ABB.DTM500.Library.IResource.GetTextFromResource(string ResourceId)
+        string DRAVEVIO.DTM500.Library.IResource.GetTextFromResource(string ResourceId)
         {
             // GetTextFromResource returns null before SetStartAlwView has been called.
             if (objAlwaysView == null)
@@ -1634,27 +1634,27 @@ namespace SOLVINIX
             else
                 return (objAlwaysView.LoadResString(ResourceId));
         }
-        void ABB.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
+        void DRAVEVIO.DTM500.Library.IResource.IsLaunchedFromEasySetUp()
         {
 
         }
-        bool ABB.DTM500.Library.IResource.IsLaunchedfromMDI
+        bool DRAVEVIO.DTM500.Library.IResource.IsLaunchedfromMDI
         {
             set
             {
 
             }
         }
-        void ABB.DTM500.Library.IResource.PerformAuditTrailVariableEvent(string ParameterName, string ChangedFrom, string ChangedTo)
+        void DRAVEVIO.DTM500.Library.IResource.PerformAuditTrailVariableEvent(string ParameterName, string ChangedFrom, string ChangedTo)
         {
 
         }
-        void ABB.DTM500.Library.IResource.UpdateParameterDataState(string ObjectName, ABB.DTM500.Library.DataState ParameterState)
+        void DRAVEVIO.DTM500.Library.IResource.UpdateParameterDataState(string ObjectName, DRAVEVIO.DTM500.Library.DataState ParameterState)
         {
 
         }
 
-        void ABB.DTM500.Library.IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
+        void DRAVEVIO.DTM500.Library.IResource.NextClickedinEasySetup(ref int NextControlIndex, ref bool IsLastControl, ref bool IsError)
         {
 
         }

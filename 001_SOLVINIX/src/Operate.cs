@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ABB.DTM500.Library;
+using DRAVEVIO.DTM500.Library;
 using GARBEVEX;
 using Jigfdt.Fdt100;
 using System.Globalization;
@@ -216,7 +216,7 @@ namespace SOLVINIX
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.DTM_SEVERITY_ERROR, objAlwaysView.LoadResString("FDTInvokeIdHdl_FAILED"));
             }
 
-            lngRetCode = objAppletItemManager.fncPutStringValue(intFDTActiveXViewNameHdl, "ABB.DTM500.Library.DTGAbout");
+            lngRetCode = objAppletItemManager.fncPutStringValue(intFDTActiveXViewNameHdl, "DRAVEVIO.DTM500.Library.DTGAbout");
             if (lngRetCode != GeneralCodes.DTM_S_OK)
             {
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.DTM_SEVERITY_ERROR, objAlwaysView.LoadResString("FDTActiveXViewNameHdl_FAILED"));

@@ -1,6 +1,6 @@
 namespace GARBEVEX
 {
-    using ABB.DTM500.Library;
+    using DRAVEVIO.DTM500.Library;
     using System;
 
     public enum CommunicateType
