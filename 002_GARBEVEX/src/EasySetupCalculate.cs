@@ -101,14 +101,12 @@ namespace GARBEVEX
         private string CalculateRange(LevelCalculationType calculationType, out double dblLRV, out double dblURV)
         {
             dblLRV = dblURV = 0;
-            double dblLengthFactor = LengthToMeter(GetInt(Constants.SVD_HIGHTUNIT));
-            double dblDensityFactor = DensityToKgPerM3(GetInt(Constants.SVD_DENSITYUNIT));
-            double dblLower = GetValue(Constants.SVD_LOWERLEVEL) * dblLengthFactor;
-            double dblUpper = GetValue(Constants.SVD_UPPERLEVEL) * dblLengthFactor;
-            double dblHeight = GetValue(Constants.SVD_HEIGHT) * dblLengthFactor;
-            double dblDensity = GetValue(Constants.SVD_DENSITY) * dblDensityFactor;
+            double dblLower = GetValue(Constants.SVD_LOWERLEVEL, Constants.SVD_HIGHTUNIT, HARTUnitValue.METER);
+            double dblUpper = GetValue(Constants.SVD_UPPERLEVEL, Constants.SVD_HIGHTUNIT, HARTUnitValue.METER);
+            double dblHeight = GetValue(Constants.SVD_HEIGHT, Constants.SVD_HIGHTUNIT, HARTUnitValue.METER);
+            double dblDensity = GetValue(Constants.SVD_DENSITY, Constants.SVD_DENSITYUNIT, HARTUnitValue.KG_PER_METER3);
             FillingFluid objFluid = (FillingFluid)GetInt(Constants.SVD_FillingFluidRemoteSeals);
-            double dblFluidDensity = FillingFluidDensity(objFluid, CelsiusOf(GetValue(Constants.SVD_AMBIENTTEMPERATURE), GetInt(Constants.SVD_TEMPUNIT)));
+            double dblFluidDensity = FillingFluidDensity(objFluid, GetValue(Constants.SVD_AMBIENTTEMPERATURE, Constants.SVD_TEMPUNIT, HARTUnitValue.CELCIUS));
 
             // pressure = dblLevelDensity * g * level + dblOffsetDensity * g * Height
             double dblLevelDensity = dblDensity;
@@ -120,7 +118,7 @@ namespace GARBEVEX
                     break;
                 case LevelCalculationType.DIFFPRESSURETRANSMITTER:
                     // closed tank, dry leg filled with gas
-                    dblLevelDensity = dblDensity - GetValue(Constants.SVD_GASDENSITY) * dblDensityFactor;
+                    dblLevelDensity = dblDensity - GetValue(Constants.SVD_GASDENSITY, Constants.SVD_DENSITYUNIT, HARTUnitValue.KG_PER_METER3);
                     break;
                 case LevelCalculationType.LEVELWITHONEREMOTESEALOPENTANK:
                 case LevelCalculationType.LEVELWITHTWOREMOTESEALOPENTANK:
@@ -134,9 +132,9 @@ namespace GARBEVEX
                     break;
                 case LevelCalculationType.STEAMDRUMLEVELMEASUREMENT:
                     // high side at the lower tap, low side on the condensate-filled reference leg
-                    double dblSteamDensity = GetValue(Constants.SVD_STEAMDENSITY) * dblDensityFactor;
+                    double dblSteamDensity = GetValue(Constants.SVD_STEAMDENSITY, Constants.SVD_DENSITYUNIT, HARTUnitValue.KG_PER_METER3);
                     dblLevelDensity = dblDensity - dblSteamDensity;
-                    dblOffsetDensity = dblSteamDensity - GetValue(Constants.SVD_CONDENSATEDENSITY) * dblDensityFactor;
+                    dblOffsetDensity = dblSteamDensity - GetValue(Constants.SVD_CONDENSATEDENSITY, Constants.SVD_DENSITYUNIT, HARTUnitValue.KG_PER_METER3);
                     blnLevelWithinHeight = true;
                     break;
                 default:
@@ -199,51 +197,15 @@ namespace GARBEVEX
             return (a * dblTemp * dblTemp + b * dblTemp + c) * Constants.GRAMPERCM3TOKGPERM3;
         }
 
-        private static double LengthToMeter(int intUnit)
-        {
-            switch ((HARTUnitValue)intUnit)
-            {
-                case HARTUnitValue.FEET: return Constants.FEETTOMETER;
-                case HARTUnitValue.INCH: return Constants.INCHTOMETER;
-                case HARTUnitValue.CENTIMETER: return Constants.CMTOMETER;
-                case HARTUnitValue.MILIMETER: return Constants.MMTOMETER;
-                default: return 1;
-            }
-        }
-
-        private static double DensityToKgPerM3(int intUnit)
-        {
-            switch ((HARTUnitValue)intUnit)
-            {
-                case HARTUnitValue.SPECIFIC_GRAVITY_UNIT:
-                case HARTUnitValue.GRAM_PER_CM3:
-                case HARTUnitValue.GRAM_PER_MILILITER:
-                case HARTUnitValue.KG_PER_LITER:
-                case HARTUnitValue.KG_PER_DM3:
-                case HARTUnitValue.MEGAGRAM_PER_METER3:
-                case HARTUnitValue.TON_PER_METER3: return Constants.GRAMPERCM3TOKGPERM3;
-                case HARTUnitValue.POUND_PER_GALON: return Constants.POUNDPERGALTOKGPERM3;
-                case HARTUnitValue.POUND_PER_FEET3: return Constants.POUNDPERFEET3TOKGPERM3;
-                case HARTUnitValue.POUND_PER_INCH3: return Constants.POUND_PER_INCH3TOKGPERM3;
-                case HARTUnitValue.SHORT_TONS_PER_YARD3: return Constants.SHORT_TONS_PER_YARD3TOKGPERM3;
-                default: return 1;
-            }
-        }
-
-        private static double CelsiusOf(double dblTemp, int intUnit)
-        {
-            switch ((HARTUnitValue)intUnit)
-            {
-                case HARTUnitValue.FARENHEIGHT: return (dblTemp - Constants.FAHRENHEITTOCELCIUS) / Constants.TEMPCONVERSIONDENOMINATOR;
-                case HARTUnitValue.RANKINE: return (dblTemp - Constants.RANKINTOCELCIUS) / Constants.TEMPCONVERSIONDENOMINATOR;
-                case HARTUnitValue.KELVIN: return dblTemp - Constants.KELVINTOCELCIUS;
-                default: return dblTemp;
-            }
-        }
-
         private double GetValue(string strName)
         {
             return Convert.ToDouble(objSvItems.GetItemCurrentValue(strName), objCurrentFrameCulture);
+        }
+
+        // value of the item, from the unit in the unit item to objToUnit
+        private double GetValue(string strName, string strUnitName, HARTUnitValue objToUnit)
+        {
+            return Helper.ChangeUnitValueHart(GetValue(strName), (HARTUnitValue)GetInt(strUnitName), objToUnit);
         }
 
         private int GetInt(string strName)
