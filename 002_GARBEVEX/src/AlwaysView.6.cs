@@ -194,10 +194,8 @@ namespace GARBEVEX
                     this.objEnumType = ItemListtype.ListOfAllVariables;
                     flag = false;
                 }
-                // Same fixed size of 70 as the diagnosis dataset. This list adds
-                // "moduleTypeDisplay", so it holds one more item than the comparison list, and a
-                // new parameter must still fit within 70 slots.
-                Dataset = new DatasetItem[70];
+                // One slot more than the diagnosis dataset: this list adds "moduleTypeDisplay".
+                Dataset = new DatasetItem[71];
                 int Counter = 0;
                 bool Status = true;
 

@@ -82,13 +82,9 @@ namespace GARBEVEX
                // 0x80000001.
                uintDiagnosis = BitConverter.ToUInt32(bytarrDiagbytes, 0);
 
-               //If the Diagnosis value has changed from last read
-               if (lDiagValue != uintDiagnosis)
                {
                   //Get the Diagnosis bit enumerations
                   enmStr = objDtgItems.FncEnumFromDdm2String("Diagnosis_Bit_Def");
-                  // Remembers the value so that a later call with the same value skips decoding.
-                  // In that case no alarm entries are added and the status comes out Ok.
                   lDiagValue = uintDiagnosis;
                   // The mask starts at bit 0 and is doubled on each pass, so the 32 passes test
                   // bits 0 to 31. For 0x00000005, bits 0 and 2 are tested as set.

@@ -95,6 +95,10 @@ namespace DRAVEVIO.DTM500.Library
         bool NormalSequenceRequest(string requestGuid, string seqName);
         void OnItemListChanged(ItemListtype type);
         void ReleaseStartAlwaysViewRef();
+        IDTMStartAlwaysCallback FetchStartAlwaysView();
+        bool InvokeSVAppletRegisterView(ref IView view, string invokeId, string functionCall);
+        IAppletItemManager FetchAppletItemmanager();
+        void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo);
     }
 
     public interface IDlg
