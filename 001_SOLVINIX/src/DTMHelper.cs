@@ -29,7 +29,7 @@ namespace SOLVINIX
             {
                 case FillingFluid.Propylene_Glycol:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
                 // These three silicone grades share the same -18 °C limit.
@@ -37,22 +37,22 @@ namespace SOLVINIX
                 case FillingFluid.Silicone_Dimethyl_DC200_5_0CSt:
                 case FillingFluid.Silicone_Dimethyl_DC200_10CSt:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-18, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-18, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
-                case FillingFluid.Neobee_M_20:
+                case FillingFluid.Neobee_M20:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-9, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-9, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
                 case FillingFluid.Neobee_M_30:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-10, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
                 case FillingFluid.Syltherm_HF:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-20, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-20, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
                 // These three fluids share the lowest -40 °C limit, apart from PMX 200 2 cSt.
@@ -60,22 +60,22 @@ namespace SOLVINIX
                 case FillingFluid.Silicone_Oil_PMX_200_0_65CSt:
                 case FillingFluid.NeoSil:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-40, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-40, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
                 case FillingFluid.Silicone_Oil_PMX_200_2CSt:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-50, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-50, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
                 case FillingFluid.Silicone_Oil_PMX_200_100CSt:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-5, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-5, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
                 case FillingFluid.Silicone_HT:
                     {
-                        MinTemp = Helper.ChangeUnitValueHart(-7, HARTUnitValue.GradeCelsius, (HARTUnitValue)(iValue));
+                        MinTemp = Helper.ChangeUnitValueHart(-7, HARTUnitValue.CELCIUS, (HARTUnitValue)(iValue));
                         break;
                     }
             }

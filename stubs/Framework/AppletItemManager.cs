@@ -18,6 +18,7 @@ namespace DRAVEVIO.DTM500.Library
         internal DataTypeId? Type;
         internal object Current;
         internal object Device;
+        // value before the uncommitted edits; null when there are none
         internal object Old;
         // view handle -> the view wants notifications of device (shadow) values too
         internal readonly Dictionary<int, bool> Views = new Dictionary<int, bool>();
@@ -94,14 +95,16 @@ namespace DRAVEVIO.DTM500.Library
             return item == null ? null : device ? item.Device : item.Current;
         }
 
-        /// <summary>A new current value (an edit); the device value stays until a write commits it.</summary>
+        /// <summary>A new current value (an edit, undone by a discard until committed); the device value stays until a write commits it.</summary>
         internal GeneralCodes Put(Item item, object value)
         {
             if (item == null)
                 return GeneralCodes.Not_Found;
             try
             {
-                SetCurrent(item, DeviceDescription.Coerce(item.Type, value));
+                object coerced = DeviceDescription.Coerce(item.Type, value);
+                item.Old = item.Old ?? item.Current;
+                SetCurrent(item, coerced);
                 return GeneralCodes.OK;
             }
             catch (Exception e) when (e is FormatException || e is InvalidCastException || e is OverflowException)
@@ -110,7 +113,7 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        /// <summary>A value coming from the device (a read): device and current value, each change notified.</summary>
+        /// <summary>A value coming from the device (a read): device and current value, each change notified; no edit is left to discard.</summary>
         public void SetDeviceValue(string name, object value)
         {
             Item item = Find(name);
@@ -121,6 +124,7 @@ namespace DRAVEVIO.DTM500.Library
                 Notify(item, true);
             }
             SetCurrent(item, coerced);
+            item.Old = null;
         }
 
         /// <summary>Current value or, with device, the device (shadow) value of an item.</summary>
@@ -133,7 +137,6 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (Same(item.Current, value))
                 return;
-            item.Old = item.Current;
             item.Current = value;
             Notify(item, false);
         }
@@ -159,7 +162,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 IView view;
                 if ((!shadow || registration.Value) && views.TryGetValue(registration.Key, out view))
-                    OnUi(() => view.NotifyChanged(item.Handle, shadow, shadow ? (int)ItemState.STATE_SHADOW : 0, 0));
+                    OnUi(() => view.NotifyChanged(item.Handle, shadow, (int)(shadow ? ItemState.STATE_SHADOW : ItemState.STATE_CHANGED), 0));
             }
         }
 

@@ -82,6 +82,8 @@ namespace DRAVEVIO.DTM500.Library
         GeneralCodes fncGetBooleanValue(int handle, ref bool value);
         GeneralCodes fncPutBooleanValue(int handle, bool value);
         GeneralCodes fncGetHartDate(int handle, ref int[] date, bool shadow);
+        GeneralCodes fncStartFormbyRef(ref IView view, string typeFullName);
+        GeneralCodes fncPutStringValue(int handle, string value);
         ISequence GetISequenceInstance { get; }
     }
 
@@ -104,6 +106,9 @@ namespace DRAVEVIO.DTM500.Library
         void CleanUp();
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int options, string caption, string helpFile, int helpId);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int options, string caption, string helpFile);
+        DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, long helpId);
+        void DTGErrorMsg(string component, SeverityLevel severity, string message);
     }
 
     public interface IResourceServer

@@ -1,0 +1,24 @@
+// Stand-in for the framework and control namespaces the screens import (or alias) without using a type from them.
+namespace DRAVEVIO.DTM500.Library.SVItems { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.Services { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.Services.FileServer { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.Services.ErrorAndEvents { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.Services.ErrorAndEvents.Reporter { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.Services.ErrorAndEvents.Internal { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.Services.CompMgmt { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.Services.ExportSystem { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.ItemWindow { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.DDSParameters { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.IManager { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Library.IDTMSVManager { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.ItemWindow { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Debugger { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Controls { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Controls.Base { internal static class NamespaceAnchor { } }
+namespace DRAVEVIO.DTM500.Controls.Styling { internal static class NamespaceAnchor { } }
+namespace DTGObserve { internal static class NamespaceAnchor { } }
+namespace DTGDebugger { internal static class NamespaceAnchor { } }
+namespace DTGSVItemManager { internal static class NamespaceAnchor { } }
+namespace DTGInterMediateComboBox { internal static class NamespaceAnchor { } }
+namespace PrintView { internal static class NamespaceAnchor { } }
+namespace FDTKNXCIP { internal static class NamespaceAnchor { } }
