@@ -556,13 +556,13 @@ namespace SOLVINIX
 
                     int j = (int)HardcodedIndex.ROWS_TO_OBSERVE_FROM_XMTTYPE;
                     bool blnIsDoorType = false;                    
-                    if (objAlwaysView.ModuleType == ModuleSensorType.ABB_266HD || objAlwaysView.ModuleType == ModuleSensorType.ABB_266HM)
+                    if (objAlwaysView.ModuleType == ModuleSensorType.MODEL_266HD || objAlwaysView.ModuleType == ModuleSensorType.MODEL_266HM)
                     {
-                        if (objAlwaysView.ModuleType == ModuleSensorType.ABB_266HD)
+                        if (objAlwaysView.ModuleType == ModuleSensorType.MODEL_266HD)
                         {
                             j = (int)HardcodedIndex.ROWS_TO_OBSERVE_FROM_XMTTYPE;
                         }
-                        else if (objAlwaysView.ModuleType == ModuleSensorType.ABB_266HM)
+                        else if (objAlwaysView.ModuleType == ModuleSensorType.MODEL_266HM)
                         {
                             j = (int)HardcodedIndex.ROWS_TO_OBSERVE_FROM_MULTIPLEXERTYPE;
                         }
@@ -577,11 +577,11 @@ namespace SOLVINIX
                         i = (int)CommonConstants.SENSOR_TEMP_INDEX_DOOR;
                         objObserveObjectsTmp[i] = objObserveObjectst[j];
 
-                        if (objAlwaysView.ModuleType == ModuleSensorType.ABB_266HD)
+                        if (objAlwaysView.ModuleType == ModuleSensorType.MODEL_266HD)
                         {
                             strFilter = strFilter + "2;";
                         }
-                        else if (objAlwaysView.ModuleType == ModuleSensorType.ABB_266HM)
+                        else if (objAlwaysView.ModuleType == ModuleSensorType.MODEL_266HM)
                         {
                             strFilter = strFilter + "3;";
                         }
@@ -596,7 +596,7 @@ namespace SOLVINIX
                     strFilter = strFilter + "4;";
 
                     i = i + 1;
-                    if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.PDP)
+                    if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.PV_P_DP)
                     {
                         if (Convert.ToInt32(objSvItems.GetItemCurrentValue(objPdpCommunicationScaleOut_unit.ItemName, true), objCurrentFrameCulture) == 253)
                         {
@@ -611,7 +611,7 @@ namespace SOLVINIX
                             strFilter = strFilter + "7;";
                         }
                     }
-                    else if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.STATICPRESSURE)
+                    else if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.PV_STATIC_PRESSURE)
                     {
                         if (Convert.ToInt32(objSvItems.GetItemCurrentValue(objStaticPressureCommunicationScaleOut_unit.ItemName, true), objCurrentFrameCulture) == 253)
                         {

@@ -1,0 +1,122 @@
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using SOLVINIX;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Tests
+{
+    public class OperateTests
+    {
+        private readonly TestHost host = TestHost.Connected();
+        private readonly Operate operate = new Operate();
+
+        private T Find<T>(string name) where T : Control => (T)operate.Controls.Find(name, true)[0];
+
+        private string[] Rows(string part) => Find<Control>("objObserve1").Controls.Cast<DTGLabelTextUnit>()
+            .Select(r => part == "unit" ? r.ObjectNameUnit : part == "caption" ? r.CaptionLabel : r.Text).ToArray();
+
+        private void Open()
+        {
+            host.Frame.Open("Operate", operate);
+            host.Pump();
+        }
+
+        [Fact]
+        public void ObserveShowsTheDeviceValuesReadByTheObserveSequence()
+        {
+            Open();
+
+            Assert.Equal(new[] { "12.400", "21.250", "23.500", "21.250", "1520.500", "311.200", "Good" }, Rows("value"));
+            Assert.Equal(new[] { "mA", "deviceVariableUnitsCode_PDP", "deviceVariableUnitsCode_ST", "pdpCommunicationScaleOut_unit", "totalizer1UnitText", "totalizer2UnitText", "" }, Rows("unit"));
+            Assert.Equal("0;1;4;7;", host["TREND_FILTER"]);
+        }
+
+        [Fact]
+        public void ReadOnlyModeShowsTheMappingRowsWithoutARead()
+        {
+            host.Push("HART_READ_ONLY_MODE", 1.0, "primaryValueMapping", 1.0);
+
+            Open();
+
+            Assert.Equal(new[] { "Output current", "Static pressure[PV]", "Static pressure[SV]", "Sensor temperature[TV]", "Scaled output[QV]" }, Rows("caption"));
+            Assert.Equal("9;10;11;12;13;", host["TREND_FILTER"]);
+            Assert.Equal(0.0, host["pdpUnitValue"]);
+            Assert.False(Find<Control>("gbObserveStatus").Visible);
+        }
+
+        [Fact]
+        public void TrendNodeShowsTheTrendPage()
+        {
+            Open();
+            var tree = Find<RadTreeView>("trvOperateTree");
+            var bounds = tree.Nodes[0].Nodes[1].Bounds;
+
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 5, bounds.Y + 5, 0) });
+
+            Assert.True(Find<Control>("objTrendControl1").Visible);
+            Assert.False(Find<Control>("objObserve1").Visible);
+            Assert.Equal(1009, ((IContextHelp)operate).ContextHelpID);
+        }
+
+        [Fact]
+        public void Hart7StatusRowsShowTheDecodedStatusAndADisabledSlotShowsNoValue()
+        {
+            Open();
+            Assert.Equal("192", Find<Control>("dtgLabel1").Text);
+            Assert.Equal(3.0, host["pdpUnitValueStatus1"]);
+
+            host.Push("SECOND_VAL_ENABLE", false);
+
+            Assert.Equal("-/-", Find<Control>("dtgLabel1").Text);
+            Assert.Equal(4.0, host["pdpUnitValueStatus1"]);
+            Assert.False(Find<Control>("dtgLTUPressureStatus").Enabled);
+        }
+
+        [Fact]
+        public void StatusBitsSevenAndSixGiveTheStatus()
+        {
+            Open();
+
+            foreach (int bits in new[] { 0x00, 0x40, 0x80, 0xC0 })
+            {
+                host.Push("staticPressureUnitValueStatus_Read", bits + 5);
+                Assert.Equal(bits >> 6, (double)host["staticPressureUnitValueStatus1"]);
+            }
+        }
+
+        [Fact]
+        public void UnitChangeReloadsTheRowsAndRangeChangeIsCopied()
+        {
+            Open();
+
+            host.Push("pdpCommunicationScaleOut_unit", 253.0, "Totalizer1HARTUnit", 45.0, "pdpScaleIn_hiLim", 55.0);
+
+            Assert.Equal("0;1;4;5;", host["TREND_FILTER"]);
+            Assert.Equal(new[] { "pdpCommunicationScaleOutFreeUnitText", "Totalizer1HARTUnit" }, Rows("unit").Skip(3).Take(2));
+            Assert.Equal(55.0, host["pdpScaleIn_hiLim_temp"]);
+        }
+
+        [Fact]
+        public void HeaderMenusWorkDisconnectDisablesAndCloseClosesTheWindow()
+        {
+            Open();
+            Form window = operate.FindForm();
+            var header = Find<DTGHeaderBar>("dtgHeaderBar1");
+
+            header.PrintToolStripMenuItem.PerformClick();
+            header.HelpDTMToolStripMenuItem.PerformClick();
+            header.AboutToolStripMenuItem.PerformClick();
+            Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", host["&&private_FDT&&ActiveX_Viewname"]);
+            host.Dtm.Disconnect();
+            Assert.False(operate.Enabled);
+            header.CloseToolStripMenuItem.PerformClick();
+            Application.DoEvents();
+
+            Assert.True(window.IsDisposed);
+        }
+    }
+}
