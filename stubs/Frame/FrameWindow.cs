@@ -118,6 +118,7 @@ namespace Frame
         private static void Main()
         {
             Application.EnableVisualStyles();
+            Functions.Add(Tuple.Create("Calibration", (Func<Control>)(() => new SOLVINIX.Calibration())));
             Application.Run(new FrameWindow());
         }
     }

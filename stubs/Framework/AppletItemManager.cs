@@ -95,7 +95,7 @@ namespace DRAVEVIO.DTM500.Library
             return item == null ? null : device ? item.Device : item.Current;
         }
 
-        /// <summary>A new current value (an edit, undone by a discard until committed); the device value stays until a write commits it.</summary>
+        /// <summary>A new current value (an edit, undone by a discard until committed); the device value stays until a write commits it. A number outside the item's limits is refused.</summary>
         internal GeneralCodes Put(Item item, object value)
         {
             if (item == null)
@@ -103,6 +103,8 @@ namespace DRAVEVIO.DTM500.Library
             try
             {
                 object coerced = DeviceDescription.Coerce(item.Type, value);
+                if (OutsideLimits(item, coerced))
+                    return GeneralCodes.NotExecuted;
                 item.Old = item.Old ?? item.Current;
                 SetCurrent(item, coerced);
                 return GeneralCodes.OK;
@@ -111,6 +113,16 @@ namespace DRAVEVIO.DTM500.Library
             {
                 return GeneralCodes.NotExecuted;
             }
+        }
+
+        /// <summary>A number outside the item's &amp;&amp;CurrentLimitMin/Max&amp;&amp; range, when one is set (max above min).</summary>
+        private bool OutsideLimits(Item item, object value)
+        {
+            Item min, max;
+            if (!(value is double) || !items.TryGetValue("&&CurrentLimitMin&&" + item.Name, out min) || !items.TryGetValue("&&CurrentLimitMax&&" + item.Name, out max))
+                return false;
+            double low = Convert.ToDouble(min.Current, CultureInfo.InvariantCulture), high = Convert.ToDouble(max.Current, CultureInfo.InvariantCulture);
+            return high > low && ((double)value < low || (double)value > high);
         }
 
         /// <summary>A value coming from the device (a read): device and current value, each change notified; no edit is left to discard.</summary>

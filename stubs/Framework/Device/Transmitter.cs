@@ -26,6 +26,9 @@ namespace DRAVEVIO.DTM500.Library
             get
             {
                 object value;
+                // in fixed current mode (HART command 40, fixedOutputValue not 0) the loop current is the fixed current
+                if (name == "actualOutputValue" && System.Convert.ToDouble(this["fixedOutputValue"]) != 0)
+                    name = "fixedOutputValue";
                 variables.TryGetValue(name, out value);
                 return value;
             }

@@ -1,0 +1,99 @@
+using System.Linq;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using SOLVINIX;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The Calibration function of the frame: current output loop test and trim on the simulated transmitter.</summary>
+    public class CalibrationTests
+    {
+        private readonly TestHost host = TestHost.Connected();
+        private Form window;
+
+        private T Get<T>(string name) where T : Control => (T)window.Controls.Find(name, true)[0];
+
+        private void Open() => window = host.Frame.Open("Calibration", new Calibration());
+
+        private void Choose(string radio)
+        {
+            Get<RadioButton>(radio).Checked = true;
+            host.Pump();
+        }
+
+        private void Adjust(string measured)
+        {
+            TextBox box = Get<DTGLabelTextUnit>("txtMeasCurrent_1").Controls.OfType<TextBox>().Single();
+            box.Text = measured;
+            box.Modified = true;
+            Get<Button>("btnAdjust").PerformClick();
+            host.Pump();
+        }
+
+        [Fact]
+        public void LoopTestFixesTheOutputAndShowsTheMeasuredCurrent()
+        {
+            Open();
+            Choose("rbtAdjustment20mA");
+            Assert.Equal(20.0, host.Manager.Device["fixedOutputValue"]);
+            Assert.Equal("20.0000", Get<DTGLabelTextUnit>("txtCurrOutput").Text);
+        }
+
+        [Fact]
+        public void TrimWritesTheMeasuredCurrentWithinTheLimitsOnly()
+        {
+            Open();
+            Choose("rbtAdjustment4mA");
+            Adjust("4.012");
+            Assert.Equal(4.012, host.Manager.Device["trimDacLowerEndpoint"]);
+            Adjust("4.6");
+            Assert.Equal(4.012, host.Manager.Device["trimDacLowerEndpoint"]);
+            Choose("rbtAdjustment20mA");
+            Adjust("19.9");
+            Assert.Equal(19.9, host.Manager.Device["trimDacLowerEndpoint"]);
+        }
+
+        [Fact]
+        public void StandardModeAndClosingReturnTheOutputToNormal()
+        {
+            Open();
+            Choose("rbtAdjustment4mA");
+            Choose("rbtStandardMode");
+            Assert.Equal(0.0, host.Manager.Device["fixedOutputValue"]);
+            Assert.Equal("12.4000", Get<DTGLabelTextUnit>("txtCurrOutput").Text);
+
+            Choose("rbtAdjustment20mA");
+            window.Close();
+            host.Pump();
+            Assert.Equal(0.0, host.Manager.Device["fixedOutputValue"]);
+        }
+
+        [Fact]
+        public void AnAbortedWriteRestoresThePreviousChoice()
+        {
+            Open();
+            Choose("rbtAdjustment20mA");
+            host.Manager.Device.SetResponseCode("HART_CMD_040_W", 7);
+            Dlg.Answers.Enqueue(DialogResult.OK);
+            Choose("rbtAdjustment4mA");
+            Assert.Contains("In write protect mode", Dlg.LastText);
+            Assert.True(Get<RadioButton>("rbtAdjustment20mA").Checked);
+            Assert.Equal(20.0, host.Manager.Device["fixedOutputValue"]);
+        }
+
+        [Fact]
+        public void TheFdtLockAndTheOperatorLevelDisableTheControls()
+        {
+            Open();
+            Assert.True(Get<RadioButton>("rbtAdjustment4mA").Enabled);
+            host.Push("&&private_Fdt&&Locked", true);
+            Assert.False(Get<RadioButton>("rbtAdjustment4mA").Enabled);
+
+            host.Push("&&private_Fdt&&Locked", false, "&&private&&UserLevel", (int)SV4USER.Operator);
+            Open();
+            Assert.False(Get<RadioButton>("rbtAdjustment4mA").Enabled);
+            Assert.False(Get<Button>("btnAdjust").Enabled);
+        }
+    }
+}
