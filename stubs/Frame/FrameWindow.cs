@@ -122,6 +122,7 @@ namespace Frame
         {
             Application.EnableVisualStyles();
             Functions.Add(Tuple.Create("Operate", (Func<Control>)(() => new SOLVINIX.Operate())));
+            Functions.Add(Tuple.Create("Calibration", (Func<Control>)(() => new SOLVINIX.Calibration())));
             Application.Run(new FrameWindow());
         }
     }
