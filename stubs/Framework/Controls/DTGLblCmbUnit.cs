@@ -56,13 +56,13 @@ namespace DRAVEVIO.DTM500.Library
             get { return binding; }
         }
 
-        /// <summary>The item's enumeration entries (the value as a number when it has no label) with the value selected.</summary>
+        /// <summary>The item's enumeration entries that its object limit allows (the value as a number when it has no label) with the value selected.</summary>
         private void ShowValues()
         {
             lblUnit.Text = binding.Has(ObjectNameUnit) ? binding.Text(ObjectNameUnit, 0) : string.IsNullOrEmpty(ObjectNameUnit) ? CaptionUnit : ObjectNameUnit;
             if (!binding.Has(ObjectNameCombo))
                 return;
-            lstEntries = binding.Entries(ObjectNameCombo).ToList();
+            lstEntries = binding.Entries(ObjectNameCombo).Where(e => binding.Allowed(ObjectNameCombo, e.Key)).ToList();
             double value = Convert.ToDouble(binding.Value(ObjectNameCombo), binding.Culture);
             if (!lstEntries.Any(e => e.Key == value))
                 lstEntries.Add(new KeyValuePair<double, string>(value, binding.Text(ObjectNameCombo, 0)));

@@ -100,6 +100,13 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>False for a value missing from the item's &amp;&amp;ObjectLimit&amp;&amp; item (the allowed values, comma-separated) when that is set.</summary>
+        internal bool Allowed(string name, double value)
+        {
+            string limit = items.GetItemCurrentValue("&&ObjectLimit&&" + name) as string;
+            return string.IsNullOrEmpty(limit) || limit.Split(',').Any(v => double.Parse(v, CultureInfo.InvariantCulture) == value);
+        }
+
         /// <summary>The value as shown: its enumeration label, else the number with the precision (decimals), else the value's text.</summary>
         internal string Text(string name, int precision)
         {

@@ -1,0 +1,81 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using GARBEVEX;
+
+namespace SOLVINIX
+{
+    /// <summary>
+    /// The designer code of the Parameterize pages: groups of DTG fields, one row of 27 pixels per
+    /// field. Captions are resource keys; a DTG field translates its own when Parameterize's item
+    /// handler registers it, a group or button keeps its key in Tag for ApplyResources.
+    /// </summary>
+    internal static class PageHelper
+    {
+        #region Designer
+
+        /// <summary>A text field bound to the item; unit is an item (its label is shown) or a fixed text.</summary>
+        internal static DTGLabelTextUnit Text(string labelKey, string itemName, string unit, int row)
+        {
+            return new DTGLabelTextUnit
+            {
+                Name = "txt" + itemName, LabelTextId = labelKey, CaptionLabel = labelKey, ObjectNameText = itemName, ObjectNameUnit = unit,
+                SetPrecision = 3, TextAlign = HorizontalAlignment.Right, Location = new Point(6, 18 + 27 * row), Size = new Size(420, 21),
+                WidthLabel = 175, LeftText = 180, TextWidth = 135, LeftUnit = 321, WidthUnit = 95
+            };
+        }
+
+        /// <summary>A combo box listing the enumeration of the item.</summary>
+        internal static DTGLblCmbUnit Combo(string labelKey, string itemName, int row)
+        {
+            return new DTGLblCmbUnit
+            {
+                Name = "cbo" + itemName, LabelTextId = labelKey, CaptionLabel = labelKey, ObjectNameCombo = itemName, ObjectNameUnit = string.Empty,
+                Location = new Point(6, 18 + 27 * row), Size = new Size(420, 21), WidthLabel = 175, LeftCombo = 180, ComboWidth = 230
+            };
+        }
+
+        /// <summary>A group at (x, y) holding the controls, tall enough for their rows.</summary>
+        internal static GroupBox Group(string key, int x, int y, params Control[] controls)
+        {
+            GroupBox grp = new GroupBox { Name = "grp" + key, Text = key, Tag = key, Location = new Point(x, y), Size = new Size(440, 26 + 27 * controls.Length) };
+            grp.Controls.AddRange(controls);
+            return grp;
+        }
+
+        internal static Button Button(string key, int x, int y, EventHandler click)
+        {
+            Button btn = new Button { Name = "btn" + key, Text = key, Tag = key, Location = new Point(x, y), Size = new Size(130, 23) };
+            btn.Click += click;
+            return btn;
+        }
+
+        #endregion
+
+        /// <summary>Translates the key in the Tag of each group and button of the page.</summary>
+        internal static void ApplyResources(Control parent, IAlwaysView alwaysView)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if ((control is GroupBox || control is Button) && control.Tag is string)
+                    control.Text = alwaysView.LoadResString((string)control.Tag);
+                ApplyResources(control, alwaysView);
+            }
+        }
+
+        /// <summary>The item's current value as a whole number (enumerations and unit codes).</summary>
+        internal static int IntValue(DTGSVItems svItems, string itemName, IAlwaysView alwaysView)
+        {
+            return Convert.ToInt32(svItems.GetItemCurrentValue(itemName), alwaysView.CurrentFrameCulture);
+        }
+
+        /// <summary>Modules measuring a differential pressure; the others (gauge, absolute) have one process side.</summary>
+        internal static bool IsDifferential(IAlwaysView alwaysView)
+        {
+            ModuleSensorType objModuleType = alwaysView.ModuleType;
+            return objModuleType == ModuleSensorType.DIFFERENTIAL_LENNO || objModuleType == ModuleSensorType.DIFFERENTIAL_MINDEN
+                || objModuleType == ModuleSensorType.GAUGE_DIFFERENTIAL_PRESSURE || objModuleType == ModuleSensorType.ABSOLUTE_DIFFERENTIAL_PRESSURE;
+        }
+    }
+}
