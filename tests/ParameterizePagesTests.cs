@@ -232,7 +232,7 @@ namespace Tests
         {
             var page = new Totalizer();
             Join(page);
-            Read("totalizerMode_0", 1.0, "Totalizer2HARTUnit", 253.0, "totalizer2UnitText", "Nm3");
+            Read("totalizerMode_0", 1.0, "Totalizer1HARTUnit", 43.0, "Totalizer2HARTUnit", 253.0, "totalizer2UnitText", "Nm3");
             page.ApplyRules();
             Assert.Equal("Forward", Shown(page, "totalizerMode_0"));
             Assert.False(Field(page, "totalizer1UnitText").Visible);
