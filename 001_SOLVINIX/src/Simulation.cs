@@ -734,8 +734,8 @@ namespace SOLVINIX
             {
                 return;
             }
-            else if (simulationActive == SimulationType.InputAndCurrentOutput || simulationActive == SimulationType.InputsOnly ||
-                simulationActive == SimulationType.CurrOutputSimOnly)
+            else if (simulationActive == SimulationType.BOTH || simulationActive == SimulationType.INPUT_SIMULATION_ACTIVE ||
+                simulationActive == SimulationType.LOOP_TEST)
             {
                 objSvItems.PutItemValue("SimulationModeEnable", true);
                 PutObjectValue("AllSimulationEnable", true, DataTypeId.INT, false);
@@ -774,7 +774,7 @@ namespace SOLVINIX
                 txtStaticPressure.Enabled = false;
             }
             //Output Simulation  CrCE00460707-Start
-            if (simulationActive == SimulationType.InputAndCurrentOutput || simulationActive == SimulationType.CurrOutputSimOnly)
+            if (simulationActive == SimulationType.BOTH || simulationActive == SimulationType.LOOP_TEST)
             {
                 PutObjectValue("CurOutSimEnable", true, DataTypeId.INT, false);
                 txtCurOutput.Enabled = true;
@@ -1930,6 +1930,10 @@ namespace SOLVINIX
                     {
                         objDlg.DTGErrorMsg(strComponentName, SeverityLevel.ERR_MEDIUM, "Error in Starting Sequence");
                     }
+                }
+                else
+                {
+                    intRetVal = GeneralCodes.OK;
                 }
             }
             return intRetVal;

@@ -11,7 +11,9 @@ namespace GARBEVEX
         GAUGE_DIFFERENTIAL_PRESSURE,
         DIFFERENTIAL_LENNO,
         DIFFERENTIAL_MINDEN,
-        ILLEGAL_SENSOR
+        ILLEGAL_SENSOR,
+        ProductLeve_Stain_Gauge,
+        ProductLeve_Stain_Gauge_WithGasDensity
 
     }
 }

@@ -19,6 +19,7 @@ namespace GARBEVEX
 		INPUT_SIMULATION_ACTIVE,
 		LOOP_TEST,
 		BOTH,
-		NONE
+		NONE,
+		CurrentOutputOnly
 	}
 }

@@ -141,9 +141,10 @@ namespace DRAVEVIO.DTM500.Library
             Notify(item, false);
         }
 
-        /// <summary>current -> device, after a write.</summary>
+        /// <summary>current -> device, after a write: the edit is committed.</summary>
         internal void Commit(Item item)
         {
+            item.Old = null;
             if (Same(item.Device, item.Current))
                 return;
             item.Device = item.Current;

@@ -1,0 +1,166 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using SOLVINIX;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The Simulation screen opened by the frame on the simulated transmitter.</summary>
+    public class SimulationTests
+    {
+        private readonly TestHost host = TestHost.Connected();
+        private readonly Simulation screen = new Simulation();
+        private Form window;
+
+        private T Find<T>(string name) where T : Control => (T)screen.Controls.Find(name, true)[0];
+
+        /// <summary>A user's click (a check box toggles first), answering the boxes it raises.</summary>
+        private void Click(string name, params DialogResult[] answers)
+        {
+            Array.ForEach(answers, Dlg.Answers.Enqueue);
+            Control control = name.StartsWith("Button") ? Find<DTGButtonControl>("dtgButtonControl1").Controls[0].Controls[name[6] - '1'] : Find<Control>(name);
+            Assert.True(control.CanSelect, name + " cannot be used");
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+            host.Pump();
+        }
+
+        private void Open()
+        {
+            window = host.Frame.Open("Simulation", screen);
+            host.Pump();
+        }
+
+        /// <summary>Simulation started; pressure 5.5 and output 8 mA applied.</summary>
+        private void StartAndApply()
+        {
+            Open();
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Click("chkPressureValue");
+            Find<Control>("txtPressureValue").Text = "5.5";
+            Click("chkOutputSimulation");
+            Find<Control>("txtCurOutput").Text = "8";
+            Click("Button3");
+        }
+
+        private void AssertSimulationEndedOnDevice()
+        {
+            foreach (string name in new[] { "pdpSimulationEnable", "pdpSimulation_value", "fixedOutputValue" })
+                Assert.Equal(0.0, host.Manager.Device[name]);
+            Assert.Empty(Dlg.Answers);
+        }
+
+        [Fact]
+        public void OpeningMirrorsTheDevicesSimulation()
+        {
+            host.Manager.Device["diagnosisDeviceStatus"] = new[] { 0, 0, 0, 3 };
+            host.Manager.Device["pdpSimulationEnable"] = 1.0;
+            Open();
+
+            Assert.True(Find<CheckBox>("chkSimulationModeOnOff").Checked);
+            Assert.True(Find<CheckBox>("chkPressureValue").Checked && Find<Control>("txtPressureValue").Enabled);
+            Assert.False(Find<CheckBox>("chkSnsrTemperature").Checked || Find<Control>("txtSnsrTemperature").Enabled);
+            Assert.True(Find<CheckBox>("chkOutputSimulation").Checked);
+            Assert.Equal("12.400", Find<Control>("txtCurOutput").Text);
+        }
+
+        [Fact]
+        public void LiveDeviceValuesAreShownReadOnly()
+        {
+            Open();
+
+            Assert.Equal(new[] { "21.2500", "23.5000", "12.4000" },
+                new[] { "txtPressureDevValue", "txtSnsrTemperatureDevValue", "txtCurOutputDevValue" }.Select(n => Find<Control>(n).Text));
+            Assert.True(Find<DTGLabelTextUnit>("txtPressureDevValue").ReadOnly);
+            Assert.False(Find<Control>("txtStaticPressureDevValue").Visible); // static pressure only for the strain-gauge modules
+        }
+
+        [Fact]
+        public void StartingAsksToConfirm()
+        {
+            Open();
+            Click("chkSimulationModeOnOff", DialogResult.No);
+            Assert.False(Find<CheckBox>("chkSimulationModeOnOff").Checked);
+            Assert.False(Find<Control>("grpDataSimulation").Enabled);
+
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Assert.True(Find<CheckBox>("chkSimulationModeOnOff").Checked);
+            Assert.True(Find<Control>("grpDataSimulation").Enabled);
+        }
+
+        [Fact]
+        public void StartingIsRefusedWhileCalibrating()
+        {
+            Open();
+            host.Always.IsCalibrationActive = true;
+            Click("chkSimulationModeOnOff", DialogResult.OK);
+
+            Assert.Equal(host.Always.LoadResString("CAL_ACTIVE_SIM_FAIL"), Dlg.LastText);
+            Assert.False(Find<CheckBox>("chkSimulationModeOnOff").Checked);
+            Assert.Equal(0.0, host["SimulationModeEnable"]);
+        }
+
+        [Fact]
+        public void ApplyWritesTheValuesAndEnablesToTheDevice()
+        {
+            var log = new TextWriterTraceListener(new StringWriter());
+            Trace.Listeners.Add(log);
+            StartAndApply();
+            Trace.Listeners.Remove(log);
+
+            Assert.DoesNotContain("Error in Starting Sequence", log.Writer.ToString()); // the queued write is reported started
+
+            Assert.Equal(new object[] { 1.0, 5.5, 12.0, 0.0, 0.0, 8.0 }, new[] { "pdpSimulationEnable", "pdpSimulation_value", "simulationUnitSlot_0",
+                "sensorTemperatureSimulationEnable", "staticPressureSimulationEnable", "fixedOutputValue" }.Select(n => host.Manager.Device[n]));
+        }
+
+        [Fact]
+        public void StoppingResetsTheValuesOnTheDevice()
+        {
+            StartAndApply();
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+
+            AssertSimulationEndedOnDevice();
+            Assert.False(Find<Control>("grpDataSimulation").Enabled);
+        }
+
+        [Theory]
+        [InlineData("Button1")]
+        [InlineData("Button2")]
+        [InlineData("CloseMenu")]
+        [InlineData("Frame")]
+        public void ClosingEndsTheSimulation(string how)
+        {
+            StartAndApply();
+            Dlg.Answers.Enqueue(how == "Frame" ? DialogResult.OK : DialogResult.Yes);
+            if (how == "Frame")
+                window.Close();
+            else if (how == "CloseMenu")
+                Find<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
+            else
+                Click(how);
+            host.Pump();
+
+            AssertSimulationEndedOnDevice();
+            Assert.True(window.IsDisposed);
+        }
+
+        [Fact]
+        public void ARejectedWriteRestoresThatRecordsValues()
+        {
+            StartAndApply();
+            host.Manager.Device.SetResponseCode("HART_CMD_132_R_CMD_133_W_SLOT_0", 3);
+            Find<Control>("txtPressureValue").Text = "7.5";
+            Click("Button3", DialogResult.OK);
+
+            Assert.Contains(host.Always.LoadResString("RC_PARAMETER_TOO_LARGE"), Dlg.LastText);
+            Assert.Equal(5.5, host["pdpSimulation_value"]);
+            Assert.Equal(5.5, host.Manager.Device["pdpSimulation_value"]);
+            Assert.Equal("5.500", Find<Control>("txtPressureValue").Text);
+        }
+    }
+}
