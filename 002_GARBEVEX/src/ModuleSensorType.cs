@@ -13,7 +13,9 @@ namespace GARBEVEX
         DIFFERENTIAL_MINDEN,
         ILLEGAL_SENSOR,
         MODEL_266HD,
-        MODEL_266HM
+        MODEL_266HM,
+        ProductLeve_Stain_Gauge,
+        ProductLeve_Stain_Gauge_WithGasDensity
 
     }
 }

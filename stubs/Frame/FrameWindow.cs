@@ -123,6 +123,7 @@ namespace Frame
             Application.EnableVisualStyles();
             Functions.Add(Tuple.Create("Operate", (Func<Control>)(() => new SOLVINIX.Operate())));
             Functions.Add(Tuple.Create("Calibration", (Func<Control>)(() => new SOLVINIX.Calibration())));
+            Functions.Add(Tuple.Create("Simulation", (Func<Control>)(() => new SOLVINIX.Simulation())));
             Application.Run(new FrameWindow());
         }
     }
