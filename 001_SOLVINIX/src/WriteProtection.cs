@@ -382,24 +382,24 @@ namespace SOLVINIX
         void dtgButtonControl1_OkButtonClick(object sender, EventArgs e)
         {
             SaveChanges();
-            objSVItems.CloseActivex(strInvokeID);
+            if (objSVItems != null && dtgCtrlItemHandler1.ControlDataModifiedStatus() != DataState.INVALID)
+                objSVItems.CloseActivex(strInvokeID);
         }
 
         void dtgButtonControl1_ApplyButtonClick(object sender, EventArgs e)
         {
-         // selectLkType keeps the deviceLock value read here. SaveChanges checks it too, so a Save
-         // done without an Apply uses the value from the last Apply, or 0 before any Apply.
+         // selectLkType keeps the deviceLock value read here.
          objSVItems.GetItemCurrentUIntValue("deviceLock",ref selectLkType );
            
-        // Only HART 7 devices without the 721 flag take this path. Here a value of 255 means
-        // unlock, so it is committed without starting a write sequence. Any other value is
-        // committed and then "WriteDeviceLock" is forced when connected.
+        // Only HART 7 devices without the 721 flag take this path. Every value, 255 (unlock)
+        // included, is committed and then "WriteDeviceLock" is forced when connected.
         if(objAlwaysView.HARTRevision==7 && !objAlwaysView.isSwVer721)
            {
                if(selectLkType==255)
                {
-                    //The 'Unlock' option selected. No need to enable Onwrite popup.
+                    //The 'Unlock' option selected. It is written like the other choices.
                     dtgCtrlItemHandler1.CommitDataChanges();
+                    objAlwaysView.ForceSequence("WriteDeviceLock");
                }
                else
                {
@@ -464,12 +464,11 @@ namespace SOLVINIX
                     {
                         objGeneralCodesResult = GeneralCodes.INTERNAL_ERROR;
                         // The sequence is chosen in this order: "WriteDeviceLocking" for HART 7
-                        // with the 721 flag, "WriteDeviceLock" for other HART 7 devices unless the
-                        // last Apply read 255, and "WriteProtection_Write" for all remaining
-                        // cases. That includes a HART 7 unlock.
+                        // with the 721 flag, "WriteDeviceLock" for other HART 7 devices, and
+                        // "WriteProtection_Write" for all remaining cases.
                         if(objAlwaysView.HARTRevision==7&&objAlwaysView.isSwVer721)
                             objGeneralCodesResult = objAlwaysView.ForceSequence("WriteDeviceLocking");
-                        else if(objAlwaysView.HARTRevision==7 && !objAlwaysView.isSwVer721 && selectLkType!=255)
+                        else if(objAlwaysView.HARTRevision==7 && !objAlwaysView.isSwVer721)
                             objGeneralCodesResult = objAlwaysView.ForceSequence("WriteDeviceLock");
                         else
                             objGeneralCodesResult = objAlwaysView.ForceSequence("WriteProtection_Write");

@@ -559,6 +559,7 @@ namespace GARBEVEX
         }
         private void swriteProtection_ValueChanged(object sender, ValueChangedEventArgs e)
         {
+            UpdateWriteLock(e.Value);
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace DRAVEVIO.DTM500.Library
             get { return binding; }
         }
 
-        /// <summary>The item's enumeration entries (the value as a number when it has no label) with the value selected.</summary>
+        /// <summary>The item's enumeration entries (the value as a number when it has no label) with the value selected; a value that is none of the entries makes the control INVALID.</summary>
         private void ShowValues()
         {
             lblUnit.Text = binding.Has(ObjectNameUnit) ? binding.Text(ObjectNameUnit, 0) : string.IsNullOrEmpty(ObjectNameUnit) ? CaptionUnit : ObjectNameUnit;
@@ -64,6 +64,7 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             lstEntries = binding.Entries(ObjectNameCombo).ToList();
             double value = Convert.ToDouble(binding.Value(ObjectNameCombo), binding.Culture);
+            binding.Invalid = lstEntries.Count > 0 && !lstEntries.Any(e => e.Key == value);
             if (!lstEntries.Any(e => e.Key == value))
                 lstEntries.Add(new KeyValuePair<double, string>(value, binding.Text(ObjectNameCombo, 0)));
             cboValue.Items.Clear();
