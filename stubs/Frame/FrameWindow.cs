@@ -65,12 +65,14 @@ namespace Frame
         }
 
         /// <summary>Opens a screen of the DTM in a window: Init with the DTM, closed (later) when the screen asks for it, PrepareToRelease when the window closes.</summary>
+        /// <summary>Opens a screen of the DTM in a window: Init with the DTM, closed when the screen asks for it (CloseActivex), PrepareToRelease when the window closes.</summary>
         public Form Open(string functionCall, Control screen)
         {
             IDtmActiveXControl control = (IDtmActiveXControl)screen;
             Form window = new Form { Text = functionCall, ClientSize = screen.Size };
             string invokeId = Guid.NewGuid().ToString();
             Action<string> close = id => { if (id == invokeId && !window.IsDisposed) window.BeginInvoke((Action)window.Close); };
+            Action<string> close = id => { if (id == invokeId) window.Close(); };
             screen.Dock = DockStyle.Fill;
             window.Controls.Add(screen);
             if (!control.Init(invokeId, functionCall, Dtm))
@@ -124,6 +126,7 @@ namespace Frame
             Functions.Add(Tuple.Create("Operate", (Func<Control>)(() => new SOLVINIX.Operate())));
             Functions.Add(Tuple.Create("Calibration", (Func<Control>)(() => new SOLVINIX.Calibration())));
             Functions.Add(Tuple.Create("Simulation", (Func<Control>)(() => new SOLVINIX.Simulation())));
+            Functions.Add(Tuple.Create("Write protection", (Func<Control>)(() => new SOLVINIX.WriteProtection())));
             Application.Run(new FrameWindow());
         }
     }
