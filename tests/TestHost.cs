@@ -70,6 +70,7 @@ namespace Tests
         public void Pump()
         {
             DateTime end = DateTime.Now.AddSeconds(20);
+            Application.DoEvents();
             while (!Manager.Idle)
             {
                 Assert.True(DateTime.Now < end, "sequence still running");

@@ -126,6 +126,7 @@ namespace Tests
             window = Open(host);
             host.Put("swWriteProtection", 1.0);
             Find<DTGHeaderBar>(window, "dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
+            host.Pump();
             Assert.True(window.IsDisposed);
             Assert.Equal(0.0, host["swWriteProtection"]);
 

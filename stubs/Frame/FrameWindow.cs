@@ -64,7 +64,6 @@ namespace Frame
             ShowInfo(null);
         }
 
-        /// <summary>Opens a screen of the DTM in a window: Init with the DTM, closed (later) when the screen asks for it, PrepareToRelease when the window closes.</summary>
         /// <summary>Opens a screen of the DTM in a window: Init with the DTM, closed when the screen asks for it (CloseActivex), PrepareToRelease when the window closes.</summary>
         public Form Open(string functionCall, Control screen)
         {
@@ -72,7 +71,6 @@ namespace Frame
             Form window = new Form { Text = functionCall, ClientSize = screen.Size };
             string invokeId = Guid.NewGuid().ToString();
             Action<string> close = id => { if (id == invokeId && !window.IsDisposed) window.BeginInvoke((Action)window.Close); };
-            Action<string> close = id => { if (id == invokeId) window.Close(); };
             screen.Dock = DockStyle.Fill;
             window.Controls.Add(screen);
             if (!control.Init(invokeId, functionCall, Dtm))
