@@ -62,7 +62,7 @@ namespace Tests
             host.Manager.Device["diagnosisDeviceStatus"] = new[] { 1, 0, 0, 0 };
             host.Connect();
             Assert.Equal(40.0, host["pdpScaleIn_hiLim"]);
-            Assert.Equal(new[] { 0, 0, 0, 0 }, host["diagnosisDeviceStatus"]); // read by upload, not by upload_RO
+            Assert.Equal(new[] { 0, 0, 0, 0, 0, 0 }, host["diagnosisDeviceStatus"]); // read by upload, not by upload_RO
 
             host.Put("pdpScaleIn_hiLim", 30.0);
             Dlg.Answers.Enqueue(DialogResult.OK);

@@ -78,7 +78,7 @@ namespace SOLVINIX
                 // them against the stored snapshot, write ACTIVE or INACTIVE marks, store the
                 // snapshot, then try to unregister. The other condition-code blocks below repeat
                 // this sequence with their own arrays, flags and block string.
-                case ConstantHart.BIT_NO_16:
+                case DTMConstants.DIAGNOSIS_BIT_16:
 
                     // Item names are built as codes item, SEPARATOR, position, SEPARATOR, block
                     // string, for positions 0 to 13. The arrays must therefore hold at least 14
@@ -215,7 +215,7 @@ namespace SOLVINIX
                 // Block 30 is a condition-code block. It follows the same read, diff, store and
                 // unregister sequence as block 16, using the arrays, init flag and shadow flag
                 // with suffix 30.
-                case ConstantHart.BIT_NO_30:
+                case DTMConstants.DIAGNOSIS_BIT_30:
 
                     // Fourteen positions, 0 to 13, are read with BLOCK_NO_STRING_30. The same
                     // null-to-0 and FormatException behaviour applies.
@@ -312,7 +312,7 @@ namespace SOLVINIX
                 #region IDE1150: DPD FHD-34
                 // Block 34 is a condition-code block with the same sequence as block 16, using the
                 // suffix-34 arrays and flags.
-                case ConstantHart.BIT_NO_34:
+                case DTMConstants.DIAGNOSIS_BIT_34:
 
                     // Fourteen positions are read with BLOCK_NO_STRING_34, and each value converts
                     // with the frame culture.
@@ -408,7 +408,7 @@ namespace SOLVINIX
                 #region IDE1150: DPD FHD-34
                 // Block 35 is a condition-code block with the same sequence as block 16, using the
                 // suffix-35 arrays and flags.
-                case ConstantHart.BIT_NO_35:
+                case DTMConstants.DIAGNOSIS_BIT_35:
 
                     // Fourteen positions are read with BLOCK_NO_STRING_35. A non-numeric value
                     // throws and stops the refresh.
@@ -501,7 +501,7 @@ namespace SOLVINIX
                 #region IDE1150: DPD FHD-34
                 // Block 36 is a condition-code block with the same sequence as block 16, using the
                 // suffix-36 arrays and flags.
-                case ConstantHart.BIT_NO_36:
+                case DTMConstants.DIAGNOSIS_BIT_36:
 
                     // Fourteen positions are read with BLOCK_NO_STRING_36, and a null value
                     // converts to 0.
@@ -599,7 +599,7 @@ namespace SOLVINIX
                 #region IDE1150: DPD FHD-34
                 // Block 37 is a condition-code block with the same sequence as block 16, using the
                 // suffix-37 arrays and flags.
-                case ConstantHart.BIT_NO_37:
+                case DTMConstants.DIAGNOSIS_BIT_37:
 
                     // Fourteen positions are read with BLOCK_NO_STRING_37.
                     dblarrConditionCodes37[0] = Convert.ToDouble(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_CODES + ConstantHart.SEPARATOR + ConstantHart.POS_NO_0 + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_37, true), objAlwaysView.CurrentFrameCulture);
@@ -692,7 +692,7 @@ namespace SOLVINIX
                 #region IDE1150: DPD FHD-34
                 // Block 38 is a condition-code block with the same sequence as block 16, using the
                 // suffix-38 arrays and flags.
-                case ConstantHart.BIT_NO_38:
+                case DTMConstants.DIAGNOSIS_BIT_38:
 
                     // Fourteen positions are read with BLOCK_NO_STRING_38.
                     dblarrConditionCodes38[0] = Convert.ToDouble(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_CODES + ConstantHart.SEPARATOR + ConstantHart.POS_NO_0 + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_38, true), objAlwaysView.CurrentFrameCulture);
@@ -784,7 +784,7 @@ namespace SOLVINIX
 
                 // Block 41 is a condition-code block with the same sequence as block 16, using the
                 // suffix-41 arrays and flags.
-                case ConstantHart.BIT_NO_41:
+                case DTMConstants.DIAGNOSIS_BIT_41:
                     // Fourteen positions are read with BLOCK_NO_STRING_41.
                     dblarrConditionCodes41[0] = Convert.ToDouble(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_CODES + ConstantHart.SEPARATOR + ConstantHart.POS_NO_0 + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_41, true), objAlwaysView.CurrentFrameCulture);
                     dblarrConditionCodes41[1] = Convert.ToDouble(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_CODES + ConstantHart.SEPARATOR + ConstantHart.POS_NO_1 + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_41, true), objAlwaysView.CurrentFrameCulture);
@@ -876,7 +876,7 @@ namespace SOLVINIX
 
                 // Block 42 is a condition-code block with the same sequence as block 16, using the
                 // suffix-42 arrays and flags.
-                case ConstantHart.BIT_NO_42:
+                case DTMConstants.DIAGNOSIS_BIT_42:
                     // Fourteen positions are read with BLOCK_NO_STRING_42.
                     dblarrConditionCodes42[0] = Convert.ToDouble(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_CODES + ConstantHart.SEPARATOR + ConstantHart.POS_NO_0 + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_42, true), objAlwaysView.CurrentFrameCulture);
                     dblarrConditionCodes42[1] = Convert.ToDouble(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_CODES + ConstantHart.SEPARATOR + ConstantHart.POS_NO_1 + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_42, true), objAlwaysView.CurrentFrameCulture);
@@ -970,7 +970,7 @@ namespace SOLVINIX
 
                 // Block 4 has no diff. Every call overwrites alarmPDPCounter, alarmPDPTime and
                 // alarmPDPLastTime from five item values.
-                case ConstantHart.BIT_NO_4:
+                case DTMConstants.DIAGNOSIS_BIT_4:
                     // A null value converts to 0. A string that is not an integer throws
                     // FormatException, and a number outside the int range throws
                     // OverflowException. A non-integral number delivered by the item is rounded,
@@ -1018,7 +1018,7 @@ namespace SOLVINIX
                     break;
                 // Block 5 follows the same steps as block 4 and fills alarmSPCounter, alarmSPTime
                 // and alarmSPLastTime with BLOCK_NO_STRING_5.
-                case ConstantHart.BIT_NO_5:
+                case DTMConstants.DIAGNOSIS_BIT_5:
                     alarmSPCounter = Convert.ToInt32(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_ALARM_COUNTER + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_5, true), objAlwaysView.CurrentFrameCulture);
                     iDaySinceStartup = Convert.ToInt32(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_ALARM_TIME_COUNTER_DAY + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_5, true), objAlwaysView.CurrentFrameCulture);
                     iMseCount = Convert.ToInt32(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_ALARM_TIME_COUNTER_MSEC + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_5, true), objAlwaysView.CurrentFrameCulture);
@@ -1043,7 +1043,7 @@ namespace SOLVINIX
                     break;
                 // Block 6 follows the same steps as block 4 and fills alarmSTCounter, alarmSTTime
                 // and alarmSTLastTime with BLOCK_NO_STRING_6.
-                case ConstantHart.BIT_NO_6:
+                case DTMConstants.DIAGNOSIS_BIT_6:
                     alarmSTCounter = Convert.ToInt32(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_ALARM_COUNTER + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_6, true), objAlwaysView.CurrentFrameCulture);
                     iDaySinceStartup = Convert.ToInt32(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_ALARM_TIME_COUNTER_DAY + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_6, true), objAlwaysView.CurrentFrameCulture);
                     iMseCount = Convert.ToInt32(objDtgItems.GetItemCurrentValue(ConstantHart.ITEM_NAME_DIAGNOSIS_CONDITION_DETAILS_ALARM_TIME_COUNTER_MSEC + ConstantHart.SEPARATOR + ConstantHart.BLOCK_NO_STRING_6, true), objAlwaysView.CurrentFrameCulture);

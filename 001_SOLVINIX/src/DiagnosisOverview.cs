@@ -352,9 +352,11 @@ namespace SOLVINIX
 				// Cancelling leaves simulation on and the check box checked.
 				chkSimOffOn.Checked = true;
 			}
-			// Both trees refresh on every path, including the cancelled ones.
+			// Both trees refresh on every path, including the cancelled ones, which follow the
+			// device again too.
 			diagOverviewTree.FireTimerEvent();
 			diagnosisTreeSimln.FireTimerEvent();
+			blnInitializing = false;
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)

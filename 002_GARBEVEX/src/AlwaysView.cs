@@ -45,7 +45,7 @@ namespace GARBEVEX
         private bool blnCalibrationActive = false;
         private bool blnCommunicationActive = false;
         private int[] intarrDiagTmp = new int[4];
-        private byte[] bytarrDiagbytes = new byte[4];
+        private byte[] bytarrDiagbytes = new byte[6];
         string enmStr = string.Empty;
         private ItemListtype objEnumType;
         private EasySetupCalculate objEasySetupCalculate;

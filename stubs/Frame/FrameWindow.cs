@@ -71,12 +71,14 @@ namespace Frame
             Form window = new Form { Text = functionCall, ClientSize = screen.Size };
             screen.Dock = DockStyle.Fill;
             window.Controls.Add(screen);
-            if (!control.Init(Guid.NewGuid().ToString(), functionCall, Dtm))
+            string invokeId = Guid.NewGuid().ToString();
+            if (!control.Init(invokeId, functionCall, Dtm))
             {
                 window.Dispose();
                 return null;
             }
             window.FormClosed += (s, e) => control.PrepareToRelease();
+            Dtm.Manager.CloseActivexRequested += id => { if (id == invokeId) window.Close(); };
             window.Show(this);
             return window;
         }
@@ -118,7 +120,10 @@ namespace Frame
         private static void Main()
         {
             Application.EnableVisualStyles();
-            Application.Run(new FrameWindow());
+            Functions.Add(Tuple.Create("Diagnosis", (Func<Control>)(() => new SOLVINIX.Diagnosis())));
+            FrameWindow window = new FrameWindow();
+            window.Dtm.Manager.StartPolling();
+            Application.Run(window);
         }
     }
 }

@@ -230,6 +230,8 @@ namespace DRAVEVIO.DTM500.Library
             if (item == null)
                 return GeneralCodes.Not_Found;
             item.Views[viewHandle] = shadow;
+            if (dpType > 0) // the callers' update interval: the item is polled (Polling.cs)
+                AddPoll(item, viewHandle);
             itemHandle = item.Handle;
             return GeneralCodes.OK;
         }

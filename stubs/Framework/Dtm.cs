@@ -19,10 +19,12 @@ namespace DRAVEVIO.DTM500.Library
         {
             Manager = new AppletItemManager();
             Manager.SetDeviceValue("&&private_PM&&TagName", tagName);
-            Manager.SetDeviceValue("&&private&&UserLevel", (int)SV4USER.Specialist);
             alwaysView = Activator.CreateInstance(Type.GetType("GARBEVEX.AlwaysView, GARBEVEX", true));
             ((IDTMStartAlwaysCallback)alwaysView).Initialize(this);
             Manager.fncRegisterView((IView)alwaysView);
+            // the frame's user and language, once the start-always view listens
+            Manager.SetDeviceValue("&&private&&UserLevel", (int)SV4USER.Specialist);
+            Manager.SetDeviceValue("&&private&&CountryCode", 1033);
             Manager.fncRegisterView(this);
         }
 

@@ -113,6 +113,7 @@ namespace DRAVEVIO.DTM500.Library
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, int options, string caption, string helpFile);
         DialogResult DTGMessageBox(string text, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, MessageBoxOptions options, string caption, string helpFile, long helpId);
         void DTGErrorMsg(string component, SeverityLevel severity, string message);
+        ICComDlg ComDlg { get; }
     }
 
     public interface IResourceServer

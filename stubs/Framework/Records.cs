@@ -59,6 +59,9 @@ namespace DRAVEVIO.DTM500.Library
                     SetDeviceValue(name, Device[name]);
                 }
             }
+            // the response data of a read of byte arrays, e.g. command 48's status bytes
+            if (!write && record.Items.Count > 0 && record.Items.All(n => Device[n] is int[]))
+                SetDeviceValue("&&Record_Response&&" + record.Name, record.Items.SelectMany(n => (int[])Device[n]).ToArray());
         }
     }
 
