@@ -82,6 +82,7 @@ namespace Tests
             var screen = Open(host);
             var list = Find<ListView>(screen, "prntlstviewDiagnosisRec");
             Find<CheckBox>(screen, "ChkStartProtolRec").Checked = true;
+            host.Put("ALARM_BELL_ENABLE", 1); // each new alarm rings
             Status(host, 0x05, 0, 0, 0, 0, 0);
             Status(host, 0x01, 0, 0, 0, 0, 0); // sensor temperature clears: its row is kept, marked
             Status(host, 0x05, 0, 0, 0, 0, 0);
@@ -97,7 +98,8 @@ namespace Tests
             string file = Path.GetTempFileName();
             ((IDlg)Dlg.GetInstance).ComDlg.FileName = file;
             Click(host, Find<Button>(screen, "btnSave"), DialogResult.OK);
-            Assert.Equal("Failure,Sensor temperature failure,The sensor temperature measurement is defective.,Replace the sensor.,2", File.ReadAllLines(file)[2]);
+            Assert.Equal(new[] { "Severity,Condition,Possible cause,Suggested action,Count", "Failure,Sensor temperature failure,The sensor temperature measurement is defective.,Replace the sensor.,2" },
+                File.ReadAllLines(file).Where((l, i) => i != 1));
             var trace = new StringWriter();
             Trace.Listeners.Add(new TextWriterTraceListener(trace));
             Click(host, Find<Button>(screen, "btnPrint"));

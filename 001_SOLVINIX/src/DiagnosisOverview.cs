@@ -378,7 +378,7 @@ namespace SOLVINIX
 				StreamWriter streamWriter = new StreamWriter(fileName);
 				// The header holds five labels; each row below writes the first five subitems,
 				// joined by commas with no quoting.
-				string value = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + "," + objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_DIAG_TIMESTAMP");
+				string value = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + "," + objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_ALARMCOUNT");
 				streamWriter.WriteLine(value);
 				for (int i = 0; i < prntlstviewDiagnosisRec.Items.Count; i++)
 				{

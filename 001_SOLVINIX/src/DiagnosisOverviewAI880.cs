@@ -232,7 +232,7 @@ namespace SOLVINIX
                 // The header has five fields, matching the five cells written per row below.
                 string strData = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") +
                                  "," +
-                                 objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_DIAG_TIMESTAMP");
+                                 objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_ALARMCOUNT");
                 objWriter.WriteLine(strData);
 
                 for (int i = 0; i < prntlstviewDiagnosisRec.Items.Count; i++)
