@@ -352,9 +352,11 @@ namespace SOLVINIX
 				// Cancelling leaves simulation on and the check box checked.
 				chkSimOffOn.Checked = true;
 			}
-			// Both trees refresh on every path, including the cancelled ones.
+			// Both trees refresh on every path, including the cancelled ones, which follow the
+			// device again too.
 			diagOverviewTree.FireTimerEvent();
 			diagnosisTreeSimln.FireTimerEvent();
+			blnInitializing = false;
 		}
 
 		private void btnSave_Click(object sender, EventArgs e)
@@ -376,7 +378,7 @@ namespace SOLVINIX
 				StreamWriter streamWriter = new StreamWriter(fileName);
 				// The header holds five labels; each row below writes the first five subitems,
 				// joined by commas with no quoting.
-				string value = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + "," + objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_DIAG_TIMESTAMP");
+				string value = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + "," + objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_ALARMCOUNT");
 				streamWriter.WriteLine(value);
 				for (int i = 0; i < prntlstviewDiagnosisRec.Items.Count; i++)
 				{

@@ -125,7 +125,10 @@ namespace Frame
             Functions.Add(Tuple.Create("Calibration", (Func<Control>)(() => new SOLVINIX.Calibration())));
             Functions.Add(Tuple.Create("Simulation", (Func<Control>)(() => new SOLVINIX.Simulation())));
             Functions.Add(Tuple.Create("Write protection", (Func<Control>)(() => new SOLVINIX.WriteProtection())));
-            Application.Run(new FrameWindow());
+            Functions.Add(Tuple.Create("Diagnosis", (Func<Control>)(() => new SOLVINIX.Diagnosis())));
+            FrameWindow window = new FrameWindow();
+            window.Dtm.Manager.StartPolling();
+            Application.Run(window);
         }
     }
 }

@@ -22,7 +22,9 @@ namespace DRAVEVIO.DTM500.Library
             alwaysView = Activator.CreateInstance(Type.GetType("GARBEVEX.AlwaysView, GARBEVEX", true));
             ((IDTMStartAlwaysCallback)alwaysView).Initialize(this);
             Manager.fncRegisterView((IView)alwaysView);
+            // the frame's user and language, once the start-always view listens
             Manager.SetDeviceValue("&&private&&UserLevel", (int)SV4USER.Specialist);
+            Manager.SetDeviceValue("&&private&&CountryCode", 1033);
             Manager.fncRegisterView(this);
         }
 
