@@ -57,7 +57,7 @@ namespace Tests
         [Fact]
         public void OpeningMirrorsTheDevicesSimulation()
         {
-            host.Manager.Device["diagnosisDeviceStatus"] = new[] { 0, 0, 0, 3 };
+            host.Manager.Device["diagnosisDeviceStatus"] = new[] { 0, 0, 0, 0x40, 2, 0 };
             host.Manager.Device["pdpSimulationEnable"] = 1.0;
             Open();
 

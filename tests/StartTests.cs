@@ -113,7 +113,7 @@ namespace Tests
         public void OnlineDeviceStatusNamesTheSetDiagnosisBits()
         {
             var host = new TestHost();
-            host.Manager.Device["diagnosisDeviceStatus"] = new[] { 1, 0, 0, 1 };
+            host.Manager.Device["diagnosisDeviceStatus"] = new[] { 1, 0, 0, 0x40, 0, 0 };
             host.Connect(); // the frame asks for the status already
 
             var flag = DeviceStatusFlag.DeviceStatus_Ok;

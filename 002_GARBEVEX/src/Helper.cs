@@ -100,13 +100,13 @@ namespace GARBEVEX
         }
 
         /// <summary>
-        /// Which simulation the device reports in diagnosisDeviceStatus: byte 3 bit 0 = inputs,
-        /// bit 1 = current output (as Diagnosis_Bit_Def bits 24 and 25).
+        /// Which simulation the device reports in diagnosisDeviceStatus: Diagnosis_Bit_Def bit 30
+        /// (byte 3, 0x40) = inputs, bit 33 (byte 4, 0x02) = current output.
         /// </summary>
         public static SimulationType GetDiagnosisBit(int[] intarrDiagnosisStatus)
         {
-            bool blnInputs = (intarrDiagnosisStatus[3] & 0x01) != 0;
-            bool blnOutput = (intarrDiagnosisStatus[3] & 0x02) != 0;
+            bool blnInputs = (intarrDiagnosisStatus[3] & 0x40) != 0;
+            bool blnOutput = (intarrDiagnosisStatus[4] & 0x02) != 0;
             return blnInputs && blnOutput ? SimulationType.BOTH : blnInputs ? SimulationType.INPUT_SIMULATION_ACTIVE : blnOutput ? SimulationType.LOOP_TEST : SimulationType.NONE;
         }
 
