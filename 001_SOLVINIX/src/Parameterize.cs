@@ -395,7 +395,7 @@ namespace SOLVINIX
             // them.
             AssignUnitsBeforeDownload();
             string sequenceName;
-            if (objAlwaysView.ModuleType != ModuleSensorType.PRESSURE_SENSOR)
+            if (objAlwaysView.ModuleType != ModuleSensorType.DIFFERENTIAL_LENNO)
             {
                 sequenceName = "Parameterize_Download_NoWrite";
             }
@@ -718,7 +718,7 @@ namespace SOLVINIX
 
             // The static pressure branch and its pages exist only for pressure sensor modules. The
             // totalizer also appears for level sensors.
-            if (objAlwaysView.ModuleType == ModuleSensorType.PRESSURE_SENSOR)
+            if (objAlwaysView.ModuleType == ModuleSensorType.DIFFERENTIAL_LENNO)
             {
                 ShowHideConfigTreeNode(strParaProcessVariables, strStaticPressure, true);
                 ShowHideConfigTreeNode(strParaOutput, strStaticPressure, true );
@@ -731,7 +731,7 @@ namespace SOLVINIX
                 ShowHideTreeNode(strStaticPressure, false);
             }
 
-            if ((objAlwaysView.ModuleType == ModuleSensorType.PRESSURE_SENSOR) ||
+            if ((objAlwaysView.ModuleType == ModuleSensorType.DIFFERENTIAL_LENNO) ||
                 (objAlwaysView.ModuleType == ModuleSensorType.LEVEL_SENSOR))
             {
                 ShowHideTreeNode(strParaTotalizer, true);
@@ -756,6 +756,8 @@ namespace SOLVINIX
         {
             if (objAlwaysView != null)
             {
+                // The module and seal-count rules decide Totalizer and Remote Seals outside read-only mode.
+                ExecuteTreeNodeRules();
                 //Only Display button needs to be hidden in ReadOnlyMode
                 ShowHideTreeNode(strParaDisplay, true);
                 overview.EnableDisableDisplayButton = true;
@@ -767,18 +769,16 @@ namespace SOLVINIX
                 ShowHideTreeNode(strPDP, true);
                 overview.EnableDisablePdpButtons = true;
 
-                ShowHideTreeNode(strParaTotalizer, true);
                 overview.EnableDisableTotalizerButton = true;
 
                 ShowHideTreeNode(strParaSensorMaterial, true);
                 overview.EnableDisableSensorMaterialButton = true;
 
-                ShowHideTreeNode(strParaRemoteSeal, true);
                 ShowHideTreeNode(strParaGeneral, true);
                 overview.EnableDisableGeneralButton = true;
 
                 //Only PRTS need to be hidden if primary is not HP
-                if (objAlwaysView.ModuleType == ModuleSensorType.PRESSURE_SENSOR)
+                if (objAlwaysView.ModuleType == ModuleSensorType.DIFFERENTIAL_LENNO)
                 {
                     ShowHideConfigTreeNode(strParaProcessVariables, strStaticPressure, true);
                     ShowHideConfigTreeNode(strParaOutput, strStaticPressure, true);
@@ -799,14 +799,14 @@ namespace SOLVINIX
 
                     overview.EnableDisableGeneralButton = false;
                     //off sub nodes for DP
-                    if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.HrtMapCplPrs)
+                    if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.PV_P_DP)
                     {
                         ShowHideConfigTreeNode(strParaProcessVariables, strStaticPressure, false);
                         ShowHideConfigTreeNode(strParaOutput, strStaticPressure, false);
                         ShowHideTreeNode(strStaticPressure, false);
                         overview.EnableDisableSpButtons = false;
                     }
-                    if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.HrtMapCplTmp)
+                    if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.PV_STATIC_PRESSURE)
                     {
                         ShowHideConfigTreeNode(strParaProcessVariables, strPDP, false);
                         ShowHideConfigTreeNode(strParaTransferFunction, strPDP, false);
@@ -1996,7 +1996,7 @@ namespace SOLVINIX
             if (!blnDontSave)
             {
                 string sequenceName;
-                if (objAlwaysView.ModuleType != ModuleSensorType.PRESSURE_SENSOR)
+                if (objAlwaysView.ModuleType != ModuleSensorType.DIFFERENTIAL_LENNO)
                 {
                     sequenceName = "Parameterize_Download_NoWrite";
                 }
@@ -2354,7 +2354,7 @@ namespace SOLVINIX
             {
                 blnDontSave = false;
                 string sequenceName;
-                if (objAlwaysView.ModuleType != ModuleSensorType.PRESSURE_SENSOR)
+                if (objAlwaysView.ModuleType != ModuleSensorType.DIFFERENTIAL_LENNO)
                 {
                     sequenceName = "Parameterize_Download_NoWrite";
                 }
@@ -2379,7 +2379,7 @@ namespace SOLVINIX
             {
                 blnDontSave = false;
                 string sequenceName;
-                if (objAlwaysView.ModuleType != ModuleSensorType.PRESSURE_SENSOR)
+                if (objAlwaysView.ModuleType != ModuleSensorType.DIFFERENTIAL_LENNO)
                 {
                     sequenceName = "Parameterize_Download_NoWrite";
                 }

@@ -259,8 +259,8 @@ namespace SOLVINIX
 
             if (OnBusinessRuleExecution != null)
             {
-                this.OnBusinessRuleExecution(this, new BusinessRuleEventArgs(grpPVBias.Text, grpPVBias.Visible ));
-                this.OnBusinessRuleExecution(this, new BusinessRuleEventArgs(grpParallelShift.Text, grpParallelShift.Visible));
+                this.OnBusinessRuleExecution(this, new BusinessRuleEventArgs(grpPVBias.Text, enmHARTReadOnlyMode != ReadOnlyMode.ReadOnly));
+                this.OnBusinessRuleExecution(this, new BusinessRuleEventArgs(grpParallelShift.Text, enmHARTReadOnlyMode != ReadOnlyMode.ReadOnly));
             }
 
         }
@@ -1231,7 +1231,7 @@ namespace SOLVINIX
 
             if (objAlwaysView.GetHARTReadOnlyMode == ReadOnlyMode.ReadOnly)
             {
-                if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.Primary)
+                if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.PV_P_DP)
                 {
                     txtPV.ObjectNameText = "primaryValue";
                     txtPV.ObjectNameUnit = "primaryValueScaleIn_unit";

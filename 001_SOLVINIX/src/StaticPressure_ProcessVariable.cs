@@ -876,7 +876,7 @@ namespace SOLVINIX
             // any other mapping, nothing is registered.
             if (objAlwaysView.GetHARTReadOnlyMode == ReadOnlyMode.ReadOnly)
             {
-                if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.StaticPressure)
+                if (objAlwaysView.PrimaryHartMapping == HartMappingEnm.PV_STATIC_PRESSURE)
                 {
                     txtPV.ObjectNameText = "primaryValue";
                     txtPV.ObjectNameUnit = "primaryValueScaleIn_unit";

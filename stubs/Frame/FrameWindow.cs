@@ -64,19 +64,22 @@ namespace Frame
             ShowInfo(null);
         }
 
-        /// <summary>Opens a screen of the DTM in a window: Init with the DTM, PrepareToRelease when the window closes.</summary>
+        /// <summary>Opens a screen of the DTM in a window: Init with the DTM, closed (later) when the screen asks for it, PrepareToRelease when the window closes.</summary>
         public Form Open(string functionCall, Control screen)
         {
             IDtmActiveXControl control = (IDtmActiveXControl)screen;
             Form window = new Form { Text = functionCall, ClientSize = screen.Size };
+            string invokeId = Guid.NewGuid().ToString();
+            Action<string> close = id => { if (id == invokeId && !window.IsDisposed) window.BeginInvoke((Action)window.Close); };
             screen.Dock = DockStyle.Fill;
             window.Controls.Add(screen);
-            if (!control.Init(Guid.NewGuid().ToString(), functionCall, Dtm))
+            if (!control.Init(invokeId, functionCall, Dtm))
             {
                 window.Dispose();
                 return null;
             }
-            window.FormClosed += (s, e) => control.PrepareToRelease();
+            Dtm.Manager.CloseActivexRequested += close;
+            window.FormClosed += (s, e) => { Dtm.Manager.CloseActivexRequested -= close; control.PrepareToRelease(); };
             window.Show(this);
             return window;
         }
@@ -118,6 +121,7 @@ namespace Frame
         private static void Main()
         {
             Application.EnableVisualStyles();
+            Functions.Add(Tuple.Create("Parameterize", (Func<Control>)(() => new SOLVINIX.Parameterize())));
             Application.Run(new FrameWindow());
         }
     }

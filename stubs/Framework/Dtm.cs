@@ -19,10 +19,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             Manager = new AppletItemManager();
             Manager.SetDeviceValue("&&private_PM&&TagName", tagName);
-            Manager.SetDeviceValue("&&private&&UserLevel", (int)SV4USER.Specialist);
             alwaysView = Activator.CreateInstance(Type.GetType("GARBEVEX.AlwaysView, GARBEVEX", true));
             ((IDTMStartAlwaysCallback)alwaysView).Initialize(this);
             Manager.fncRegisterView((IView)alwaysView);
+            Manager.SetDeviceValue("&&private&&UserLevel", (int)SV4USER.Specialist);
             Manager.fncRegisterView(this);
         }
 

@@ -59,6 +59,8 @@ namespace DRAVEVIO.DTM500.Library
                     SetDeviceValue(name, Device[name]);
                 }
             }
+            if (write)
+                Device.Execute(record.WriteCommand);
         }
     }
 

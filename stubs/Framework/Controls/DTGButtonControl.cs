@@ -1,11 +1,16 @@
 // Stand-in for the framework's DTGButtonControl: the row of up to four dialog buttons (OK, Cancel, Apply, …) at the bottom of a screen.
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public partial class DTGButtonControl : UserControl
     {
+        private static readonly Dictionary<string, string> dictCaptions = new Dictionary<string, string>
+        {
+            { "DTGBUTTONCONTROL_OK", "OK" }, { "DTGBUTTONCONTROL_CANCEL", "Cancel" }, { "DTGBUTTONCONTROL_APPLY", "Apply" }, { "DTGBUTTONCONTROL_CLOSE", "Close" }
+        };
         private readonly Button[] arrButtons = { new Button(), new Button(), new Button(), new Button() };
 
         public DTGButtonControl()
@@ -24,19 +29,26 @@ namespace DRAVEVIO.DTM500.Library
 
         public event EventHandler Button3Click;
 
+        /// <summary>The control's own resource keys show as their captions.</summary>
+        private static string Caption(string text)
+        {
+            string caption;
+            return text != null && dictCaptions.TryGetValue(text, out caption) ? caption : text;
+        }
+
         private void Raise(EventHandler handler, EventArgs e)
         {
             if (handler != null)
                 handler(this, e);
         }
 
-        public string Button1Text { get { return arrButtons[0].Text; } set { arrButtons[0].Text = value; } }
+        public string Button1Text { get { return arrButtons[0].Text; } set { arrButtons[0].Text = Caption(value); } }
 
-        public string Button2Text { get { return arrButtons[1].Text; } set { arrButtons[1].Text = value; } }
+        public string Button2Text { get { return arrButtons[1].Text; } set { arrButtons[1].Text = Caption(value); } }
 
-        public string Button3Text { get { return arrButtons[2].Text; } set { arrButtons[2].Text = value; } }
+        public string Button3Text { get { return arrButtons[2].Text; } set { arrButtons[2].Text = Caption(value); } }
 
-        public string Button4Text { get { return arrButtons[3].Text; } set { arrButtons[3].Text = value; } }
+        public string Button4Text { get { return arrButtons[3].Text; } set { arrButtons[3].Text = Caption(value); } }
 
         public bool Button1Enabled { get { return arrButtons[0].Enabled; } set { arrButtons[0].Enabled = value; } }
 

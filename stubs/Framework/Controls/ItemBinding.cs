@@ -132,13 +132,13 @@ namespace DRAVEVIO.DTM500.Library
 
         internal void Commit()
         {
-            ForEach(items.Core.CommitEdit);
+            ForEach(i => items.Core.CommitEdit(i));
         }
 
         internal void Discard()
         {
             Invalid = false;
-            ForEach(items.Core.DiscardEdit);
+            ForEach(i => items.Core.DiscardEdit(i));
             refresh();
         }
 

@@ -1,0 +1,386 @@
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using SOLVINIX;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Parameterize, its Overview, Current output and process variable pages, opened by the frame on the simulated transmitter.</summary>
+    public class ParameterizeTests
+    {
+        private readonly TestHost host = new TestHost();
+        private Parameterize screen;
+        private Form window;
+
+        private Parameterize Open()
+        {
+            host.Connect();
+            screen = new Parameterize();
+            window = host.Frame.Open("Parameterize", screen);
+            host.Pump();
+            return screen;
+        }
+
+        private static T Get<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        private T Page<T>(string name, string control) where T : Control
+        {
+            return Get<T>(Get<UserControl>(screen, name), control);
+        }
+
+        private string Title => Get<Control>(screen, "dtglblWindowName").Text;
+
+        private int HelpId => ((IContextHelp)screen).ContextHelpID;
+
+        private RadTreeNode Node(params string[] path)
+        {
+            RadTreeNode node = Get<RadTreeView>(screen, "parameterizeTree").Nodes[0];
+            return path.Aggregate(node, (n, text) => n.Nodes[text]);
+        }
+
+        /// <summary>A mouse click on a tree node.</summary>
+        private void Click(RadTreeNode node)
+        {
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(node.TreeView, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
+            host.Pump();
+        }
+
+        private void Click(string page, string button)
+        {
+            Page<Button>(page, button).PerformClick();
+            host.Pump();
+        }
+
+        private ToolStripItem Header(string text)
+        {
+            return Get<DTGHeaderBar>(screen, "dtgHeaderBar1").Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
+        }
+
+        /// <summary>OK, Cancel (Close) and Apply at the bottom.</summary>
+        private Button Bottom(int index)
+        {
+            return Get<DTGButtonControl>(screen, "dtgButtonControl1").Controls[0].Controls.OfType<Button>().ElementAt(index);
+        }
+
+        private void Press(ToolStripItem item)
+        {
+            item.PerformClick();
+            host.Pump();
+            Application.DoEvents();
+        }
+
+        private void Press(Button button)
+        {
+            button.PerformClick();
+            host.Pump();
+            Application.DoEvents();
+        }
+
+        /// <summary>Picks the entry of the combo box as a user does.</summary>
+        private static void Select(DTGLblCmbUnit field, string entry)
+        {
+            ComboBox box = field.Controls.OfType<ComboBox>().First();
+            box.SelectedIndex = box.Items.IndexOf(entry);
+            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { System.EventArgs.Empty });
+        }
+
+        /// <summary>Types the text into the field and presses Enter.</summary>
+        private static void Type(DTGLabelTextUnit field, string text)
+        {
+            TextBox box = field.Controls.OfType<TextBox>().First();
+            box.Text = text;
+            box.Modified = true;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        private static string Shown(Control field)
+        {
+            return field.Controls.OfType<Control>().First(c => c is TextBox || c is ComboBox).Text;
+        }
+
+        private bool Closed => window.IsDisposed;
+
+        private void Overview(string text, string group = "overview")
+        {
+            Press(Get<Control>(screen, group).Controls.OfType<Button>().First(b => b.Text == text));
+        }
+
+        [Fact]
+        public void OpenBuildsTheTreeForTheDeviceAndShowsTheOverview()
+        {
+            Open();
+
+            Assert.True(Node("Static pressure", "Process variable").Visible);
+            Assert.True(Node("Differential pressure", "Process variable", "PV bias").Visible);
+            Assert.True(Node("Totalizer").Visible);
+            Assert.False(Node("Remote seals").Visible);
+            Assert.True(Get<UserControl>(screen, "overview").Visible);
+            Assert.Equal("Parameterize > Overview", Title);
+            Assert.Equal(1083, HelpId);
+
+            host.Manager.Device["remoteSealNumber"] = 3.0;
+            Assert.True(host.Request(OnlineParameterizeRequest.Upload_Parameter));
+            Assert.True(Node("Remote seals").Visible);
+        }
+
+        [Fact]
+        public void TreeNodesAndOverviewButtonsShowThePages()
+        {
+            Open();
+            Click(Node("Static pressure", "Process variable"));
+            Assert.True(Get<UserControl>(screen, "staticPressure_ProcessVariable").Visible);
+            Assert.False(Get<UserControl>(screen, "processVariable").Visible);
+            Assert.Equal("Parameterize>Static pressure > Process variable", Title);
+            Assert.Equal(1123, HelpId);
+
+            Click(Node("Overview"));
+            Overview("Output", "DTM_STATICPRESSURE");
+            Assert.True(Get<UserControl>(screen, "staticPressure_Output").Visible);
+            Assert.Equal(1131, HelpId);
+
+            Click(Node("Overview"));
+            Overview("Current output");
+            Assert.True(Get<UserControl>(screen, "current_Output").Visible);
+            Assert.Equal("Parameterize > Current output", Title);
+        }
+
+        [Fact]
+        public void FromDeviceShowsTheDeviceValuesInThePages()
+        {
+            Open();
+            Click(Node("Differential pressure", "Process variable"));
+            host.Manager.Device["alarmHighValue"] = 22.5;
+            host.Manager.Device["pdpUnitValue"] = 12.0;
+            Press(Header("From device"));
+            Assert.Equal("22.500", Shown(Page<DTGLabelTextUnit>("current_Output", "txtHighAlarm")));
+            Assert.Equal("12.0000", Shown(Page<DTGLabelTextUnit>("processVariable", "txtPV")));
+        }
+
+        [Fact]
+        public void ApplyWithTheDeviceAsSourceWritesTheChangesAndTheUnitCodes()
+        {
+            Open();
+            Press(Header("Device"));
+            host.Put("pdpScaleIn_unit", 7.0);
+            Type(Page<DTGLabelTextUnit>("processVariable", "txtUpperRangeValue"), "3");
+            Press(Bottom(2));
+            Assert.Equal(3.0, host.Manager.Device["pdpScaleIn_hiLim"]);
+            Assert.Equal(7.0, host.Manager.Device["deviceVariableUnitsCode_PDP"]);
+            Assert.False(Closed);
+        }
+
+        [Fact]
+        public void OkWithTheDatabaseAsSourceAsksAndWritesThroughTheFrame()
+        {
+            Open();
+            Press(Header("Database"));
+            Type(Page<DTGLabelTextUnit>("current_Output", "txtLowAlarm"), "3.5");
+            Dlg.Answers.Enqueue(DialogResult.Yes);
+            Press(Bottom(0));
+            Assert.Equal("Do you want to write the changes to the device?", Dlg.LastText);
+            Assert.Equal(3.5, host.Manager.Device["alarmLowValue"]);
+            Assert.True(Closed);
+        }
+
+        [Fact]
+        public void CancelDiscardsTheChanges()
+        {
+            Open();
+            Type(Page<DTGLabelTextUnit>("current_Output", "txtLowAlarm"), "3.5");
+            Press(Bottom(1));
+            Assert.Equal(3.6, host["alarmLowValue"]);
+            Assert.True(Closed);
+        }
+
+        [Fact]
+        public void ClosingWithChangesAsksToSave()
+        {
+            Open();
+            Type(Page<DTGLabelTextUnit>("current_Output", "txtLowAlarm"), "3.5");
+            Dlg.Answers.Enqueue(DialogResult.No);
+            window.Close();
+            Assert.Equal("Do you want to save the changes?", Dlg.LastText);
+            Assert.Equal(3.6, host["alarmLowValue"]);
+        }
+
+        [Fact]
+        public void InvalidDataAsksBeforeClosing()
+        {
+            Open();
+            Type(Page<DTGLabelTextUnit>("current_Output", "txtLowAlarm"), "low");
+            Dlg.Answers.Enqueue(DialogResult.Yes);
+            Press(Bottom(0));
+            Assert.Equal("Some entries are invalid. Discard them and close?", Dlg.LastText);
+            Assert.True(Closed);
+        }
+
+        [Fact]
+        public void DataSourceSwitchAndSensorTemperatureUnitFollowUp()
+        {
+            Open();
+            Press(Header("Database"));
+            Assert.Equal("Parameterize > Overview - Offline", Title);
+            host.Manager.Device["pdpScaleIn_hiLim"] = 35.0;
+            Press(Header("Device"));
+            Assert.Equal("Parameterize > Overview - Online", Title);
+            Assert.Equal(35.0, host["pdpScaleIn_hiLim"]);
+
+            host.Push("sensorTemperatureUnit", 33.0);
+            Assert.Equal(33.0, host["deviceVariableUnitsCode_ST"]);
+        }
+
+        [Theory]
+        [InlineData(SV4USER.SV4_GUEST, false, false, "Close")]
+        [InlineData(SV4USER.SV4_OPERATOR, true, false, "Close")]
+        [InlineData(SV4USER.SV4_TECHNICIAN, true, true, "Cancel")]
+        public void UserLevelsGateTheDeviceButtonsAndTheProcessVariableInputs(SV4USER level, bool fromDevice, bool writes, string close)
+        {
+            host.Connect();
+            host.Push("&&private&&UserLevel", (int)level);
+            Open();
+            Assert.Equal(fromDevice, Header("From device").Enabled);
+            Assert.Equal(writes, Header("To device").Enabled);
+            Assert.Equal(writes, Bottom(2).Visible);
+            Assert.Equal(close, Bottom(1).Text);
+            Assert.Equal(writes, Page<RadioButton>("processVariable", "radioValueInput").Enabled);
+        }
+
+        [Fact]
+        public void FdtLockAndDisconnectTakeTheWritingAway()
+        {
+            Open();
+            host.Push("&&private_Fdt&&Locked", true);
+            Assert.Equal("Close", Bottom(1).Text);
+            Assert.False(Page<RadioButton>("processVariable", "radioValueInput").Enabled);
+
+            host.Dtm.Disconnect();
+            Application.DoEvents();
+            Assert.False(Header("From device").Enabled);
+            Assert.False(Header("Device").Enabled);
+        }
+
+        [Fact]
+        public void HartReadOnlyModeHidesTheWritablePagesAndGroups()
+        {
+            host.Manager.Device["HART_READ_ONLY_MODE"] = 1.0;
+            Open();
+            Assert.Equal("Close", Bottom(1).Text);
+            Assert.False(Bottom(0).Visible);
+            Assert.False(Header("From device").Enabled);
+            Assert.All(new[] { "General", "Display", "Totalizer", "Sensor material", "Static pressure" }, n => Assert.False(Node(n).Visible));
+            Assert.False(Node("Differential pressure", "Process variable", "PV bias").Visible);
+            Assert.False(Node("Current output", "Alarm limits").Visible);
+            Assert.False(Get<Control>(screen, "DTM_STATICPRESSURE").Enabled);
+
+            Click(Node("Current output"));
+            Assert.False(Page<GroupBox>("current_Output", "grpFailSafe").Visible);
+            Assert.True(Page<GroupBox>("current_Output", "grpAlarmSelectionEffective").Visible);
+        }
+
+        [Fact]
+        public void CurrentOutputSettingsAreWrittenAndTheEffectiveAlarmShown()
+        {
+            host.Manager.Device["alarmSelectionEffective"] = 1.0;
+            Open();
+            Press(Header("Device"));
+            Click(Node("Current output"));
+            Assert.Equal("High alarm", Shown(Page<Control>("current_Output", "cboOutputFault")));
+
+            Select(Page<DTGLblCmbUnit>("current_Output", "cboCurrentOutFailSafeType"), "Hardware switch");
+            Assert.False(Page<Control>("current_Output", "cboFailSafe").Visible);
+            Type(Page<DTGLabelTextUnit>("current_Output", "dtgLabelTextUnit6"), "20.8");
+            Press(Bottom(2));
+            Assert.Equal(1.0, host.Manager.Device["currentOutFailSafeType"]);
+            Assert.Equal(20.8, host.Manager.Device["spanLimitHighValue"]);
+        }
+
+        [Fact]
+        public void SetLowerAndUpperRangeValueFromTheAppliedPressure()
+        {
+            Open();
+            Click(Node("Differential pressure", "Process variable"));
+            Page<RadioButton>("processVariable", "radioProcessPressureTransfer").Checked = true;
+            Click("processVariable", "btnSetLowerRangeValue");
+            Assert.Equal(21.25, host["pdpScaleIn_loLim"]);
+
+            host.Manager.Device["pdpUnitValue"] = 30.0;
+            Click("processVariable", "btnSetUpperRangeValue");
+            Assert.Equal(30.0, host["pdpScaleIn_hiLim"]);
+            Assert.False(host.Always.CommunicationActive);
+        }
+
+        [Fact]
+        public void PvBiasZeroAndResetAreWrittenAndReadBack()
+        {
+            Open();
+            Click(Node("Differential pressure", "Process variable"));
+            Page<RadioButton>("processVariable", "radioSetPVDesValue").Checked = true;
+            Type(Page<DTGLabelTextUnit>("processVariable", "txtNewPV"), "20");
+            Click("processVariable", "btnExecute_1");
+            Assert.Equal(-1.25, host["pdpBias_value"]);
+
+            Page<RadioButton>("processVariable", "radioSetPVBiasZero").Checked = true;
+            Click("processVariable", "btnExecute_1");
+            Assert.Equal(-21.25, host["pdpBias_value"]);
+
+            Page<RadioButton>("processVariable", "radioResetPVBias").Checked = true;
+            Click("processVariable", "btnExecute_1");
+            Assert.Equal(0.0, host["pdpBias_value"]);
+        }
+
+        [Fact]
+        public void ParallelShiftMovesTheRangeAndReadsItBack()
+        {
+            Open();
+            Click(Node("Differential pressure", "Process variable"));
+            Type(Page<DTGLabelTextUnit>("processVariable", "txtDesiredValue"), "50");
+            Click("processVariable", "btnExecute_2");
+            Assert.Equal(1.25, host["pdpScaleIn_loLim"]);
+            Assert.Equal(41.25, host["pdpScaleIn_hiLim"]);
+        }
+
+        [Fact]
+        public void WithStaticPressureAsPvItsPageSetsTheRangeAndThePdpPageMayNot()
+        {
+            Open();
+            host.Manager.Device["primaryValueMapping"] = 1.0;
+            Press(Header("From device"));
+            Click(Node("Differential pressure", "Process variable"));
+            Assert.False(Page<GroupBox>("processVariable", "grpParallelShift").Enabled);
+            Assert.False(Page<Control>("processVariable", "txtOutput_mA").Visible);
+
+            Click(Node("Static pressure", "Process variable"));
+            Page<RadioButton>("staticPressure_ProcessVariable", "radioProcessPressureTransfer").Checked = true;
+            Click("staticPressure_ProcessVariable", "btnSetLowerRangeValue");
+            Assert.Equal(1.013, host["staticPressureScaleIn_loLim"]);
+        }
+
+        [Fact]
+        public void AboutPrintAndHelpReachTheFramework()
+        {
+            StringWriter log = new StringWriter();
+            TraceListener listener = new TextWriterTraceListener(log);
+            Trace.Listeners.Add(listener);
+            Open();
+            DTGHeaderBar header = Get<DTGHeaderBar>(screen, "dtgHeaderBar1");
+            header.AboutToolStripMenuItem.PerformClick();
+            header.PrintToolStripMenuItem.PerformClick();
+            header.HelpDTMToolStripMenuItem.PerformClick();
+            Trace.Listeners.Remove(listener);
+            Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", host["&&private_FDT&&ActiveX_Viewname"]);
+            Assert.Equal("IFdtActiveX::OpenActiveXControlRequest", host["&&private_FDT&&FDT_Operation"]);
+            Assert.Contains("Print requested", log.ToString());
+            Assert.Contains("topic 1083", log.ToString());
+        }
+    }
+}
