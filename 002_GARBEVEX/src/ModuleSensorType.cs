@@ -15,7 +15,8 @@ namespace GARBEVEX
         MODEL_266HD,
         MODEL_266HM,
         ProductLeve_Stain_Gauge,
-        ProductLeve_Stain_Gauge_WithGasDensity
+        ProductLeve_Stain_Gauge_WithGasDensity,
+        LEVEL_SENSOR
 
     }
 }

@@ -126,6 +126,7 @@ namespace Frame
             Functions.Add(Tuple.Create("Simulation", (Func<Control>)(() => new SOLVINIX.Simulation())));
             Functions.Add(Tuple.Create("Write protection", (Func<Control>)(() => new SOLVINIX.WriteProtection())));
             Functions.Add(Tuple.Create("Diagnosis", (Func<Control>)(() => new SOLVINIX.Diagnosis())));
+            Functions.Add(Tuple.Create("Parameterize", (Func<Control>)(() => new SOLVINIX.Parameterize())));
             FrameWindow window = new FrameWindow();
             window.Dtm.Manager.StartPolling();
             Application.Run(window);
