@@ -29,7 +29,7 @@ namespace Tests
 
         private static void Click(Form window, string button, TestHost host)
         {
-            All(window).OfType<Button>().Single(b => b.Text == button).PerformClick();
+            All(window).OfType<Button>().Single(b => b.Visible && b.Text == host.Always.LoadResString(button)).PerformClick();
             host.Pump();
         }
 

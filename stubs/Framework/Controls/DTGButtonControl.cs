@@ -1,16 +1,11 @@
 // Stand-in for the framework's DTGButtonControl: the row of up to four dialog buttons (OK, Cancel, Apply, …) at the bottom of a screen.
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public partial class DTGButtonControl : UserControl
     {
-        private static readonly Dictionary<string, string> dictCaptions = new Dictionary<string, string>
-        {
-            { "DTGBUTTONCONTROL_OK", "OK" }, { "DTGBUTTONCONTROL_CANCEL", "Cancel" }, { "DTGBUTTONCONTROL_APPLY", "Apply" }, { "DTGBUTTONCONTROL_CLOSE", "Close" }
-        };
         private readonly Button[] arrButtons = { new Button(), new Button(), new Button(), new Button() };
 
         public DTGButtonControl()
@@ -29,11 +24,10 @@ namespace DRAVEVIO.DTM500.Library
 
         public event EventHandler Button3Click;
 
-        /// <summary>The control's own resource keys show as their captions.</summary>
+        /// <summary>A resource key shows as its text (a text that is no key stays as it is).</summary>
         private static string Caption(string text)
         {
-            string caption;
-            return text != null && dictCaptions.TryGetValue(text, out caption) ? caption : text;
+            return text == null ? null : new ResourceServer().GetString(text);
         }
 
         private void Raise(EventHandler handler, EventArgs e)
