@@ -1,27 +1,19 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using GARBEVEX;
 
 namespace SOLVINIX
 {
     /// <summary>
     /// Parameterize page "Display" (local HMI): display mode, the values of the operator view
     /// lines and bargraph, the transfer function and unit (or free unit text) of the displayed PV,
-    /// and the contrast. Parameterize calls no ApplyResources here, so the page translates its
-    /// groups itself.
+    /// and the contrast. No rule of this page hides a group.
     /// </summary>
-    internal sealed class Display : UserControl, IView
+    internal sealed class Display : ParameterizePage
     {
-        private DTGSVItems objAppItems;
-        private IAlwaysView objAlwaysView;
         private DTGLblCmbUnit cboLine2;
         private DTGLblCmbUnit cboBargraph;
         private DTGLabelTextUnit txtFreeUnitText;
-
-        // Parameterize listens; no rule of this page hides a group.
-        internal event EventHandler<BusinessRuleEventArgs> OnBusinessRuleExecution;
 
         internal Display()
         {
@@ -33,65 +25,19 @@ namespace SOLVINIX
         /// bargraph; the second line and the bargraph value are chosen only when shown. The free
         /// unit text is entered only for the unit code 253 (special unit).
         /// </summary>
-        internal void ApplyRules()
+        protected override void OnApplyRules()
         {
-            if (objAppItems == null)
-                return;
-            int intMode = PageHelper.IntValue(objAppItems, DTMConstants.DISPLAYMODE_1, objAlwaysView);
+            int intMode = IntValue(DTMConstants.DISPLAYMODE_1);
             cboLine2.Visible = intMode >= 2;
             cboBargraph.Visible = intMode == 1 || intMode == 3;
-            txtFreeUnitText.Visible = PageHelper.IntValue(objAppItems, DTMConstants.PRIMARYVALUEHMISCALEOUT_UNIT, objAlwaysView) == DTMConstants.FREEUNITTEXT;
+            txtFreeUnitText.Visible = IntValue(DTMConstants.PRIMARYVALUEHMISCALEOUT_UNIT) == DTMConstants.FREEUNITTEXT;
         }
 
-        private void item_ValueChanged(object sender, ValueChangedEventArgs e)
+        protected override void RegisterItems()
         {
-            if (InvokeRequired)
-                BeginInvoke(new MethodInvoker(ApplyRules));
-            else
-                ApplyRules();
+            RegisterRuleItem(DTMConstants.DISPLAYMODE_1);
+            RegisterRuleItem(DTMConstants.PRIMARYVALUEHMISCALEOUT_UNIT);
         }
-
-        #region IView
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            PageHelper.ApplyResources(this, objAlwaysView);
-            objAppItems.Register(DataTypeId.Enumerated, DTMConstants.DISPLAYMODE_1, false, DTGSVItemType.Parameter).ValueChanged += item_ValueChanged;
-            objAppItems.Register(DataTypeId.Enumerated, DTMConstants.PRIMARYVALUEHMISCALEOUT_UNIT, false, DTGSVItemType.Parameter).ValueChanged += item_ValueChanged;
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            DTGSVItem objSvItem = objAppItems == null ? null : objAppItems.GetItemByHandle(lAppletItemHandle);
-            if (objSvItem != null)
-                objSvItem.RaiseEvent(objAppItems.GetItemCurrentValue(objSvItem), lStateInfo, bShadowValue);
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            if (objAppItems != null)
-            {
-                objAppItems.Dispose();
-                objAppItems = null;
-            }
-            return ViewResult.Ok;
-        }
-
-        #endregion
 
         private void InitializeComponent()
         {

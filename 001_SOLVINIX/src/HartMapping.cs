@@ -9,21 +9,13 @@ namespace SOLVINIX
     /// Parameterize page "HART mapping": the device variables mapped to PV, SV, TV and QV, each
     /// combo limited to the choices in its object-limit item.
     /// </summary>
-    internal sealed class HartMapping : UserControl, IView
+    internal sealed class HartMapping : ParameterizePage
     {
-        private DTGSVItems objAppItems;
-        private IAppletItemManager objAppletItemManager;
-        private IAlwaysView objAlwaysView;
         private GroupBox grpHartMapping;
 
         internal HartMapping()
         {
             InitializeComponent();
-        }
-
-        internal void ApplyResources(IAlwaysView alwaysView)
-        {
-            PageHelper.ApplyResources(this, alwaysView);
         }
 
         /// <summary>
@@ -32,10 +24,8 @@ namespace SOLVINIX
         /// the modules with a static pressure sensor (the static pressure pages of Parameterize).
         /// The combos are registered again so that they list the limited choice.
         /// </summary>
-        internal void ApplyRules()
+        protected override void OnApplyRules()
         {
-            if (objAppItems == null)
-                return;
             bool blnStaticPressure = objAlwaysView.ModuleType == ModuleSensorType.DIFFERENTIAL_LENNO;
             string strVariables = blnStaticPressure ? "0,1,2,3" : "0,2,3";
             objAppItems.PutItemValue(DTMConstants.OBJECTLIMITPRIMARYVALUEMAPPING, blnStaticPressure ? "0,1" : "0");
@@ -45,43 +35,6 @@ namespace SOLVINIX
             foreach (DTGLblCmbUnit cboMapping in grpHartMapping.Controls)
                 cboMapping.Register(objAppletItemManager, ParamCommonObjects.ParameterizeObject);
         }
-
-        #region IView
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            objAppletItemManager = clsAppletItemManager;
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            if (objAppItems != null)
-            {
-                objAppItems.Dispose();
-                objAppItems = null;
-            }
-            return ViewResult.Ok;
-        }
-
-        #endregion
 
         private void InitializeComponent()
         {

@@ -1,8 +1,6 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using GARBEVEX;
 
 namespace SOLVINIX
 {
@@ -11,11 +9,9 @@ namespace SOLVINIX
     /// unit or free unit text, and the transfer function of the output. StaticPressure_Output is
     /// the same page for the static pressure items, which have no transfer function.
     /// </summary>
-    internal class Output : UserControl, IView
+    internal class Output : ParameterizePage
     {
         private readonly string strUnitItem;
-        private DTGSVItems objAppItems;
-        private IAlwaysView objAlwaysView;
         private GroupBox grpScaling;
         private GroupBox grpTransferFunction;
         private DTGLabelTextUnit txtFreeUnitText;
@@ -32,16 +28,15 @@ namespace SOLVINIX
             InitializeComponent(strVariable);
         }
 
-        internal void ApplyResources(IAlwaysView alwaysView)
+        /// <summary>The free unit text is entered only for the unit code 253 (special unit).</summary>
+        protected override void OnApplyRules()
         {
-            PageHelper.ApplyResources(this, alwaysView);
+            txtFreeUnitText.Visible = IntValue(strUnitItem) == DTMConstants.FREEUNITTEXT;
         }
 
-        /// <summary>The free unit text is entered only for the unit code 253 (special unit).</summary>
-        internal void ApplyRules()
+        protected override void RegisterItems()
         {
-            if (objAppItems != null)
-                txtFreeUnitText.Visible = PageHelper.IntValue(objAppItems, strUnitItem, objAlwaysView) == DTMConstants.FREEUNITTEXT;
+            RegisterRuleItem(strUnitItem);
         }
 
         /// <summary>In HART read-only mode the output settings cannot be changed.</summary>
@@ -53,54 +48,6 @@ namespace SOLVINIX
             if (grpTransferFunction != null)
                 grpTransferFunction.Enabled = grpScaling.Enabled;
         }
-
-        private void unitItem_ValueChanged(object sender, ValueChangedEventArgs e)
-        {
-            if (InvokeRequired)
-                BeginInvoke(new MethodInvoker(ApplyRules));
-            else
-                ApplyRules();
-        }
-
-        #region IView
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            objAppItems.Register(DataTypeId.Enumerated, strUnitItem, false, DTGSVItemType.Parameter).ValueChanged += unitItem_ValueChanged;
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            DTGSVItem objSvItem = objAppItems == null ? null : objAppItems.GetItemByHandle(lAppletItemHandle);
-            if (objSvItem != null)
-                objSvItem.RaiseEvent(objAppItems.GetItemCurrentValue(objSvItem), lStateInfo, bShadowValue);
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            if (objAppItems != null)
-            {
-                objAppItems.Dispose();
-                objAppItems = null;
-            }
-            return ViewResult.Ok;
-        }
-
-        #endregion
 
         private void InitializeComponent(string strVariable)
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Library;
 using GARBEVEX;
 
 namespace SOLVINIX
@@ -10,11 +9,9 @@ namespace SOLVINIX
     /// Landing page of Parameterize: one button per page. A click raises OnOverviewButtonClicked with
     /// the page caption as sender and the variant ("PV", "StaticPres" or empty) in the event args.
     /// </summary>
-    internal sealed class Overview : UserControl, IView
+    internal sealed class Overview : ParameterizePage
     {
         #region data members
-        private IAlwaysView objAlwaysView;
-        private DTGSVItems objSvItems;
         private GroupBox grpPdp;
         private GroupBox grpStaticPressure;
         private Button btnGeneral;
@@ -62,16 +59,13 @@ namespace SOLVINIX
         /// <summary>
         /// The buttons follow the device data as Parameterize's tree does: static pressure for the
         /// module with static pressure, totalizer also for level, remote seals for 2 to 4 seals.
-        /// Does nothing before the page is registered.
         /// </summary>
-        internal void ApplyRules()
+        protected override void OnApplyRules()
         {
-            if (objSvItems == null)
-                return;
             bool blnStaticPressure = objAlwaysView.ModuleType == ModuleSensorType.DIFFERENTIAL_LENNO;
             grpStaticPressure.Visible = blnStaticPressure;
             btnTotalizer.Visible = blnStaticPressure || objAlwaysView.ModuleType == ModuleSensorType.LEVEL_SENSOR;
-            int intSealCount = Convert.ToInt32(objSvItems.GetItemCurrentValue("remoteSealNumber"), objAlwaysView.CurrentFrameCulture);
+            int intSealCount = IntValue(DTMConstants.REMOTESEALNUMBER);
             btnRemoteSeals.Visible = intSealCount >= 2 && intSealCount <= 4;
         }
 
@@ -99,45 +93,6 @@ namespace SOLVINIX
             };
             parent.Controls.Add(btn);
             return btn;
-        }
-
-        private void LoadResourceStrings(Control parent)
-        {
-            foreach (Control ctl in parent.Controls)
-            {
-                ctl.Text = objAlwaysView.LoadResString((string)ctl.Tag);
-                LoadResourceStrings(ctl);
-            }
-        }
-        #endregion
-
-        #region IView
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            LoadResourceStrings(this);
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            return ViewResult.OK;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            return ViewResult.OK;
         }
         #endregion
     }

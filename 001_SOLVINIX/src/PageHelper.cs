@@ -2,14 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using GARBEVEX;
 
 namespace SOLVINIX
 {
     /// <summary>
     /// The designer code of the Parameterize pages: groups of DTG fields, one row of 27 pixels per
     /// field. Captions are resource keys; a DTG field translates its own when Parameterize's item
-    /// handler registers it, a group or button keeps its key in Tag for ApplyResources.
+    /// handler registers it, a group or button keeps its key in Tag for ParameterizePage.ApplyResources.
     /// </summary>
     internal static class PageHelper
     {
@@ -52,30 +51,5 @@ namespace SOLVINIX
         }
 
         #endregion
-
-        /// <summary>Translates the key in the Tag of each group and button of the page.</summary>
-        internal static void ApplyResources(Control parent, IAlwaysView alwaysView)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                if ((control is GroupBox || control is Button) && control.Tag is string)
-                    control.Text = alwaysView.LoadResString((string)control.Tag);
-                ApplyResources(control, alwaysView);
-            }
-        }
-
-        /// <summary>The item's current value as a whole number (enumerations and unit codes).</summary>
-        internal static int IntValue(DTGSVItems svItems, string itemName, IAlwaysView alwaysView)
-        {
-            return Convert.ToInt32(svItems.GetItemCurrentValue(itemName), alwaysView.CurrentFrameCulture);
-        }
-
-        /// <summary>Modules measuring a differential pressure; the others (gauge, absolute) have one process side.</summary>
-        internal static bool IsDifferential(IAlwaysView alwaysView)
-        {
-            ModuleSensorType objModuleType = alwaysView.ModuleType;
-            return objModuleType == ModuleSensorType.DIFFERENTIAL_LENNO || objModuleType == ModuleSensorType.DIFFERENTIAL_MINDEN
-                || objModuleType == ModuleSensorType.GAUGE_DIFFERENTIAL_PRESSURE || objModuleType == ModuleSensorType.ABSOLUTE_DIFFERENTIAL_PRESSURE;
-        }
     }
 }

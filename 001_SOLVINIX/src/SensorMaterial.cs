@@ -1,23 +1,15 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Library;
-using GARBEVEX;
 
 namespace SOLVINIX
 {
     /// <summary>
     /// Parameterize page "Sensor material": the wetted and sensor materials as read from the device
     /// (read only). Drain and vent valves exist on differential pressure modules only.
-    /// Parameterize calls no ApplyResources here, so the page translates its groups itself.
     /// </summary>
-    internal sealed class SensorMaterial : UserControl, IView
+    internal sealed class SensorMaterial : ParameterizePage
     {
-        private IAlwaysView objAlwaysView;
-        private GroupBox grpSensorMaterial;
         private GroupBox grpDrainVent;
-
-        internal event EventHandler<BusinessRuleEventArgs> OnBusinessRuleExecution;
 
         internal SensorMaterial()
         {
@@ -25,50 +17,14 @@ namespace SOLVINIX
         }
 
         /// <summary>The drain and vent group, and its tree node, show for differential pressure modules only.</summary>
-        internal void ApplyRules()
+        protected override void OnApplyRules()
         {
-            if (objAlwaysView == null)
-                return;
-            bool blnDifferential = PageHelper.IsDifferential(objAlwaysView);
-            grpDrainVent.Visible = blnDifferential;
-            if (OnBusinessRuleExecution != null)
-                OnBusinessRuleExecution(this, new BusinessRuleEventArgs(grpDrainVent.Text, blnDifferential));
+            ShowGroup(grpDrainVent, IsDifferential);
         }
-
-        #region IView
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            PageHelper.ApplyResources(this, objAlwaysView);
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            return ViewResult.Ok;
-        }
-
-        #endregion
 
         private void InitializeComponent()
         {
-            grpSensorMaterial = PageHelper.Group("DTM_SENSOR_MATERIALS", 8, 8,
+            GroupBox grpSensorMaterial = PageHelper.Group("DTM_SENSOR_MATERIALS", 8, 8,
                 PageHelper.Combo("DTM_DIAPHRAGM_MATERIAL", "isolatingDiaphragmMaterial", 0),
                 PageHelper.Combo("DTM_FILL_FLUID", "sensorFillFluid", 1),
                 PageHelper.Combo("DTM_GASKET_MATERIAL", "gasketMaterial", 2),

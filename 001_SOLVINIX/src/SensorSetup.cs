@@ -1,28 +1,19 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using GARBEVEX;
 
 namespace SOLVINIX
 {
     /// <summary>
     /// Parameterize page "Sensor setup": the sensor limits and minimum span (read only), the sensor
     /// temperature unit, the integration time (piezo sensors only) and the measuring task.
-    /// Parameterize calls no ApplyResources here, so the page translates its groups itself.
     /// </summary>
-    internal sealed class SensorSetup : UserControl, IView
+    internal sealed class SensorSetup : ParameterizePage
     {
-        private DTGSVItems objAppItems;
-        private IAppletItemManager objAppletItemManager;
-        private IAlwaysView objAlwaysView;
-        private GroupBox grpSensorLimits;
         private GroupBox grpSensorTemperature;
         private GroupBox grpIntegrationTime;
         private GroupBox grpMeasuringTask;
         private DTGLblCmbUnit cboMeasuringTask;
-
-        internal event EventHandler<BusinessRuleEventArgs> OnBusinessRuleExecution;
 
         internal SensorSetup()
         {
@@ -34,16 +25,11 @@ namespace SOLVINIX
         /// Flow (measuring task 2) is offered only for differential pressure modules; the combo is
         /// registered again so that it lists the limited choice.
         /// </summary>
-        internal void ApplyRules()
+        protected override void OnApplyRules()
         {
-            if (objAppItems == null)
-                return;
-            bool blnShowIntegrationTime = objAlwaysView.ShowIntegrationTime;
-            grpIntegrationTime.Visible = blnShowIntegrationTime;
-            objAppItems.PutItemValue(DTMConstants.SVD_MEASURINGTASKLIMIT, PageHelper.IsDifferential(objAlwaysView) ? "0,1,2" : "0,1");
+            objAppItems.PutItemValue(DTMConstants.SVD_MEASURINGTASKLIMIT, IsDifferential ? "0,1,2" : "0,1");
             cboMeasuringTask.Register(objAppletItemManager, ParamCommonObjects.ParameterizeObject);
-            if (OnBusinessRuleExecution != null)
-                OnBusinessRuleExecution(this, new BusinessRuleEventArgs(grpIntegrationTime.Text, blnShowIntegrationTime));
+            ShowGroup(grpIntegrationTime, objAlwaysView.ShowIntegrationTime);
         }
 
         /// <summary>In HART read-only mode the settings cannot be changed; the sensor limits are read only anyway.</summary>
@@ -57,44 +43,6 @@ namespace SOLVINIX
             grpMeasuringTask.Enabled = blnWrite;
         }
 
-        #region IView
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            objAppletItemManager = clsAppletItemManager;
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            PageHelper.ApplyResources(this, objAlwaysView);
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            if (objAppItems != null)
-            {
-                objAppItems.Dispose();
-                objAppItems = null;
-            }
-            return ViewResult.Ok;
-        }
-
-        #endregion
-
         private void InitializeComponent()
         {
             DTGLabelTextUnit txtLowerLimit = PageHelper.Text("DTM_LOWER_SENSOR_LIMIT", DTMConstants.SVD_PTRBLOWERSENSORLIMIT, DTMConstants.SVD_PTRBSENSORLIMITUNIT, 0);
@@ -105,7 +53,7 @@ namespace SOLVINIX
             txtLowerLimit.ReadOnly = txtUpperLimit.ReadOnly = txtMinimumSpan.ReadOnly = txtTemperatureLow.ReadOnly = txtTemperatureHigh.ReadOnly = true;
             cboMeasuringTask = PageHelper.Combo("DTM_MEASURINGTASK", "measuringTask", 0);
 
-            grpSensorLimits = PageHelper.Group("DTM_SENSOR_LIMITS", 8, 8, txtLowerLimit, txtUpperLimit, txtMinimumSpan);
+            GroupBox grpSensorLimits = PageHelper.Group("DTM_SENSOR_LIMITS", 8, 8, txtLowerLimit, txtUpperLimit, txtMinimumSpan);
             grpSensorTemperature = PageHelper.Group("DTM_SENSOR_TEMPERATURE", 8, grpSensorLimits.Bottom + 6,
                 PageHelper.Combo("DTM_TEMPERATURE_UNIT", DTMConstants.SVD_SENSORTEMPERATUREUNIT, 0), txtTemperatureLow, txtTemperatureHigh);
             grpIntegrationTime = PageHelper.Group("DTM_INTEGRATIONTIME", 8, grpSensorTemperature.Bottom + 6, PageHelper.Text("DTM_INTEGRATIONTIME", DTMConstants.INTEGRATIONTIME, "ms", 0));

@@ -1,24 +1,17 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using GARBEVEX;
 
 namespace SOLVINIX
 {
     /// <summary>
     /// Parameterize page "Totalizer": mode and unit (or free unit text) of totalizers 1 and 2.
-    /// Parameterize calls no ApplyResources here, so the page translates its groups itself.
+    /// No rule of this page hides a group.
     /// </summary>
-    internal sealed class Totalizer : UserControl, IView
+    internal sealed class Totalizer : ParameterizePage
     {
-        private DTGSVItems objAppItems;
-        private IAlwaysView objAlwaysView;
         private DTGLabelTextUnit txtUnitText1;
         private DTGLabelTextUnit txtUnitText2;
-
-        // Parameterize listens; no rule of this page hides a group.
-        internal event EventHandler<BusinessRuleEventArgs> OnBusinessRuleExecution;
 
         internal Totalizer()
         {
@@ -26,63 +19,17 @@ namespace SOLVINIX
         }
 
         /// <summary>The free unit text of a totalizer is entered only for its unit code 253 (special unit).</summary>
-        internal void ApplyRules()
+        protected override void OnApplyRules()
         {
-            if (objAppItems == null)
-                return;
-            txtUnitText1.Visible = PageHelper.IntValue(objAppItems, DTMConstants.TOTALIZER1HARTUNIT, objAlwaysView) == DTMConstants.FREEUNITTEXT;
-            txtUnitText2.Visible = PageHelper.IntValue(objAppItems, DTMConstants.TOTALIZER2HARTUNIT, objAlwaysView) == DTMConstants.FREEUNITTEXT;
+            txtUnitText1.Visible = IntValue(DTMConstants.TOTALIZER1HARTUNIT) == DTMConstants.FREEUNITTEXT;
+            txtUnitText2.Visible = IntValue(DTMConstants.TOTALIZER2HARTUNIT) == DTMConstants.FREEUNITTEXT;
         }
 
-        private void unitItem_ValueChanged(object sender, ValueChangedEventArgs e)
+        protected override void RegisterItems()
         {
-            if (InvokeRequired)
-                BeginInvoke(new MethodInvoker(ApplyRules));
-            else
-                ApplyRules();
+            RegisterRuleItem(DTMConstants.TOTALIZER1HARTUNIT);
+            RegisterRuleItem(DTMConstants.TOTALIZER2HARTUNIT);
         }
-
-        #region IView
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            PageHelper.ApplyResources(this, objAlwaysView);
-            objAppItems.Register(DataTypeId.Enumerated, DTMConstants.TOTALIZER1HARTUNIT, false, DTGSVItemType.Parameter).ValueChanged += unitItem_ValueChanged;
-            objAppItems.Register(DataTypeId.Enumerated, DTMConstants.TOTALIZER2HARTUNIT, false, DTGSVItemType.Parameter).ValueChanged += unitItem_ValueChanged;
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            DTGSVItem objSvItem = objAppItems == null ? null : objAppItems.GetItemByHandle(lAppletItemHandle);
-            if (objSvItem != null)
-                objSvItem.RaiseEvent(objAppItems.GetItemCurrentValue(objSvItem), lStateInfo, bShadowValue);
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            if (objAppItems != null)
-            {
-                objAppItems.Dispose();
-                objAppItems = null;
-            }
-            return ViewResult.Ok;
-        }
-
-        #endregion
 
         private void InitializeComponent()
         {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using GARBEVEX;
 
 namespace SOLVINIX
 {
@@ -12,11 +11,9 @@ namespace SOLVINIX
     /// Parameterize's download, and the user linearization table, which the page reads and writes
     /// itself with READ_USERCURVE and WRITE_USERCURVE on Parameterize's sequence manager.
     /// </summary>
-    internal sealed class TransferFunction_new : UserControl, IView
+    internal sealed class TransferFunction_new : ParameterizePage
     {
         private const int TABLE_POINTS = 21;
-        private DTGSVItems objAppItems;
-        private IAlwaysView objAlwaysView;
         private DTGSequenceManager objSequenceManager;
         private GroupBox grpTransferFunction;
         private GroupBox grpUserCurve;
@@ -38,11 +35,6 @@ namespace SOLVINIX
             }
         }
 
-        internal void ApplyResources(IAlwaysView alwaysView)
-        {
-            PageHelper.ApplyResources(this, alwaysView);
-        }
-
         /// <summary>
         /// Locked or read-only: nothing can be changed or written; the table can still be read
         /// while connected.
@@ -61,20 +53,18 @@ namespace SOLVINIX
         /// The cut-off point applies to the square-root functions only; the table only to the
         /// 21-point linearization.
         /// </summary>
-        private void ApplyRules()
+        protected override void OnApplyRules()
         {
-            int intFunction = PageHelper.IntValue(objAppItems, DTMConstants.PDPCOMMUNICATIONTRANSFERFUNCTION, objAlwaysView);
+            int intFunction = IntValue(DTMConstants.PDPCOMMUNICATIONTRANSFERFUNCTION);
             txtCutOffPoint.Enabled = intFunction == DTMConstants.SQUARE_ROOT || intFunction == DTMConstants.SQ_THIRD_POWER
                 || intFunction == DTMConstants.SQ_FIFTH_POWER || intFunction == DTMConstants.BI_SQUARE_ROOT;
             grpUserCurve.Visible = intFunction == DTMConstants.LIN_TABLE_21PT;
         }
 
-        private void transferFunction_ValueChanged(object sender, ValueChangedEventArgs e)
+        protected override void RegisterItems()
         {
-            if (InvokeRequired)
-                BeginInvoke(new MethodInvoker(ApplyRules));
-            else
-                ApplyRules();
+            RegisterRuleItem(DTMConstants.PDPCOMMUNICATIONTRANSFERFUNCTION);
+            ApplyRules();
         }
 
         #region User curve
@@ -111,47 +101,6 @@ namespace SOLVINIX
         {
             if (e.SeqState == Sequence.DownloadStopped)
                 objAlwaysView.CommunicationActive = false;
-        }
-
-        #endregion
-
-        #region IView
-
-        ViewResult IView.SetAppletItemManagRef(int lViewHandle, IAppletItemManager clsAppletItemManager)
-        {
-            objAppItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-            objAlwaysView = ParamCommonObjects.AlwaysView;
-            objAppItems.Register(DataTypeId.Enumerated, DTMConstants.PDPCOMMUNICATIONTRANSFERFUNCTION, false, DTGSVItemType.Parameter).ValueChanged += transferFunction_ValueChanged;
-            ApplyRules();
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
-        {
-            DTGSVItem objSvItem = objAppItems == null ? null : objAppItems.GetItemByHandle(lAppletItemHandle);
-            if (objSvItem != null)
-                objSvItem.RaiseEvent(objAppItems.GetItemCurrentValue(objSvItem), lStateInfo, bShadowValue);
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Show()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Hide()
-        {
-            return ViewResult.Ok;
-        }
-
-        ViewResult IView.Destroy()
-        {
-            if (objAppItems != null)
-            {
-                objAppItems.Dispose();
-                objAppItems = null;
-            }
-            return ViewResult.Ok;
         }
 
         #endregion
