@@ -13,27 +13,27 @@ namespace GARBEVEX
     public static class Helper
     {
         #region Variables
-        // Factor of each unit to the first unit of its group (Pa, m, kg/m3)
+        // Factor of each unit to the first unit of its group (mbar, m, kg/m3), from Constants
         private static readonly Dictionary<HARTUnitValue, double>[] dictUnitFactors =
         {
             new Dictionary<HARTUnitValue, double>
             {
-                { HARTUnitValue.PASCAL, 1 }, { HARTUnitValue.KILOPASCAL, 1e3 }, { HARTUnitValue.MPA, 1e6 }, { HARTUnitValue.BAR, 1e5 },
-                { HARTUnitValue.MILIBAR, 100 }, { HARTUnitValue.PSI, 6894.757 }, { HARTUnitValue.ATM, 101325 }, { HARTUnitValue.TORR, 133.3224 },
-                { HARTUnitValue.MM_HG, 133.3224 }, { HARTUnitValue.INCH_HG, 3386.389 }, { HARTUnitValue.GRAM_PER_CM2, 98.0665 },
-                { HARTUnitValue.KG_PER_CM2, 98066.5 }, { HARTUnitValue.INCH_H2O, 248.84 }, { HARTUnitValue.FEET_H2O, 2986.08 },
-                { HARTUnitValue.MM_H2O, 9.7870 }, { HARTUnitValue.INCH_H2O_4C, 249.0889 }, { HARTUnitValue.MM_H2O_4C, 9.80638 }
+                { HARTUnitValue.MILIBAR, 1 }, { HARTUnitValue.PASCAL, Constants.PATOMBAR }, { HARTUnitValue.KILOPASCAL, Constants.KPATOMBAR }, { HARTUnitValue.MPA, Constants.MPATOMBAR },
+                { HARTUnitValue.BAR, Constants.BARTOMBAR }, { HARTUnitValue.PSI, Constants.PSITOMBAR }, { HARTUnitValue.ATM, Constants.ATMTOMBAR }, { HARTUnitValue.TORR, Constants.TORRTOMBAR },
+                { HARTUnitValue.MM_HG, Constants.MMHGTOMBAR }, { HARTUnitValue.INCH_HG, Constants.INCHHGTOMBAR }, { HARTUnitValue.GRAM_PER_CM2, Constants.GRAMPERCM2TOMBAR },
+                { HARTUnitValue.KG_PER_CM2, Constants.KGPERCM2TOMBAR }, { HARTUnitValue.INCH_H2O, Constants.INCHH2OTOMBAR }, { HARTUnitValue.FEET_H2O, Constants.FEETH2OTOMBAR },
+                { HARTUnitValue.MM_H2O, Constants.MMH2OTOMBAR }, { HARTUnitValue.INCH_H2O_4C, Constants.INCHH2O4CTOMBAR }, { HARTUnitValue.MM_H2O_4C, Constants.MMH2O4CTOMBAR }
             },
             new Dictionary<HARTUnitValue, double>
             {
-                { HARTUnitValue.METER, 1 }, { HARTUnitValue.FEET, 0.3048 }, { HARTUnitValue.INCH, 0.0254 }, { HARTUnitValue.CENTIMETER, 0.01 }, { HARTUnitValue.MILIMETER, 0.001 }
+                { HARTUnitValue.METER, 1 }, { HARTUnitValue.FEET, Constants.FEETTOMETER }, { HARTUnitValue.INCH, Constants.INCHTOMETER }, { HARTUnitValue.CENTIMETER, Constants.CMTOMETER }, { HARTUnitValue.MILIMETER, Constants.MMTOMETER }
             },
             new Dictionary<HARTUnitValue, double>
             {
-                { HARTUnitValue.KG_PER_METER3, 1 }, { HARTUnitValue.GRAM_PER_LITER, 1 }, { HARTUnitValue.GRAM_PER_CM3, 1000 }, { HARTUnitValue.GRAM_PER_MILILITER, 1000 },
-                { HARTUnitValue.KG_PER_LITER, 1000 }, { HARTUnitValue.KG_PER_DM3, 1000 }, { HARTUnitValue.MEGAGRAM_PER_METER3, 1000 }, { HARTUnitValue.TON_PER_METER3, 1000 },
-                { HARTUnitValue.POUND_PER_GALON, 119.8264 }, { HARTUnitValue.POUND_PER_FEET3, 16.01846 }, { HARTUnitValue.POUND_PER_INCH3, 27679.9 },
-                { HARTUnitValue.SHORT_TONS_PER_YARD3, 1186.553 }
+                { HARTUnitValue.KG_PER_METER3, 1 }, { HARTUnitValue.GRAM_PER_LITER, Constants.GRAM_PER_LITERTOKGPERM3 }, { HARTUnitValue.GRAM_PER_CM3, Constants.GRAMPERCM3TOKGPERM3 },
+                { HARTUnitValue.GRAM_PER_MILILITER, Constants.GRAMPERMLTOKGPERM3 }, { HARTUnitValue.KG_PER_LITER, Constants.KGPERLITTOKGPERM3 }, { HARTUnitValue.KG_PER_DM3, Constants.KGPERLITTOKGPERM3 },
+                { HARTUnitValue.MEGAGRAM_PER_METER3, Constants.GRAMPERCM3TOKGPERM3 }, { HARTUnitValue.TON_PER_METER3, Constants.GRAMPERCM3TOKGPERM3 }, { HARTUnitValue.POUND_PER_GALON, Constants.POUNDPERGALTOKGPERM3 },
+                { HARTUnitValue.POUND_PER_FEET3, Constants.POUNDPERFEET3TOKGPERM3 }, { HARTUnitValue.POUND_PER_INCH3, Constants.POUND_PER_INCH3TOKGPERM3 }, { HARTUnitValue.SHORT_TONS_PER_YARD3, Constants.SHORT_TONS_PER_YARD3TOKGPERM3 }
             }
         };
         private static readonly HARTUnitValue[] objarrTemperatureUnits = { HARTUnitValue.CELCIUS, HARTUnitValue.FARENHEIGHT, HARTUnitValue.RANKINE, HARTUnitValue.KELVIN };
@@ -71,31 +71,31 @@ namespace GARBEVEX
         {
             if (objarrTemperatureUnits.Contains(objFromUnit) && objarrTemperatureUnits.Contains(objToUnit))
             {
-                return FromKelvin(ToKelvin(dblValue, objFromUnit), objToUnit);
+                return FromCelsius(ToCelsius(dblValue, objFromUnit), objToUnit);
             }
             Dictionary<HARTUnitValue, double> dictGroup = dictUnitFactors.FirstOrDefault(d => d.ContainsKey(objFromUnit) && d.ContainsKey(objToUnit));
             return dictGroup == null ? dblValue : dblValue * dictGroup[objFromUnit] / dictGroup[objToUnit];
         }
 
-        private static double ToKelvin(double dblValue, HARTUnitValue objUnit)
+        private static double ToCelsius(double dblValue, HARTUnitValue objUnit)
         {
             switch (objUnit)
             {
-                case HARTUnitValue.CELCIUS: return dblValue + 273.15;
-                case HARTUnitValue.FARENHEIGHT: return (dblValue + 459.67) * 5 / 9;
-                case HARTUnitValue.RANKINE: return dblValue * 5 / 9;
+                case HARTUnitValue.FARENHEIGHT: return (dblValue - Constants.FAHRENHEITTOCELCIUS) / Constants.TEMPCONVERSIONDENOMINATOR;
+                case HARTUnitValue.RANKINE: return (dblValue - Constants.RANKINTOCELCIUS) / Constants.TEMPCONVERSIONDENOMINATOR;
+                case HARTUnitValue.KELVIN: return dblValue - Constants.KELVINTOCELCIUS;
                 default: return dblValue;
             }
         }
 
-        private static double FromKelvin(double dblKelvin, HARTUnitValue objUnit)
+        private static double FromCelsius(double dblCelsius, HARTUnitValue objUnit)
         {
             switch (objUnit)
             {
-                case HARTUnitValue.CELCIUS: return dblKelvin - 273.15;
-                case HARTUnitValue.FARENHEIGHT: return dblKelvin * 9 / 5 - 459.67;
-                case HARTUnitValue.RANKINE: return dblKelvin * 9 / 5;
-                default: return dblKelvin;
+                case HARTUnitValue.FARENHEIGHT: return dblCelsius * Constants.TEMPCONVERSIONDENOMINATOR + Constants.FAHRENHEITTOCELCIUS;
+                case HARTUnitValue.RANKINE: return dblCelsius * Constants.TEMPCONVERSIONDENOMINATOR + Constants.RANKINTOCELCIUS;
+                case HARTUnitValue.KELVIN: return dblCelsius + Constants.KELVINTOCELCIUS;
+                default: return dblCelsius;
             }
         }
 
