@@ -382,7 +382,7 @@ namespace SOLVINIX
         void dtgButtonControl1_OkButtonClick(object sender, EventArgs e)
         {
             SaveChanges();
-            if (objSVItems != null && dtgCtrlItemHandler1.ControlDataModifiedStatus() != DataState.INVALID)
+            if (dtgCtrlItemHandler1.ControlDataModifiedStatus() != DataState.INVALID)
                 objSVItems.CloseActivex(strInvokeID);
         }
 

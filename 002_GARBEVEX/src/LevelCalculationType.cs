@@ -34,8 +34,18 @@ namespace GARBEVEX
         Glycerin_Water,
         Mineral_Oil,
         Silicon_Oil_DC704,
-        Propylene_Glycol, Silicone_Dimethyl_DC200_1_0CSt, Silicone_Dimethyl_DC200_5_0CSt, Silicone_Dimethyl_DC200_10CSt, Neobee_M_30, Syltherm_HF,
-        Silicone_Glycol_Ucon_LB_1145, Silicone_Oil_PMX_200_0_65CSt, NeoSil, Silicone_Oil_PMX_200_2CSt, Silicone_Oil_PMX_200_100CSt, Silicone_HT
+        Propylene_Glycol,
+        Silicone_Dimethyl_DC200_1_0CSt,
+        Silicone_Dimethyl_DC200_5_0CSt,
+        Silicone_Dimethyl_DC200_10CSt,
+        Neobee_M_30,
+        Syltherm_HF,
+        Silicone_Glycol_Ucon_LB_1145,
+        Silicone_Oil_PMX_200_0_65CSt,
+        NeoSil,
+        Silicone_Oil_PMX_200_2CSt,
+        Silicone_Oil_PMX_200_100CSt,
+        Silicone_HT
     }
 
     public enum HartMappingEnm
