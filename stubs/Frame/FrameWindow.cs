@@ -11,7 +11,7 @@ namespace Frame
 {
     public class FrameWindow : Form
     {
-        /// <summary>The DTM's screens: caption and a new screen control (an IDtmActiveXControl). The issue that builds a screen adds it here.</summary>
+        /// <summary>The DTM's screens: caption and a new screen control (an IDtmActiveXControl), added in Main.</summary>
         public static readonly List<Tuple<string, Func<Control>>> Functions = new List<Tuple<string, Func<Control>>>();
 
         // label, item shown

@@ -230,11 +230,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes GetUInt(int handle, ref int value, bool shadow)
         {
-            Item item = At(handle);
-            if (item == null)
-                return GeneralCodes.Not_Found;
-            value = Convert.ToInt32(shadow ? item.Device : item.Current, CultureInfo.InvariantCulture);
-            return GeneralCodes.OK;
+            return Read(handle, shadow, ref value, v => Convert.ToInt32(v, CultureInfo.InvariantCulture));
         }
 
         public GeneralCodes fncRegisterViewAtAppletItem(string name, bool shadow, int viewHandle, ref int itemHandle, int group, int dpType)
@@ -262,11 +258,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes fncGetAsString(int handle, ref string value, bool shadow)
         {
-            Item item = At(handle);
-            if (item == null)
-                return GeneralCodes.Not_Found;
-            value = Convert.ToString(shadow ? item.Device : item.Current, CultureInfo.InvariantCulture);
-            return GeneralCodes.OK;
+            return Read(handle, shadow, ref value, v => Convert.ToString(v, CultureInfo.InvariantCulture));
         }
 
         public GeneralCodes fncPutValueAsString(int handle, string value)
@@ -276,11 +268,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes fncGetBooleanValue(int handle, ref bool value)
         {
-            Item item = At(handle);
-            if (item == null)
-                return GeneralCodes.Not_Found;
-            value = Convert.ToBoolean(item.Current, CultureInfo.InvariantCulture);
-            return GeneralCodes.OK;
+            return Read(handle, false, ref value, v => Convert.ToBoolean(v, CultureInfo.InvariantCulture));
         }
 
         public GeneralCodes fncPutBooleanValue(int handle, bool value)
@@ -290,12 +278,18 @@ namespace DRAVEVIO.DTM500.Library
 
         public GeneralCodes fncGetHartDate(int handle, ref int[] date, bool shadow)
         {
+            return Read(handle, shadow, ref date, v => v as int[]);
+        }
+        #endregion
+
+        /// <summary>The current or, with shadow, the device value of the item, converted.</summary>
+        private GeneralCodes Read<T>(int handle, bool shadow, ref T value, Func<object, T> convert)
+        {
             Item item = At(handle);
             if (item == null)
                 return GeneralCodes.Not_Found;
-            date = (shadow ? item.Device : item.Current) as int[];
+            value = convert(shadow ? item.Device : item.Current);
             return GeneralCodes.OK;
         }
-        #endregion
     }
 }

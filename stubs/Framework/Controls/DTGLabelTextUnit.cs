@@ -4,26 +4,19 @@ using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
-    public partial class DTGLabelTextUnit : UserControl, IRegUnregister, IItemBound
+    public partial class DTGLabelTextUnit : LabelFieldUnit
     {
-        private readonly Label lblCaption = new Label();
         private readonly TextBox txtValue = new TextBox();
-        private readonly Label lblUnit = new Label();
-        private readonly ItemBinding binding;
-        private string strCaptionUnit;
 
         public DTGLabelTextUnit()
         {
-            binding = new ItemBinding(ShowValues);
-            Controls.AddRange(new Control[] { lblCaption, txtValue, lblUnit });
+            Controls.Add(txtValue);
             txtValue.Validating += (s, e) => TakeEntry();
             txtValue.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) TakeEntry(); };
         }
 
         #region Binding
         public string ObjectNameText { get; set; }
-
-        public string ObjectNameUnit { get; set; }
 
         public string ObjectNameDispVal { get; set; }
 
@@ -36,37 +29,22 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool RegisterStatusText { get; set; }
 
-        public bool RegisterStatusUnit { get; set; }
-
         public string MaxLimt { get; set; }
 
         public string MinLimt { get; set; }
 
         public bool OutputCurrent { get; set; }
 
-        /// <summary>Binds the text box to ObjectNameText and the unit to ObjectNameUnit (when that names an item) and translates the caption.</summary>
-        public void Register(IAppletItemManager appletItemManager, IResource resource)
+        protected override string ObjectNameField
         {
-            if (!string.IsNullOrEmpty(LabelTextId) && resource != null)
-                lblCaption.Text = resource.GetTextFromResource(LabelTextId);
-            binding.Register(appletItemManager, resource, ObjectNameText, ObjectNameUnit);
-        }
-
-        public void UnRegister()
-        {
-            binding.UnRegister();
+            get { return ObjectNameText; }
         }
 
         /// <summary>Writes a pending entry and commits the item.</summary>
-        public void CommitParameterChange()
+        public override void CommitParameterChange()
         {
             TakeEntry();
-            binding.Commit();
-        }
-
-        ItemBinding IItemBound.Binding
-        {
-            get { return binding; }
+            base.CommitParameterChange();
         }
 
         /// <summary>The text box: the shown value, or an entry.</summary>
@@ -85,85 +63,24 @@ namespace DRAVEVIO.DTM500.Library
             txtValue.BackColor = binding.Invalid ? Color.MistyRose : BackColorControl;
         }
 
-        private void ShowValues()
+        protected override void ShowField()
         {
             if (binding.Has(ObjectNameText) && !binding.Invalid)
                 txtValue.Text = binding.Text(ObjectNameText, SetPrecision);
             txtValue.BackColor = binding.Invalid ? Color.MistyRose : BackColorControl;
-            lblUnit.Text = binding.Has(ObjectNameUnit) ? binding.Text(ObjectNameUnit, 0) : string.IsNullOrEmpty(ObjectNameUnit) ? CaptionUnit : ObjectNameUnit;
         }
         #endregion
 
-        #region Captions and layout
-        public string CaptionLabel
-        {
-            get { return lblCaption.Text; }
-            set { lblCaption.Text = value; }
-        }
-
-        public string CaptionUnit
-        {
-            get { return strCaptionUnit; }
-            set { lblUnit.Text = strCaptionUnit = value; }
-        }
-
-        public string LabelTextId { get; set; }
-
-        public string UnitTextId { get; set; }
-
-        public string ToolTipText { get; set; }
-
-        public Image ToolTipIcon { get; set; }
-
+        #region Layout
         public ParameterIcon SetIcon { get; set; }
-
-        public bool ShowIcon { get; set; }
-
-        public bool SuppressResize { get; set; }
-
-        public int LeftLabel { get; set; }
 
         public int LeftText { get; set; }
 
-        public int LeftUnit { get; set; }
-
-        public int WidthLabel { get; set; }
-
         public int TextWidth { get; set; }
-
-        public int WidthUnit { get; set; }
-
-        public bool VisibleLabel
-        {
-            get { return lblCaption.Visible; }
-            set { lblCaption.Visible = value; }
-        }
-
-        public bool VisibleUnit
-        {
-            get { return lblUnit.Visible; }
-            set { lblUnit.Visible = value; }
-        }
-
-        public ContentAlignment AlignmentLabel
-        {
-            get { return lblCaption.TextAlign; }
-            set { lblCaption.TextAlign = value; }
-        }
-
-        public ContentAlignment AlignmentUnit
-        {
-            get { return lblUnit.TextAlign; }
-            set { lblUnit.TextAlign = value; }
-        }
-
-        public Color BackColorControl { get; set; } = SystemColors.Window;
 
         protected override void OnLayout(LayoutEventArgs e)
         {
-            lblCaption.SetBounds(LeftLabel, 0, WidthLabel, Height);
             txtValue.SetBounds(LeftText, 0, TextWidth, Height);
-            lblUnit.SetBounds(LeftUnit, 0, WidthUnit, Height);
             base.OnLayout(e);
         }
         #endregion
@@ -188,10 +105,6 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         public bool AcceptsReturn { get; set; }
-
-        public AutoCompleteMode AutoCompleteMode { get; set; }
-
-        public AutoCompleteSource AutoCompleteSource { get; set; }
 
         public new BorderStyle BorderStyle { get; set; }
 

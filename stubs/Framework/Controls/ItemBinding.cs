@@ -39,11 +39,6 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>An entry that could not be written (no number, or outside the item's limits).</summary>
         internal bool Invalid { get; set; }
 
-        internal IEnumerable<string> Names
-        {
-            get { return names; }
-        }
-
         /// <summary>Registers the control as a view at the named items (empty and unknown names are left out) and shows them.</summary>
         internal void Register(IAppletItemManager manager, IResource resource, params string[] itemNames)
         {
