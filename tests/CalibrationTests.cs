@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
@@ -12,9 +11,9 @@ namespace Tests
         private readonly TestHost host = TestHost.Connected();
         private Form window;
 
-        private T Get<T>(string name) where T : Control => (T)window.Controls.Find(name, true)[0];
+        private T Get<T>(string name) where T : Control => TestHost.Find<T>(window, name);
 
-        private void Open() => window = host.Frame.Open("Calibration", new Calibration());
+        private void Open() => window = host.Open("Calibration", new Calibration());
 
         private void Choose(string radio)
         {
@@ -24,11 +23,8 @@ namespace Tests
 
         private void Adjust(string measured)
         {
-            TextBox box = Get<DTGLabelTextUnit>("txtMeasCurrent_1").Controls.OfType<TextBox>().Single();
-            box.Text = measured;
-            box.Modified = true;
-            Get<Button>("btnAdjust").PerformClick();
-            host.Pump();
+            TestHost.Type(Get<DTGLabelTextUnit>("txtMeasCurrent_1"), measured);
+            host.Click(Get<Button>("btnAdjust"));
         }
 
         [Fact]

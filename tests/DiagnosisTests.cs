@@ -1,11 +1,10 @@
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
 using Xunit;
+using static Tests.TestHost;
 
 namespace Tests
 {
@@ -14,11 +13,9 @@ namespace Tests
         private static Diagnosis Open(TestHost host)
         {
             var screen = new Diagnosis();
-            host.Frame.Open("Diagnosis", screen);
+            host.Open("Diagnosis", screen);
             return screen;
         }
-
-        private static T Find<T>(Control screen, string name) where T : Control => (T)screen.Controls.Find(name, true).Single();
 
         private static TreeNode Alarm(Control screen, string tree, string item) =>
             Find<DiagnosisTree>(screen, tree).Nodes.Cast<TreeNode>().SelectMany(g => g.Nodes.Cast<TreeNode>()).Single(n => n.Name == item);
@@ -28,17 +25,6 @@ namespace Tests
         {
             host.Manager.Device["diagnosisDeviceStatus"] = bytes;
             host.Manager.Poll();
-            host.Pump();
-        }
-
-        /// <summary>As the user does: On{name} of the control (a click also toggles a check box).</summary>
-        private static void Raise(Control control, string name, System.EventArgs e) =>
-            control.GetType().GetMethod("On" + name, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
-
-        private static void Click(TestHost host, Control control, params DialogResult[] answers)
-        {
-            answers.ToList().ForEach(Dlg.Answers.Enqueue);
-            Raise(control, "Click", System.EventArgs.Empty);
             host.Pump();
         }
 
@@ -97,15 +83,11 @@ namespace Tests
 
             string file = Path.GetTempFileName();
             ((IDlg)Dlg.GetInstance).ComDlg.FileName = file;
-            Click(host, Find<Button>(screen, "btnSave"), DialogResult.OK);
+            host.Click(Find<Button>(screen, "btnSave"), DialogResult.OK);
             Assert.Equal(new[] { "Severity,Condition,Possible cause,Suggested action,Count", "Failure,Sensor temperature failure,The sensor temperature measurement is defective.,Replace the sensor.,2" },
                 File.ReadAllLines(file).Where((l, i) => i != 1));
-            var trace = new StringWriter();
-            Trace.Listeners.Add(new TextWriterTraceListener(trace));
-            Click(host, Find<Button>(screen, "btnPrint"));
-            Trace.Flush();
-            Assert.Contains("Print requested", trace.ToString());
-            Click(host, Find<Button>(screen, "btnDelete"), DialogResult.Yes);
+            Assert.Contains("Print requested", Traced(() => host.Click(Find<Button>(screen, "btnPrint"))));
+            host.Click(Find<Button>(screen, "btnDelete"), DialogResult.Yes);
             Assert.Empty(list.Items);
         }
 
@@ -133,16 +115,16 @@ namespace Tests
             var host = TestHost.Connected();
             var screen = Open(host);
             var simulation = Find<CheckBox>(screen, "chkSimOffOn");
-            Click(host, simulation, DialogResult.Yes);
+            host.Click(simulation, DialogResult.Yes);
             Assert.True(Find<DiagnosisTree>(screen, "diagnosisTreeSimln").Visible);
             Assert.False(Find<CheckBox>(screen, "ChkStartProtolRec").Enabled);
 
             Alarm(screen, "diagnosisTreeSimln", "LOOP_TEST").Checked = true;
-            Click(host, screen.Controls.OfType<Button>().Single(b => b.Text == "Apply"));
+            host.Click(screen.Controls.OfType<Button>().Single(b => b.Text == "Apply"));
             Assert.Equal(new[] { 0, 0, 0, 0, 0x02, 0 }, ((int[])host.Manager.Device["diagnosisSimulationWrite"]).Take(6));
             Assert.Equal(1.0, host.Manager.Device["diagnosisSimulationStatusWrite"]);
 
-            Click(host, simulation, DialogResult.OK);
+            host.Click(simulation, DialogResult.OK);
             Assert.Equal(0, ((int[])host.Manager.Device["diagnosisSimulationWrite"]).Sum());
             Assert.Equal(0.0, host.Manager.Device["diagnosisSimulationStatusWrite"]);
             Assert.True(Find<DiagnosisTree>(screen, "diagOverviewTree").Visible);
@@ -153,7 +135,7 @@ namespace Tests
         {
             var host = TestHost.Connected();
             var screen = Open(host);
-            Click(host, Find<CheckBox>(screen, "chkSimOffOn"), DialogResult.No);
+            host.Click(Find<CheckBox>(screen, "chkSimOffOn"), DialogResult.No);
             Status(host, 0x01, 0, 0, 0, 0, 0);
             Assert.False(Find<CheckBox>(screen, "chkSimOffOn").Checked);
             Assert.Equal(1.0, host["PDP_SENSOR_FAIL"]);
@@ -164,10 +146,10 @@ namespace Tests
         {
             var host = TestHost.Connected();
             var screen = Open(host);
-            Click(host, Find<CheckBox>(screen, "chkSimOffOn"), DialogResult.Yes);
+            host.Click(Find<CheckBox>(screen, "chkSimOffOn"), DialogResult.Yes);
             Alarm(screen, "diagnosisTreeSimln", "LOOP_TEST").Checked = true;
             host.Manager.Device.SetResponseCode("HART_CMD_203_W", 7);
-            Click(host, screen.Controls.OfType<Button>().Single(b => b.Text == "Apply"), DialogResult.OK);
+            host.Click(screen.Controls.OfType<Button>().Single(b => b.Text == "Apply"), DialogResult.OK);
 
             Assert.False(Find<CheckBox>(screen, "chkSimOffOn").Checked);
             Assert.True(Find<DiagnosisTree>(screen, "diagOverviewTree").Visible);

@@ -20,7 +20,7 @@ namespace Tests
         }
 
         [Fact]
-        public void RangeBeyondSensorLimitsIsRefusedWithMessage()
+        public void InvalidLevelsAndRangesBeyondTheSensorLimitsAreRefusedWithTheirMessages()
         {
             var host = new TestHost();
             object hiLim = host["pdpScaleIn_hiLim"];
@@ -28,8 +28,10 @@ namespace Tests
 
             Assert.Equal("The calculated range lies outside the sensor limits.", host.Always.EasySetupValidate(LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER));
             host.Always.EasySetupCalculate(LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER);
-
             Assert.Equal(hiLim, host["pdpScaleIn_hiLim"]);
+
+            host.Put("UpperLevel", 0.0);
+            Assert.StartsWith("The levels are invalid", host.Always.EasySetupValidate(LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
@@ -13,16 +12,12 @@ namespace Tests
         private readonly TestHost host = TestHost.Connected();
         private readonly Operate operate = new Operate();
 
-        private T Find<T>(string name) where T : Control => (T)operate.Controls.Find(name, true)[0];
+        private T Find<T>(string name) where T : Control => TestHost.Find<T>(operate, name);
 
         private string[] Rows(string part) => Find<Control>("objObserve1").Controls.Cast<DTGLabelTextUnit>()
             .Select(r => part == "unit" ? r.ObjectNameUnit : part == "caption" ? r.CaptionLabel : r.Text).ToArray();
 
-        private void Open()
-        {
-            host.Frame.Open("Operate", operate);
-            host.Pump();
-        }
+        private void Open() => host.Open("Operate", operate);
 
         [Fact]
         public void ObserveShowsTheDeviceValuesReadByTheObserveSequence()
@@ -51,11 +46,7 @@ namespace Tests
         public void TrendNodeShowsTheTrendPage()
         {
             Open();
-            var tree = Find<RadTreeView>("trvOperateTree");
-            var bounds = tree.Nodes[0].Nodes[1].Bounds;
-
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, bounds.X + 5, bounds.Y + 5, 0) });
+            host.Click(Find<RadTreeView>("trvOperateTree").Nodes[0].Nodes[1]);
 
             Assert.True(Find<Control>("objTrendControl1").Visible);
             Assert.False(Find<Control>("objObserve1").Visible);
@@ -107,14 +98,14 @@ namespace Tests
             Form window = operate.FindForm();
             var header = Find<DTGHeaderBar>("dtgHeaderBar1");
 
-            header.PrintToolStripMenuItem.PerformClick();
-            header.HelpDTMToolStripMenuItem.PerformClick();
-            header.AboutToolStripMenuItem.PerformClick();
+            string log = TestHost.Traced(() => { host.Click(header.PrintToolStripMenuItem); host.Click(header.HelpDTMToolStripMenuItem); });
+            host.Click(header.AboutToolStripMenuItem);
+            Assert.Contains("Print requested", log);
+            Assert.Contains("topic 1033", log);
             Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", host["&&private_FDT&&ActiveX_Viewname"]);
             host.Dtm.Disconnect();
             Assert.False(operate.Enabled);
-            header.CloseToolStripMenuItem.PerformClick();
-            Application.DoEvents();
+            host.Click(header.CloseToolStripMenuItem);
 
             Assert.True(window.IsDisposed);
         }

@@ -50,27 +50,14 @@ namespace Tests
             host.Pump();
         }
 
-        private void Rule(object sender, BusinessRuleEventArgs e)
-        {
-            rules.Add(e.ControlName + "=" + e.Show);
-        }
+        private void Rule(object sender, BusinessRuleEventArgs e) => rules.Add(e.ControlName + "=" + e.Show);
 
-        private static Control Field(Control parent, string item)
-        {
-            foreach (Control control in parent.Controls)
-            {
-                if ((control as DTGLabelTextUnit)?.ObjectNameText == item || (control as DTGLblCmbUnit)?.ObjectNameCombo == item)
-                    return control;
-                Control found = Field(control, item);
-                if (found != null)
-                    return found;
-            }
-            return null;
-        }
+        private static Control Field(Control page, string item) =>
+            TestHost.All(page).First(c => (c as DTGLabelTextUnit)?.ObjectNameText == item || (c as DTGLblCmbUnit)?.ObjectNameCombo == item);
 
         private static ComboBox Choices(Control page, string item) => Field(page, item).Controls.OfType<ComboBox>().Single();
 
-        private static string Shown(Control page, string item) => Field(page, item) is DTGLblCmbUnit ? Choices(page, item).Text : Field(page, item).Text;
+        private static string Shown(Control page, string item) => TestHost.Shown(Field(page, item));
 
         private static GroupBox Group(Control page, string key) => page.Controls.OfType<GroupBox>().Single(g => (string)g.Tag == key);
 
@@ -183,14 +170,12 @@ namespace Tests
             Assert.False(Field(page, "cutOffPoint").Enabled);
 
             host.Manager.Device["tableYValue_21"] = 90.0;
-            ((Button)page.Controls.Find("btnDTM_READ_TABLE", true)[0]).PerformClick();
-            host.Pump();
+            host.Click(TestHost.Find<Button>(page, "btnDTM_READ_TABLE"));
             Assert.Equal("90.000", Shown(page, "tableYValue_21"));
             Assert.False(host.Always.CommunicationActive);
 
             host.Put("tableXValue_2", 7.0);
-            ((Button)page.Controls.Find("btnDTM_WRITE_TABLE", true)[0]).PerformClick();
-            host.Pump();
+            host.Click(TestHost.Find<Button>(page, "btnDTM_WRITE_TABLE"));
             Assert.Equal(7.0, host.Manager.Device["tableXValue_2"]);
 
             host.Put("pdpCommunicationTransferFunction", 1.0);

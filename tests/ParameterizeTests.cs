@@ -1,13 +1,10 @@
-using System.ComponentModel;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
 using Telerik.WinControls.UI;
 using Xunit;
+using static Tests.TestHost;
 
 namespace Tests
 {
@@ -18,102 +15,36 @@ namespace Tests
         private Parameterize screen;
         private Form window;
 
-        private Parameterize Open()
+        private void Open()
         {
             host.Connect();
-            screen = new Parameterize();
-            window = host.Frame.Open("Parameterize", screen);
-            host.Pump();
-            return screen;
+            window = host.Open("Parameterize", screen = new Parameterize());
         }
 
-        private static T Get<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
+        private T Page<T>(string name, string control) where T : Control => Find<T>(Find<UserControl>(screen, name), control);
 
-        private T Page<T>(string name, string control) where T : Control
-        {
-            return Get<T>(Get<UserControl>(screen, name), control);
-        }
-
-        private string Title => Get<Control>(screen, "dtglblWindowName").Text;
+        private string Title => Find<Control>(screen, "dtglblWindowName").Text;
 
         private int HelpId => ((IContextHelp)screen).ContextHelpID;
 
-        private RadTreeNode Node(params string[] path)
-        {
-            RadTreeNode node = Get<RadTreeView>(screen, "parameterizeTree").Nodes[0];
-            return path.Aggregate(node, (n, text) => n.Nodes[text]);
-        }
+        private RadTreeNode Node(params string[] path) => path.Aggregate(Find<RadTreeView>(screen, "parameterizeTree").Nodes[0], (n, text) => n.Nodes[text]);
 
-        /// <summary>A mouse click on a tree node.</summary>
-        private void Click(RadTreeNode node)
-        {
-            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(node.TreeView, new object[] { new MouseEventArgs(MouseButtons.Left, 1, node.Bounds.X + 2, node.Bounds.Y + 2, 0) });
-            host.Pump();
-        }
+        private ToolStripItem Header(string text) =>
+            Find<DTGHeaderBar>(screen, "dtgHeaderBar1").Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
 
-        private void Click(string page, string button)
-        {
-            Page<Button>(page, button).PerformClick();
-            host.Pump();
-        }
-
-        private ToolStripItem Header(string text)
-        {
-            return Get<DTGHeaderBar>(screen, "dtgHeaderBar1").Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Text == text);
-        }
-
-        /// <summary>OK, Cancel (Close) and Apply at the bottom.</summary>
-        private Button Bottom(int index)
-        {
-            return Get<DTGButtonControl>(screen, "dtgButtonControl1").Controls[0].Controls.OfType<Button>().ElementAt(index);
-        }
-
-        private void Press(ToolStripItem item)
-        {
-            item.PerformClick();
-            host.Pump();
-            Application.DoEvents();
-        }
-
-        private void Press(Button button)
-        {
-            button.PerformClick();
-            host.Pump();
-            Application.DoEvents();
-        }
+        private Button Bottom(int button) => TestHost.Bottom(screen, button);
 
         /// <summary>Picks the entry of the combo box as a user does.</summary>
         private static void Select(DTGLblCmbUnit field, string entry)
         {
             ComboBox box = field.Controls.OfType<ComboBox>().First();
             box.SelectedIndex = box.Items.IndexOf(entry);
-            typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { System.EventArgs.Empty });
-        }
-
-        /// <summary>Types the text into the field and presses Enter.</summary>
-        private static void Type(DTGLabelTextUnit field, string text)
-        {
-            TextBox box = field.Controls.OfType<TextBox>().First();
-            box.Text = text;
-            box.Modified = true;
-            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
-        }
-
-        private static string Shown(Control field)
-        {
-            return field.Controls.OfType<Control>().First(c => c is TextBox || c is ComboBox).Text;
+            Raise(box, "SelectionChangeCommitted", System.EventArgs.Empty);
         }
 
         private bool Closed => window.IsDisposed;
 
-        private void Overview(string text, string group = "overview")
-        {
-            Press(Get<Control>(screen, group).Controls.OfType<Button>().First(b => b.Text == text));
-        }
+        private void Overview(string text, string group = "overview") => host.Click(Find<Control>(screen, group).Controls.OfType<Button>().First(b => b.Text == text));
 
         [Fact]
         public void OpenBuildsTheTreeForTheDeviceAndShowsTheOverview()
@@ -124,7 +55,7 @@ namespace Tests
             Assert.True(Node("Differential pressure", "Process variable", "PV bias").Visible);
             Assert.True(Node("Totalizer").Visible);
             Assert.False(Node("Remote seals").Visible);
-            Assert.True(Get<UserControl>(screen, "overview").Visible);
+            Assert.True(Find<UserControl>(screen, "overview").Visible);
             Assert.Equal("Parameterize > Overview", Title);
             Assert.Equal(1083, HelpId);
 
@@ -137,20 +68,20 @@ namespace Tests
         public void TreeNodesAndOverviewButtonsShowThePages()
         {
             Open();
-            Click(Node("Static pressure", "Process variable"));
-            Assert.True(Get<UserControl>(screen, "staticPressure_ProcessVariable").Visible);
-            Assert.False(Get<UserControl>(screen, "processVariable").Visible);
+            host.Click(Node("Static pressure", "Process variable"));
+            Assert.True(Find<UserControl>(screen, "staticPressure_ProcessVariable").Visible);
+            Assert.False(Find<UserControl>(screen, "processVariable").Visible);
             Assert.Equal("Parameterize>Static pressure > Process variable", Title);
             Assert.Equal(1123, HelpId);
 
-            Click(Node("Overview"));
+            host.Click(Node("Overview"));
             Overview("Output", "DTM_STATICPRESSURE");
-            Assert.True(Get<UserControl>(screen, "staticPressure_Output").Visible);
+            Assert.True(Find<UserControl>(screen, "staticPressure_Output").Visible);
             Assert.Equal(1131, HelpId);
 
-            Click(Node("Overview"));
+            host.Click(Node("Overview"));
             Overview("Current output");
-            Assert.True(Get<UserControl>(screen, "current_Output").Visible);
+            Assert.True(Find<UserControl>(screen, "current_Output").Visible);
             Assert.Equal("Parameterize > Current output", Title);
         }
 
@@ -158,10 +89,10 @@ namespace Tests
         public void FromDeviceShowsTheDeviceValuesInThePages()
         {
             Open();
-            Click(Node("Differential pressure", "Process variable"));
+            host.Click(Node("Differential pressure", "Process variable"));
             host.Manager.Device["alarmHighValue"] = 22.5;
             host.Manager.Device["pdpUnitValue"] = 12.0;
-            Press(Header("From device"));
+            host.Click(Header("From device"));
             Assert.Equal("22.500", Shown(Page<DTGLabelTextUnit>("current_Output", "txtHighAlarm")));
             Assert.Equal("12.0000", Shown(Page<DTGLabelTextUnit>("processVariable", "txtPV")));
         }
@@ -170,10 +101,10 @@ namespace Tests
         public void ApplyWithTheDeviceAsSourceWritesTheChangesAndTheUnitCodes()
         {
             Open();
-            Press(Header("Device"));
+            host.Click(Header("Device"));
             host.Put("pdpScaleIn_unit", 7.0);
             Type(Page<DTGLabelTextUnit>("processVariable", "txtUpperRangeValue"), "3");
-            Press(Bottom(2));
+            host.Click(Bottom(Apply));
             Assert.Equal(3.0, host.Manager.Device["pdpScaleIn_hiLim"]);
             Assert.Equal(7.0, host.Manager.Device["deviceVariableUnitsCode_PDP"]);
             Assert.False(Closed);
@@ -183,10 +114,9 @@ namespace Tests
         public void OkWithTheDatabaseAsSourceAsksAndWritesThroughTheFrame()
         {
             Open();
-            Press(Header("Database"));
+            host.Click(Header("Database"));
             Type(Page<DTGLabelTextUnit>("current_Output", "txtLowAlarm"), "3.5");
-            Dlg.Answers.Enqueue(DialogResult.Yes);
-            Press(Bottom(0));
+            host.Click(Bottom(OK), DialogResult.Yes);
             Assert.Equal("Do you want to write the changes to the device?", Dlg.LastText);
             Assert.Equal(3.5, host.Manager.Device["alarmLowValue"]);
             Assert.True(Closed);
@@ -197,7 +127,7 @@ namespace Tests
         {
             Open();
             Type(Page<DTGLabelTextUnit>("current_Output", "txtLowAlarm"), "3.5");
-            Press(Bottom(1));
+            host.Click(Bottom(Cancel));
             Assert.Equal(3.6, host["alarmLowValue"]);
             Assert.True(Closed);
         }
@@ -218,8 +148,7 @@ namespace Tests
         {
             Open();
             Type(Page<DTGLabelTextUnit>("current_Output", "txtLowAlarm"), "low");
-            Dlg.Answers.Enqueue(DialogResult.Yes);
-            Press(Bottom(0));
+            host.Click(Bottom(OK), DialogResult.Yes);
             Assert.Equal("Some entries are invalid. Discard them and close?", Dlg.LastText);
             Assert.True(Closed);
         }
@@ -228,10 +157,10 @@ namespace Tests
         public void DataSourceSwitchAndSensorTemperatureUnitFollowUp()
         {
             Open();
-            Press(Header("Database"));
+            host.Click(Header("Database"));
             Assert.Equal("Parameterize > Overview - Offline", Title);
             host.Manager.Device["pdpScaleIn_hiLim"] = 35.0;
-            Press(Header("Device"));
+            host.Click(Header("Device"));
             Assert.Equal("Parameterize > Overview - Online", Title);
             Assert.Equal(35.0, host["pdpScaleIn_hiLim"]);
 
@@ -245,13 +174,12 @@ namespace Tests
         [InlineData(SV4USER.SV4_TECHNICIAN, true, true, "Cancel")]
         public void UserLevelsGateTheDeviceButtonsAndTheProcessVariableInputs(SV4USER level, bool fromDevice, bool writes, string close)
         {
-            host.Connect();
             host.Push("&&private&&UserLevel", (int)level);
             Open();
             Assert.Equal(fromDevice, Header("From device").Enabled);
             Assert.Equal(writes, Header("To device").Enabled);
-            Assert.Equal(writes, Bottom(2).Visible);
-            Assert.Equal(close, Bottom(1).Text);
+            Assert.Equal(writes, Bottom(Apply).Visible);
+            Assert.Equal(close, Bottom(Cancel).Text);
             Assert.Equal(writes, Page<RadioButton>("processVariable", "radioValueInput").Enabled);
         }
 
@@ -260,7 +188,7 @@ namespace Tests
         {
             Open();
             host.Push("&&private_Fdt&&Locked", true);
-            Assert.Equal("Close", Bottom(1).Text);
+            Assert.Equal("Close", Bottom(Cancel).Text);
             Assert.False(Page<RadioButton>("processVariable", "radioValueInput").Enabled);
 
             host.Dtm.Disconnect();
@@ -274,15 +202,15 @@ namespace Tests
         {
             host.Manager.Device["HART_READ_ONLY_MODE"] = 1.0;
             Open();
-            Assert.Equal("Close", Bottom(1).Text);
-            Assert.False(Bottom(0).Visible);
+            Assert.Equal("Close", Bottom(Cancel).Text);
+            Assert.False(Bottom(OK).Visible);
             Assert.False(Header("From device").Enabled);
             Assert.All(new[] { "General", "Display", "Totalizer", "Sensor material", "Static pressure" }, n => Assert.False(Node(n).Visible));
             Assert.False(Node("Differential pressure", "Process variable", "PV bias").Visible);
             Assert.False(Node("Current output", "Alarm limits").Visible);
-            Assert.False(Get<Control>(screen, "DTM_STATICPRESSURE").Enabled);
+            Assert.False(Find<Control>(screen, "DTM_STATICPRESSURE").Enabled);
 
-            Click(Node("Current output"));
+            host.Click(Node("Current output"));
             Assert.False(Page<GroupBox>("current_Output", "grpFailSafe").Visible);
             Assert.True(Page<GroupBox>("current_Output", "grpAlarmSelectionEffective").Visible);
         }
@@ -292,14 +220,14 @@ namespace Tests
         {
             host.Manager.Device["alarmSelectionEffective"] = 1.0;
             Open();
-            Press(Header("Device"));
-            Click(Node("Current output"));
+            host.Click(Header("Device"));
+            host.Click(Node("Current output"));
             Assert.Equal("High alarm", Shown(Page<Control>("current_Output", "cboOutputFault")));
 
             Select(Page<DTGLblCmbUnit>("current_Output", "cboCurrentOutFailSafeType"), "Hardware switch");
             Assert.False(Page<Control>("current_Output", "cboFailSafe").Visible);
             Type(Page<DTGLabelTextUnit>("current_Output", "dtgLabelTextUnit6"), "20.8");
-            Press(Bottom(2));
+            host.Click(Bottom(Apply));
             Assert.Equal(1.0, host.Manager.Device["currentOutFailSafeType"]);
             Assert.Equal(20.8, host.Manager.Device["spanLimitHighValue"]);
         }
@@ -308,13 +236,13 @@ namespace Tests
         public void SetLowerAndUpperRangeValueFromTheAppliedPressure()
         {
             Open();
-            Click(Node("Differential pressure", "Process variable"));
+            host.Click(Node("Differential pressure", "Process variable"));
             Page<RadioButton>("processVariable", "radioProcessPressureTransfer").Checked = true;
-            Click("processVariable", "btnSetLowerRangeValue");
+            host.Click(Page<Button>("processVariable", "btnSetLowerRangeValue"));
             Assert.Equal(21.25, host["pdpScaleIn_loLim"]);
 
             host.Manager.Device["pdpUnitValue"] = 30.0;
-            Click("processVariable", "btnSetUpperRangeValue");
+            host.Click(Page<Button>("processVariable", "btnSetUpperRangeValue"));
             Assert.Equal(30.0, host["pdpScaleIn_hiLim"]);
             Assert.False(host.Always.CommunicationActive);
         }
@@ -323,18 +251,18 @@ namespace Tests
         public void PvBiasZeroAndResetAreWrittenAndReadBack()
         {
             Open();
-            Click(Node("Differential pressure", "Process variable"));
+            host.Click(Node("Differential pressure", "Process variable"));
             Page<RadioButton>("processVariable", "radioSetPVDesValue").Checked = true;
             Type(Page<DTGLabelTextUnit>("processVariable", "txtNewPV"), "20");
-            Click("processVariable", "btnExecute_1");
+            host.Click(Page<Button>("processVariable", "btnExecute_1"));
             Assert.Equal(-1.25, host["pdpBias_value"]);
 
             Page<RadioButton>("processVariable", "radioSetPVBiasZero").Checked = true;
-            Click("processVariable", "btnExecute_1");
+            host.Click(Page<Button>("processVariable", "btnExecute_1"));
             Assert.Equal(-21.25, host["pdpBias_value"]);
 
             Page<RadioButton>("processVariable", "radioResetPVBias").Checked = true;
-            Click("processVariable", "btnExecute_1");
+            host.Click(Page<Button>("processVariable", "btnExecute_1"));
             Assert.Equal(0.0, host["pdpBias_value"]);
         }
 
@@ -342,9 +270,9 @@ namespace Tests
         public void ParallelShiftMovesTheRangeAndReadsItBack()
         {
             Open();
-            Click(Node("Differential pressure", "Process variable"));
+            host.Click(Node("Differential pressure", "Process variable"));
             Type(Page<DTGLabelTextUnit>("processVariable", "txtDesiredValue"), "50");
-            Click("processVariable", "btnExecute_2");
+            host.Click(Page<Button>("processVariable", "btnExecute_2"));
             Assert.Equal(1.25, host["pdpScaleIn_loLim"]);
             Assert.Equal(41.25, host["pdpScaleIn_hiLim"]);
         }
@@ -354,33 +282,27 @@ namespace Tests
         {
             Open();
             host.Manager.Device["primaryValueMapping"] = 1.0;
-            Press(Header("From device"));
-            Click(Node("Differential pressure", "Process variable"));
+            host.Click(Header("From device"));
+            host.Click(Node("Differential pressure", "Process variable"));
             Assert.False(Page<GroupBox>("processVariable", "grpParallelShift").Enabled);
             Assert.False(Page<Control>("processVariable", "txtOutput_mA").Visible);
 
-            Click(Node("Static pressure", "Process variable"));
+            host.Click(Node("Static pressure", "Process variable"));
             Page<RadioButton>("staticPressure_ProcessVariable", "radioProcessPressureTransfer").Checked = true;
-            Click("staticPressure_ProcessVariable", "btnSetLowerRangeValue");
+            host.Click(Page<Button>("staticPressure_ProcessVariable", "btnSetLowerRangeValue"));
             Assert.Equal(1.013, host["staticPressureScaleIn_loLim"]);
         }
 
         [Fact]
         public void AboutPrintAndHelpReachTheFramework()
         {
-            StringWriter log = new StringWriter();
-            TraceListener listener = new TextWriterTraceListener(log);
-            Trace.Listeners.Add(listener);
             Open();
-            DTGHeaderBar header = Get<DTGHeaderBar>(screen, "dtgHeaderBar1");
-            header.AboutToolStripMenuItem.PerformClick();
-            header.PrintToolStripMenuItem.PerformClick();
-            header.HelpDTMToolStripMenuItem.PerformClick();
-            Trace.Listeners.Remove(listener);
+            DTGHeaderBar header = Find<DTGHeaderBar>(screen, "dtgHeaderBar1");
+            string log = Traced(() => { host.Click(header.AboutToolStripMenuItem); host.Click(header.PrintToolStripMenuItem); host.Click(header.HelpDTMToolStripMenuItem); });
             Assert.Equal("DRAVEVIO.DTM500.Library.DTGAbout", host["&&private_FDT&&ActiveX_Viewname"]);
             Assert.Equal("IFdtActiveX::OpenActiveXControlRequest", host["&&private_FDT&&FDT_Operation"]);
-            Assert.Contains("Print requested", log.ToString());
-            Assert.Contains("topic 1083", log.ToString());
+            Assert.Contains("Print requested", log);
+            Assert.Contains("topic 1083", log);
         }
     }
 }

@@ -1,12 +1,9 @@
-using System;
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
 using Xunit;
+using static Tests.TestHost;
 
 namespace Tests
 {
@@ -17,23 +14,13 @@ namespace Tests
         private readonly Simulation screen = new Simulation();
         private Form window;
 
-        private T Find<T>(string name) where T : Control => (T)screen.Controls.Find(name, true)[0];
+        private T Find<T>(string name) where T : Control => TestHost.Find<T>(screen, name);
 
-        /// <summary>A user's click (a check box toggles first), answering the boxes it raises.</summary>
-        private void Click(string name, params DialogResult[] answers)
-        {
-            Array.ForEach(answers, Dlg.Answers.Enqueue);
-            Control control = name.StartsWith("Button") ? Find<DTGButtonControl>("dtgButtonControl1").Controls[0].Controls[name[6] - '1'] : Find<Control>(name);
-            Assert.True(control.CanSelect, name + " cannot be used");
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-            host.Pump();
-        }
+        /// <summary>A user's click on the control or on OK, Cancel or Apply, answering the boxes it raises.</summary>
+        private void Click(object control, params DialogResult[] answers) =>
+            host.Click(control is int index ? Bottom(screen, index) : Find<Control>((string)control), answers);
 
-        private void Open()
-        {
-            window = host.Frame.Open("Simulation", screen);
-            host.Pump();
-        }
+        private void Open() => window = host.Open("Simulation", screen);
 
         /// <summary>Simulation started; pressure 5.5 and output 8 mA applied.</summary>
         private void StartAndApply()
@@ -44,7 +31,7 @@ namespace Tests
             Find<Control>("txtPressureValue").Text = "5.5";
             Click("chkOutputSimulation");
             Find<Control>("txtCurOutput").Text = "8";
-            Click("Button3");
+            Click(Apply);
         }
 
         private void AssertSimulationEndedOnDevice()
@@ -107,13 +94,7 @@ namespace Tests
         [Fact]
         public void ApplyWritesTheValuesAndEnablesToTheDevice()
         {
-            var log = new TextWriterTraceListener(new StringWriter());
-            Trace.Listeners.Add(log);
-            StartAndApply();
-            Trace.Listeners.Remove(log);
-
-            Assert.DoesNotContain("Error in Starting Sequence", log.Writer.ToString()); // the queued write is reported started
-
+            Assert.DoesNotContain("Error in Starting Sequence", Traced(StartAndApply)); // the queued write is reported started
             Assert.Equal(new object[] { 1.0, 5.5, 12.0, 0.0, 0.0, 8.0 }, new[] { "pdpSimulationEnable", "pdpSimulation_value", "simulationUnitSlot_0",
                 "sensorTemperatureSimulationEnable", "staticPressureSimulationEnable", "fixedOutputValue" }.Select(n => host.Manager.Device[n]));
         }
@@ -129,21 +110,23 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData("Button1")]
-        [InlineData("Button2")]
+        [InlineData(OK)]
+        [InlineData(Cancel)]
         [InlineData("CloseMenu")]
         [InlineData("Frame")]
-        public void ClosingEndsTheSimulation(string how)
+        public void ClosingEndsTheSimulation(object how)
         {
             StartAndApply();
-            Dlg.Answers.Enqueue(how == "Frame" ? DialogResult.OK : DialogResult.Yes);
-            if (how == "Frame")
-                window.Close();
-            else if (how == "CloseMenu")
-                Find<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
+            if (how is int)
+                Click(how, DialogResult.Yes);
+            else if (how.Equals("CloseMenu"))
+                host.Click(Find<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem, DialogResult.Yes);
             else
-                Click(how);
-            host.Pump();
+            {
+                Dlg.Answers.Enqueue(DialogResult.OK);
+                window.Close();
+                host.Pump();
+            }
 
             AssertSimulationEndedOnDevice();
             Assert.True(window.IsDisposed);
@@ -155,7 +138,7 @@ namespace Tests
             StartAndApply();
             host.Manager.Device.SetResponseCode("HART_CMD_132_R_CMD_133_W_SLOT_0", 3);
             Find<Control>("txtPressureValue").Text = "7.5";
-            Click("Button3", DialogResult.OK);
+            Click(Apply, DialogResult.OK);
 
             Assert.Contains(host.Always.LoadResString("RC_PARAMETER_TOO_LARGE"), Dlg.LastText);
             Assert.Equal(5.5, host["pdpSimulation_value"]);

@@ -210,17 +210,5 @@ namespace Tests
             Assert.Equal(ReadOnlyMode.READ_ONLY_MODE, host.Always.GetHARTReadOnlyMode);
             Assert.Equal(1.0, host["&&Menu_State&&Simulation"]);
         }
-
-        [Fact]
-        public void EasySetupValidatesAndCalculatesTheRange()
-        {
-            var host = TestHost.Connected();
-            Assert.Equal("", host.Always.EasySetupValidate(LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER));
-            host.Always.EasySetupCalculate(LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER);
-            Assert.Equal(9.807, (double)host["pdpScaleIn_hiLim"], 3); // 1 m water in kPa
-
-            host.Put("UpperLevel", 0.0);
-            Assert.StartsWith("The levels are invalid", host.Always.EasySetupValidate(LevelCalculationType.LEVELGAUGEPRESSURETRANSMITTER));
-        }
     }
 }

@@ -1,9 +1,9 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
 using Xunit;
+using static Tests.TestHost;
 
 namespace Tests
 {
@@ -16,21 +16,7 @@ namespace Tests
                 host.Manager.Device[(string)deviceValues[i]] = deviceValues[i + 1];
             if (!host.Always.IsConnected)
                 host.Connect();
-            Form window = host.Frame.Open("Write protection", new WriteProtection());
-            host.Pump();
-            return window;
-        }
-
-        private static T Find<T>(Form window, string name) where T : Control => (T)window.Controls.Find(name, true)[0];
-
-        private static IEnumerable<Control> All(Control control) => control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
-
-        private static string Shown(Form window, string combo) => All(Find<Control>(window, combo)).OfType<ComboBox>().Single().Text;
-
-        private static void Click(Form window, string button, TestHost host)
-        {
-            All(window).OfType<Button>().Single(b => b.Visible && b.Text == host.Always.LoadResString(button)).PerformClick();
-            host.Pump();
+            return host.Open("Write protection", new WriteProtection());
         }
 
         [Fact]
@@ -40,14 +26,14 @@ namespace Tests
             Form window = Open(host, "deviceLockStatus", 5.0, "swWriteProtection_DevLock", 1.0);
             Assert.Equal("Device lock", Find<Label>(window, "lblWindowName").Text);
             Assert.True(Find<GroupBox>(window, "gpBxDevLocking").Visible);
-            Assert.Equal("Locked", Shown(window, "dtgLCUDevLocking"));
+            Assert.Equal("Locked", Shown(Find<Control>(window, "dtgLCUDevLocking")));
             Assert.Equal(new[] { "Device locked", "Locked by primary master" },
                 All(Find<GroupBox>(window, "grpBxDevLockStatus")).OfType<CheckBox>().Where(c => c.Checked).Select(c => c.Text).OrderBy(t => t));
 
             window = Open(new TestHost(), "univCmdRev", 5.0, "swWriteProtection", 1.0);
             Assert.True(Find<GroupBox>(window, "grpWriteProtection").Visible);
             Assert.False(Find<GroupBox>(window, "grpBxDevLockStatus").Visible);
-            Assert.Equal("On", Shown(window, "cboWriteLock"));
+            Assert.Equal("On", Shown(Find<Control>(window, "cboWriteLock")));
         }
 
         [Fact]
@@ -56,12 +42,12 @@ namespace Tests
             var host = new TestHost();
             Form window = Open(host, "univCmdRev", 5.0);
             host.Put("swWriteProtection", 1.0);
-            Click(window, "DTGBUTTONCONTROL_APPLY", host);
+            host.Click(Bottom(window, Apply));
             Assert.Equal(1.0, host.Manager.Device["swWriteProtection"]);
             Assert.Equal(1.0, host["writeProtectionDisplay"]);
 
             host.Put("swWriteProtection", 0.0);
-            Click(window, "DTGBUTTONCONTROL_OK", host);
+            host.Click(Bottom(window, OK));
             Assert.Equal(0.0, host.Manager.Device["swWriteProtection"]);
             Assert.Equal(0.0, host["writeProtectionDisplay"]);
             Assert.True(window.IsDisposed);
@@ -75,20 +61,20 @@ namespace Tests
             Assert.True(Find<GroupBox>(window, "grpBxDeviceLock").Visible);
             Assert.True(Find<CheckBox>(window, "chkBxLkPmnt").Checked);
             host.Put("deviceLock", 2.0);
-            Click(window, "DTGBUTTONCONTROL_APPLY", host);
+            host.Click(Bottom(window, Apply));
             Assert.Equal(2.0, host.Manager.Device["deviceLock"]);
-            Assert.Equal("Unlock", Shown(window, "dtgLCUDevLock"));
+            Assert.Equal("Unlock", Shown(Find<Control>(window, "dtgLCUDevLock")));
 
-            Click(window, "DTGBUTTONCONTROL_APPLY", host);
+            host.Click(Bottom(window, Apply));
             Assert.Equal(255.0, host.Manager.Device["deviceLock"]);
             host.Put("deviceLock", 1.0);
-            Click(window, "DTGBUTTONCONTROL_OK", host);
+            host.Click(Bottom(window, OK));
             Assert.Equal(1.0, host.Manager.Device["deviceLock"]);
 
             host = new TestHost();
             window = Open(host);
             host.Put("swWriteProtection_DevLock", 1.0);
-            Click(window, "DTGBUTTONCONTROL_APPLY", host);
+            host.Click(Bottom(window, Apply));
             Assert.Equal(1.0, host.Manager.Device["swWriteProtection_DevLock"]);
         }
 
@@ -119,25 +105,22 @@ namespace Tests
             var host = new TestHost();
             Form window = Open(host, "univCmdRev", 5.0);
             host.Put("swWriteProtection", 1.0);
-            Click(window, "DTGBUTTONCONTROL_CANCEL", host);
+            host.Click(Bottom(window, Cancel));
             Assert.True(window.IsDisposed);
             Assert.Equal(0.0, host["swWriteProtection"]);
 
             window = Open(host);
             host.Put("swWriteProtection", 1.0);
-            Find<DTGHeaderBar>(window, "dtgHeaderBar1").CloseToolStripMenuItem.PerformClick();
-            host.Pump();
+            host.Click(Find<DTGHeaderBar>(window, "dtgHeaderBar1").CloseToolStripMenuItem);
             Assert.True(window.IsDisposed);
             Assert.Equal(0.0, host["swWriteProtection"]);
 
             window = Open(host);
             host.Push("swWriteProtection", 7.0); // no choice of the combo
-            Dlg.Answers.Enqueue(DialogResult.No);
-            Click(window, "DTGBUTTONCONTROL_OK", host);
+            host.Click(Bottom(window, OK), DialogResult.No);
             Assert.Equal(host.Always.LoadResString("DTM_MBOX_INVALIDDATA"), Dlg.LastText);
             Assert.False(window.IsDisposed);
-            Dlg.Answers.Enqueue(DialogResult.Yes);
-            Click(window, "DTGBUTTONCONTROL_OK", host);
+            host.Click(Bottom(window, OK), DialogResult.Yes);
             Assert.True(window.IsDisposed);
         }
     }
