@@ -30,6 +30,19 @@ namespace Tests
         }
 
         [Fact]
+        public void EachScreensQueuedReadCompletesForItAfterTheOthers()
+        {
+            host.Open("Simulation", new Simulation()).Close();
+            Open();
+            Assert.Equal("12.400", Rows("value")[0]);
+            operate.FindForm().Close();
+
+            host.Open("Simulation", new Simulation());
+
+            Assert.Equal(23.6, host["&&CurrentLimitMax&&fixedOutputValue"]);
+        }
+
+        [Fact]
         public void ReadOnlyModeShowsTheMappingRowsWithoutARead()
         {
             host.Push("HART_READ_ONLY_MODE", 1.0, "primaryValueMapping", 1.0);

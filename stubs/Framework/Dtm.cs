@@ -69,6 +69,7 @@ namespace DRAVEVIO.DTM500.Library
         #region sequence queue
         private void Request(string seqName, Action done)
         {
+            Manager.Requested(seqName);
             requests.Enqueue(new KeyValuePair<string, Action>(seqName, done));
             if (runningRequest == null)
                 Next();

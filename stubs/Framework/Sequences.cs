@@ -107,6 +107,12 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
+        /// <summary>A start asked of the frame's queue: until the frame starts it, the views hear STATE_ACTIVATE_REQUESTED.</summary>
+        internal void Requested(string identifier)
+        {
+            SetState(Find(identifier), Sequence.STATE_ACTIVATE_REQUESTED);
+        }
+
         /// <summary>The views hear one more SEQUENCE_IDLE.</summary>
         internal void Adjust(string identifier)
         {
