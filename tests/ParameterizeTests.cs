@@ -56,7 +56,7 @@ namespace Tests
             Assert.True(Node("Totalizer").Visible);
             Assert.False(Node("Remote seals").Visible);
             Assert.True(Find<UserControl>(screen, "overview").Visible);
-            Assert.Equal("Parameterize > Overview", Title);
+            Assert.Equal("Parameterize > Overview - Online", Title);
             Assert.Equal(1083, HelpId);
 
             host.Manager.Device["remoteSealNumber"] = 3.0;
@@ -71,7 +71,7 @@ namespace Tests
             host.Click(Node("Static pressure", "Process variable"));
             Assert.True(Find<UserControl>(screen, "staticPressure_ProcessVariable").Visible);
             Assert.False(Find<UserControl>(screen, "processVariable").Visible);
-            Assert.Equal("Parameterize>Static pressure > Process variable", Title);
+            Assert.Equal("Parameterize>Static pressure > Process variable - Online", Title);
             Assert.Equal(1123, HelpId);
 
             host.Click(Node("Overview"));
@@ -82,7 +82,7 @@ namespace Tests
             host.Click(Node("Overview"));
             Overview("Current output");
             Assert.True(Find<UserControl>(screen, "current_Output").Visible);
-            Assert.Equal("Parameterize > Current output", Title);
+            Assert.Equal("Parameterize > Current output - Online", Title);
         }
 
         [Fact]
@@ -98,10 +98,12 @@ namespace Tests
         }
 
         [Fact]
-        public void ApplyWithTheDeviceAsSourceWritesTheChangesAndTheUnitCodes()
+        public void ApplyInAReopenedScreenWritesTheChangesAndTheUnitCodesToTheDevice()
         {
             Open();
-            host.Click(Header("Device"));
+            window.Close();
+            window = host.Open("Parameterize", screen = new Parameterize());
+            Assert.Equal("Parameterize > Overview - Online", Title);
             host.Put("pdpScaleIn_unit", 7.0);
             Type(Page<DTGLabelTextUnit>("processVariable", "txtUpperRangeValue"), "3");
             host.Click(Bottom(Apply));

@@ -79,6 +79,7 @@ namespace Tests
             host.Manager.Device["staticPressureScaleIn_hiLim"] = 100.0;
             bool cancelled = false;
             host.Dtm.Watch("pdpScaleIn_unit");
+            host.Pump();
             host.Dtm.Changed += name => { if (name == "pdpScaleIn_unit") host.Dtm.Do(OnlineParameterizeRequest.Cancel, ok => cancelled = ok); };
 
             host.Request(OnlineParameterizeRequest.Upload_Parameter);

@@ -179,6 +179,14 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
+        /// <summary>A view hears of the present value of an item it registered at (not polled) as a shadow notification, once registered.</summary>
+        private void FirstNotify(Item item, int viewHandle)
+        {
+            IView view;
+            if (item.Views.ContainsKey(viewHandle) && views.TryGetValue(viewHandle, out view))
+                view.NotifyChanged(item.Handle, true, (int)ItemState.STATE_SHADOW, 0);
+        }
+
         private void OnUi(Action action)
         {
             if (ui.InvokeRequired)
@@ -239,8 +247,10 @@ namespace DRAVEVIO.DTM500.Library
             if (item == null)
                 return GeneralCodes.Not_Found;
             item.Views[viewHandle] = shadow;
-            if (dpType > 0) // the callers' update interval: the item is polled (Polling.cs)
+            if (dpType > 0) // the callers' update interval: the item is polled (Polling.cs), the view hears of it at each read
                 AddPoll(item, viewHandle);
+            else if (item.Kind == DTGSVItemType.DTGSVItem)
+                Post(() => FirstNotify(item, viewHandle));
             itemHandle = item.Handle;
             return GeneralCodes.OK;
         }

@@ -38,17 +38,20 @@ namespace DRAVEVIO.DTM500.Library
             get { return Convert.ToInt32(Manager.GetValue("&&private&&Connect")) == (int)ConnectState.Online; }
         }
 
-        /// <summary>Online: the start-always view registers its records and sequences; then the identity is read, done runs after that.</summary>
+        /// <summary>Online with the device as data source: the start-always view registers its records and sequences; then the identity is read, done runs after that.</summary>
         public void Connect(Action done)
         {
+            Manager.SetDeviceValue("&&private&&CurrentSource", 2.0);
             Manager.SetDeviceValue("&&private&&Connect", (short)ConnectState.Online);
             Manager.SetDeviceValue("&&Menu_State&&Connect", 3.0);
             Request("OnConnect_Sequence", done);
         }
 
+        /// <summary>Offline with the data set as data source.</summary>
         public void Disconnect()
         {
             requests.Clear();
+            Manager.SetDeviceValue("&&private&&CurrentSource", 1.0);
             Manager.SetDeviceValue("&&private&&Connect", (short)0);
         }
 
