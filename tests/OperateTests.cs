@@ -30,6 +30,19 @@ namespace Tests
         }
 
         [Fact]
+        public void ObserveRowsFollowTheDeviceOnEachPoll()
+        {
+            Open();
+
+            host.Manager.Device["actualOutputValue"] = 16.8;
+            host.Manager.Device["pdpUnitValue"] = 30.5;
+            host.Manager.Device["sensorTemperatureUnitValue"] = 25.0;
+            host.Manager.Poll();
+
+            Assert.Equal(new[] { "16.800", "30.500", "25.000" }, Rows("value").Take(3));
+        }
+
+        [Fact]
         public void ReadOnlyModeShowsTheMappingRowsWithoutARead()
         {
             host.Push("HART_READ_ONLY_MODE", 1.0, "primaryValueMapping", 1.0);

@@ -29,14 +29,14 @@ namespace SOLVINIX
                 Controls.Add(new DTGLabelTextUnit
                 {
                     LabelTextId = rows[i].DisplaySVDObject, ObjectNameText = rows[i].ValueSVDObject, ObjectNameUnit = rows[i].UnitSVDObject,
-                    ReadOnly = true, SetPrecision = 3, TextAlign = HorizontalAlignment.Right, Location = new Point(10, 10 + i * 30),
+                    CycleTimeText = 1, ReadOnly = true, SetPrecision = 3, TextAlign = HorizontalAlignment.Right, Location = new Point(10, 10 + i * 30),
                     Size = new Size(560, 22), WidthLabel = 250, LeftText = 260, TextWidth = 150, LeftUnit = 420, WidthUnit = 140
                 });
             }
         }
 
         /// <summary>
-        /// Shows the rows' values, units and translated captions; they follow each change of their items.
+        /// Shows the rows' values, units and translated captions; the values are read cyclically and follow each change of their items.
         /// </summary>
         public void Register(IAppletItemManager appletItemManager, IResource resource)
         {

@@ -25,7 +25,7 @@ namespace DRAVEVIO.DTM500.Library
             pollTimer.Tick += (s, e) => Poll();
         }
 
-        /// <summary>One cycle, while online and no sequence runs: the records holding polled items are read, then each view that polled them is notified of its items (STATE_BACKGROUND_CALL).</summary>
+        /// <summary>One cycle, while online and no sequence runs: the records holding polled items are read (edits not yet on the device stay), then each view that polled them is notified of its items (STATE_BACKGROUND_CALL).</summary>
         public void Poll()
         {
             polls.RemoveAll(p => !p.Item1.Views.ContainsKey(p.Item2));
@@ -33,7 +33,7 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             List<Tuple<Item, int>> read = polls.ToList();
             foreach (RecordItem record in Records.Where(r => r.Access != "Write" && read.Any(p => r.Items.Contains(p.Item1.Name))).ToList())
-                Exchange(record, false);
+                Exchange(record, false, true);
             foreach (Tuple<Item, int> poll in read)
             {
                 IView view;

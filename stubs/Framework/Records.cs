@@ -39,8 +39,9 @@ namespace DRAVEVIO.DTM500.Library
             get { return handles.OfType<RecordItem>(); }
         }
 
-        /// <summary>Sends the record to the transmitter. With response code 0 a read takes the device's values into the items (device and current value), a write gives it the items' current values and commits them.</summary>
-        private void Exchange(RecordItem record, bool writeSequence)
+        /// <summary>Sends the record to the transmitter. With response code 0 a read takes the device's values into the items (device and current value), a write gives it the items' current values and commits them.
+        /// A cyclic (polled) read leaves an item whose current value is not on the device yet (an edit) as it is.</summary>
+        private void Exchange(RecordItem record, bool writeSequence, bool polled = false)
         {
             bool write = record.Access == "Write" || (record.Access == "ReadWrite" && writeSequence);
             int[] answer = Device.Answer(record.Name);
@@ -54,7 +55,7 @@ namespace DRAVEVIO.DTM500.Library
                     Device[name] = Find(name).Current;
                     Commit(Find(name));
                 }
-                else
+                else if (!polled || InDevice(Find(name)))
                 {
                     SetDeviceValue(name, Device[name]);
                 }

@@ -38,7 +38,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (!string.IsNullOrEmpty(CaptionTextID) && resource != null)
                 Text = resource.GetTextFromResource(CaptionTextID);
-            binding.Register(appletItemManager, resource, ObjectNameCheck);
+            binding.Register(appletItemManager, resource, new[] { CycleTimeCheck }, ObjectNameCheck);
         }
 
         public void UnRegister()

@@ -28,7 +28,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (!string.IsNullOrEmpty(LabelTextID) && resource != null)
                 Text = resource.GetTextFromResource(LabelTextID);
-            binding.Register(appletItemManager, resource, ObjectNameLabel);
+            binding.Register(appletItemManager, resource, new int[0], ObjectNameLabel);
         }
 
         public void UnRegister()

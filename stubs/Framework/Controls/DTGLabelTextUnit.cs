@@ -40,6 +40,11 @@ namespace DRAVEVIO.DTM500.Library
             get { return ObjectNameText; }
         }
 
+        protected override int[] CycleTimes
+        {
+            get { return new int[] { CycleTimeText, CycleTimeUnit }; }
+        }
+
         /// <summary>Writes a pending entry and commits the item.</summary>
         public override void CommitParameterChange()
         {

@@ -24,6 +24,11 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool RegisterStatusCombo { get; set; }
 
+        protected override int[] CycleTimes
+        {
+            get { return new[] { CycleTimeCombo }; }
+        }
+
         protected override string ObjectNameField
         {
             get { return ObjectNameCombo; }

@@ -30,7 +30,7 @@ namespace DRAVEVIO.DTM500.Library
             AppletItemManager core = (AppletItemManager)appletItemManager;
             string[] filter = Convert.ToString(core.GetValue("TREND_FILTER")).Split(';');
             channels = core.Description.Section("ObserveObjects", "Object").Where(c => filter.Contains((string)c.Attribute("trend"))).ToArray();
-            binding.Register(appletItemManager, resource, channels.SelectMany(c => new[] { (string)c.Attribute("value"), (string)c.Attribute("unit") }).ToArray());
+            binding.Register(appletItemManager, resource, new int[0], channels.SelectMany(c => new[] { (string)c.Attribute("value"), (string)c.Attribute("unit") }).ToArray());
             samples.Clear();
             samples.AddRange(channels.Select(c => new List<double>()));
             Sample();

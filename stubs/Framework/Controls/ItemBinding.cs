@@ -39,13 +39,14 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>An entry that could not be written (no number, or outside the item's limits).</summary>
         internal bool Invalid { get; set; }
 
-        /// <summary>Registers the control as a view at the named items (empty and unknown names are left out) and shows them.</summary>
-        internal void Register(IAppletItemManager manager, IResource resource, params string[] itemNames)
+        /// <summary>Registers the control as a view at the named items (empty and unknown names are left out) and shows them;
+        /// an item whose update interval (at its position in intervals) is above 0 is read cyclically.</summary>
+        internal void Register(IAppletItemManager manager, IResource resource, int[] intervals, params string[] itemNames)
         {
             UnRegister();
             Resource = resource;
             manager.fncRegisterView(this);
-            names = itemNames.Where(n => !string.IsNullOrEmpty(n) && items.Register(DataTypeId.Enum, n, false, DTGSVItemType.DTGSVItem) != null).ToArray();
+            names = itemNames.Where((n, i) => !string.IsNullOrEmpty(n) && items.Register(DataTypeId.Enum, n, false, 0, i < intervals.Length ? intervals[i] : 0, DTGSVItemType.DTGSVItem) != null).ToArray();
             refresh();
         }
 
@@ -161,9 +162,11 @@ namespace DRAVEVIO.DTM500.Library
             return ViewResult.OK;
         }
 
+        /// <summary>Shows a change; a cyclic read's call (STATE_BACKGROUND_CALL) brings nothing new to show, its changes came as changes.</summary>
         ViewResult IView.NotifyChanged(int lAppletItemHandle, bool bShadowValue, int lStateInfo, int lUserlong)
         {
-            refresh();
+            if (lStateInfo != (int)ItemState.STATE_BACKGROUND_CALL)
+                refresh();
             return ViewResult.OK;
         }
 

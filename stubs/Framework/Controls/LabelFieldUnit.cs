@@ -24,6 +24,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public string ObjectNameUnit { get; set; }
 
+        /// <summary>The update intervals of the field's item and the unit's item; above 0 the item is read cyclically.</summary>
+        protected abstract int[] CycleTimes { get; }
+
         public bool RegisterStatusUnit { get; set; }
 
         /// <summary>Binds the field and the unit (when ObjectNameUnit names an item) and translates the caption.</summary>
@@ -31,7 +34,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (!string.IsNullOrEmpty(LabelTextId) && resource != null)
                 lblCaption.Text = resource.GetTextFromResource(LabelTextId);
-            binding.Register(appletItemManager, resource, ObjectNameField, ObjectNameUnit);
+            binding.Register(appletItemManager, resource, CycleTimes, ObjectNameField, ObjectNameUnit);
         }
 
         public void UnRegister()
