@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
@@ -86,7 +87,13 @@ namespace Tests
             host.Click(Find<Button>(screen, "btnSave"), DialogResult.OK);
             Assert.Equal(new[] { "Severity,Condition,Possible cause,Suggested action,Count", "Failure,Sensor temperature failure,The sensor temperature measurement is defective.,Replace the sensor.,2" },
                 File.ReadAllLines(file).Where((l, i) => i != 1));
-            Assert.Contains("Print requested", Traced(() => host.Click(Find<Button>(screen, "btnPrint"))));
+            host.Click(Find<Button>(screen, "btnPrint"));
+            Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Print preview");
+            string[][] page = preview.Controls[0].Text.Split('\n').Select(l => Regex.Split(l.Trim(), " {2,}")).ToArray();
+            preview.Close();
+            Assert.Equal(new[] { "Severity", "Condition", "Possible cause", "Suggested action", "Count" }, page[0].Take(5));
+            Assert.Equal(new[] { "Differential pressure sensor failure", "Sensor temperature failure" }, page.Skip(1).Select(l => l[1]));
+            Assert.Equal(new[] { "Failure", "Sensor temperature failure", "The sensor temperature measurement is defective.", "Replace the sensor.", "2", "-" }, page[2].Take(6));
             host.Click(Find<Button>(screen, "btnDelete"), DialogResult.Yes);
             Assert.Empty(list.Items);
         }
@@ -128,6 +135,23 @@ namespace Tests
             Assert.Equal(0, ((int[])host.Manager.Device["diagnosisSimulationWrite"]).Sum());
             Assert.Equal(0.0, host.Manager.Device["diagnosisSimulationStatusWrite"]);
             Assert.True(Find<DiagnosisTree>(screen, "diagOverviewTree").Visible);
+        }
+
+        [Fact]
+        public void ApplyIsOfferedOnlyWhileSimulationIsOnAndAllowed()
+        {
+            var host = TestHost.Connected();
+            var screen = Open(host);
+            Button apply = screen.Controls.OfType<Button>().Single(b => b.Text == "Apply");
+            Assert.False(apply.Enabled);
+            host.Click(Find<CheckBox>(screen, "chkSimOffOn"), DialogResult.Yes);
+            Assert.True(apply.Enabled);
+
+            host.Push("&&private&&UserLevel", (int)SV4USER.Operator);
+            screen = Open(host);
+            host.Push("diagnosisSimulationStatus", 1.0); // switched on at the device
+            Assert.True(Find<CheckBox>(screen, "chkSimOffOn").Checked);
+            Assert.False(screen.Controls.OfType<Button>().Single(b => b.Text == "Apply").Enabled);
         }
 
         [Fact]

@@ -10,7 +10,8 @@ namespace SOLVINIX
     /// <summary>
     /// The Diagnosis screen the frame opens: it hosts the diagnosis overview page (the read-only
     /// page when the device is in HART read-only mode), registers it at the item manager and
-    /// offers Apply (write the checked simulation conditions) and Close.
+    /// offers Apply (write the checked simulation conditions, while the page's simulation is switched
+    /// on and allowed) and Close. It scales with its font as the page does, so the page fits it.
     /// </summary>
     public sealed class Diagnosis : UserControl, IDtmActiveXControl, IView
     {
@@ -24,11 +25,15 @@ namespace SOLVINIX
 
         public Diagnosis()
         {
+            SuspendLayout();
+            AutoScaleDimensions = new SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
             Size = new Size(963, 610);
             btnApply.Click += (s, e) => ((DiagnosisOverview)Page).SwitchOnSimulation();
             btnClose.Click += (s, e) => objSvItems.CloseActivex(strInvokeId);
             Controls.Add(btnApply);
             Controls.Add(btnClose);
+            ResumeLayout(false);
         }
 
         /// <summary>The hosted page: a DiagnosisOverview or a DiagnosisOverviewAI880.</summary>
@@ -65,7 +70,10 @@ namespace SOLVINIX
                 objOverview.SetSequenceManager = objSequenceManager;
                 objOverview.SetFDTCallBackObject(objFDTManagerRef);
                 Page = objOverview;
-                btnApply.Enabled = true;
+                CheckBox chkSimulation = (CheckBox)objOverview.Controls["chkSimOffOn"];
+                EventHandler objApplyState = (s, e) => btnApply.Enabled = chkSimulation.Checked && chkSimulation.Enabled;
+                chkSimulation.CheckedChanged += objApplyState;
+                chkSimulation.EnabledChanged += objApplyState;
             }
             Controls.Add(Page);
             return objAppletItemManager.fncRegisterView((IView)Page) == GeneralCodes.OK;
