@@ -45,9 +45,18 @@ namespace Tests
             Assert.Equal(4.012, host.Manager.Device["trimDacLowerEndpoint"]);
             Adjust("4.6");
             Assert.Equal(4.012, host.Manager.Device["trimDacLowerEndpoint"]);
+        }
+
+        [Fact]
+        public void TheNextLevelStartsTheMeasuredCurrentAtItsOwnValue()
+        {
+            Open();
+            Choose("rbtAdjustment4mA");
+            Adjust("4.023");
             Choose("rbtAdjustment20mA");
-            Adjust("19.9");
-            Assert.Equal(19.9, host.Manager.Device["trimDacLowerEndpoint"]);
+            Assert.Equal("20.0000", TestHost.Shown(Get<DTGLabelTextUnit>("txtMeasCurrent_1")));
+            Adjust("19.987");
+            Assert.Equal(19.987, host.Manager.Device["trimDacLowerEndpoint"]);
         }
 
         [Fact]

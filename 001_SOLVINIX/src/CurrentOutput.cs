@@ -583,9 +583,9 @@ namespace SOLVINIX
                 if (rbtAdjustment4mA.Checked)
                 {
                     txtMeasCurrent_1.Enabled = true;
-                    PutObjectValue("trimDacLowerEndpoint", 4, DataTypeId.TYPE_FLOAT, false);
                     objSVItems.PutItemValue(MINLIMIT + "trimDacLowerEndpoint", 3.5);
                     objSVItems.PutItemValue(MAXLIMIT + "trimDacLowerEndpoint", 4.5);
+                    PutObjectValue("trimDacLowerEndpoint", 4, DataTypeId.TYPE_FLOAT, false);
                     PutObjectValue(MINLIMIT + "fixedOutputValue", 3.5, DataTypeId.TYPE_FLOAT, false);
                     PutObjectValue(MAXLIMIT + "fixedOutputValue", 23.6, DataTypeId.TYPE_FLOAT, false);
                     if (PutObjectValue("fixedOutputValue", 4, DataTypeId.TYPE_FLOAT, false) == GeneralCodes.SUCCESS)
@@ -637,9 +637,9 @@ namespace SOLVINIX
                 if (rbtAdjustment20mA.Checked)
                 {
                     txtMeasCurrent_1.Enabled = true;
-                    PutObjectValue("trimDacLowerEndpoint", 20, DataTypeId.TYPE_FLOAT, false);
                     objSVItems.PutItemValue(MINLIMIT + "trimDacLowerEndpoint", 19.5);
                     objSVItems.PutItemValue(MAXLIMIT + "trimDacLowerEndpoint", 20.5);
+                    PutObjectValue("trimDacLowerEndpoint", 20, DataTypeId.TYPE_FLOAT, false);
                     PutObjectValue(MINLIMIT + "fixedOutputValue", 3.5, DataTypeId.TYPE_FLOAT, false);
                     PutObjectValue(MAXLIMIT + "fixedOutputValue", 23.6, DataTypeId.TYPE_FLOAT, false);
                     if (PutObjectValue("fixedOutputValue", 20, DataTypeId.TYPE_FLOAT, false) == GeneralCodes.SUCCESS)
