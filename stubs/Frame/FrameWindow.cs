@@ -1,4 +1,4 @@
-// Stand-in for the FDT frame application: creates the DTM for the simulated transmitter, connects, uploads, offers the DTM's functions and shows the device info.
+// Stand-in for the FDT frame application: creates the DTM for the simulated transmitter, connects, uploads, offers the DTM's functions, shows the device info and shows an exception a screen's handler leaves unhandled.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -121,6 +121,9 @@ namespace Frame
         private static void Main()
         {
             Application.EnableVisualStyles();
+            // as a frame on .NET: an exception in a screen's handler is shown and the frame goes on
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, e.Exception.GetType().Name, MessageBoxButtons.OK, MessageBoxIcon.Error);
             Functions.Add(Tuple.Create("Operate", (Func<Control>)(() => new SOLVINIX.Operate())));
             Functions.Add(Tuple.Create("Calibration", (Func<Control>)(() => new SOLVINIX.Calibration())));
             Functions.Add(Tuple.Create("Simulation", (Func<Control>)(() => new SOLVINIX.Simulation())));
