@@ -80,11 +80,11 @@ namespace DRAVEVIO.DTM500.Library
 
         public ToolStripMenuItem CloseToolStripMenuItem { get; } = new ToolStripMenuItem("Close");
 
-        public ToolStripMenuItem NavigationToolStripMenuItem { get; } = new ToolStripMenuItem("Navigation");
+        public ToolStripMenuItem NavigationToolStripMenuItem { get; } = new ToolStripMenuItem("Navigation") { CheckOnClick = true };
 
-        public ToolStripMenuItem IdentficationToolStripMenuItem { get; } = new ToolStripMenuItem("Identification");
+        public ToolStripMenuItem IdentficationToolStripMenuItem { get; } = new ToolStripMenuItem("Identification") { CheckOnClick = true };
 
-        public ToolStripMenuItem ToolBarToolStripMenuItem { get; } = new ToolStripMenuItem("Tool bar");
+        public ToolStripMenuItem ToolBarToolStripMenuItem { get; } = new ToolStripMenuItem("Tool bar") { CheckOnClick = true, Checked = true };
 
         public ToolStripMenuItem ViewSettingToolStripMenuItem { get; } = new ToolStripMenuItem("Settings");
 
