@@ -14,7 +14,12 @@ namespace DRAVEVIO.DTM500.Library
         public DTGLblCmbUnit()
         {
             Controls.Add(cboValue);
-            cboValue.SelectionChangeCommitted += (s, e) => binding.Put(ObjectNameCombo, lstEntries[cboValue.SelectedIndex].Key);
+            cboValue.SelectedIndexChanged += (s, e) =>
+            {
+                // a choice by mouse or keyboard; the selection ShowField sets holds the item's value already
+                if (cboValue.SelectedIndex >= 0 && lstEntries[cboValue.SelectedIndex].Key != Convert.ToDouble(binding.Value(ObjectNameCombo), binding.Culture))
+                    binding.Put(ObjectNameCombo, lstEntries[cboValue.SelectedIndex].Key);
+            };
         }
 
         #region Binding
