@@ -98,6 +98,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TheStartLoadsTheTotalizerAndApplyWritesOnlyTheUsersChange()
+        {
+            Open(); // the transmitter's totalizers count in unit 253, "Nm3"
+            host.Click(Node("Totalizer"));
+            Assert.Equal(new[] { "Special", "Nm3", "Special", "Nm3" }, new[] { "cboTotalizer1HARTUnit", "txttotalizer1UnitText", "cboTotalizer2HARTUnit", "txttotalizer2UnitText" }
+                .Select(n => Shown(Page<Control>("Totalizer", n))));
+
+            host.Click(Header("Device"));
+            Select(Page<DTGLblCmbUnit>("Totalizer", "cbototalizerMode_0"), "Forward");
+            host.Click(Bottom(Apply));
+            Assert.Equal(new object[] { 1.0, 253.0, "Nm3", 2.0 }, new[] { "totalizerMode_0", "Totalizer1HARTUnit", "totalizer1UnitText", "pdpDamping" }.Select(n => host.Manager.Device[n]));
+        }
+
+        [Fact]
         public void ApplyWithTheDeviceAsSourceWritesTheChangesAndTheUnitCodes()
         {
             Open();

@@ -53,10 +53,9 @@ namespace Tests
             Assert.False(Find<CheckBox>("chkSnsrTemperature").Checked || Find<Control>("txtSnsrTemperature").Enabled);
             Assert.True(Find<CheckBox>("chkOutputSimulation").Checked);
             Assert.Equal("12.400", Find<Control>("txtCurOutput").Text);
-            // the tree from the "Simulation" menu data: its sections under the menu's node
+            // the tree from the "Simulation" menu data: its sections under the menu's node, named as the screen's groups
             Telerik.WinControls.UI.RadTreeNode root = Find<Telerik.WinControls.UI.RadTreeView>("simulationTree").Nodes[0];
-            Assert.Equal(new[] { "DTM_INPUT_SIMULATION", "DTM_OUTPUT_SIMULATION", "DTM_DATA_SIMULATION" }.Select(host.Always.LoadResString),
-                root.Nodes.Select(n => n.Name));
+            Assert.Equal(new[] { "Input simulation", "Output simulation", "Data simulation" }, root.Nodes.Select(n => n.Text));
         }
 
         [Fact]

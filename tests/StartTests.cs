@@ -55,6 +55,25 @@ namespace Tests
         }
 
         [Fact]
+        public void DampingGoesToTheDeviceWithSaveAndComesBackWithLoad()
+        {
+            var host = TestHost.Connected();
+            Assert.Equal(2.0, host["pdpDamping"]);
+            host.Put("pdpDamping", 4.5);
+            Assert.True(host.Request(OnlineParameterizeRequest.Download_Parameter));
+            Assert.Equal(4.5, host.Manager.Device["pdpDamping"]);
+            var comparison = DatasetComparisonStatusFlag.ComparisonMismatched;
+            StatusInformation[] status = null;
+            Assert.True(host.StartAlways.CompareOnlineDiagnosisDataset(ref comparison, ref status));
+            Assert.Equal(DatasetComparisonStatusFlag.ComparisonSame, comparison);
+
+            host.Manager.Device["pdpDamping"] = 8.0;
+            Assert.True(host.Request(OnlineParameterizeRequest.Upload_Parameter));
+            Assert.Equal(8.0, host["pdpDamping"]);
+            Assert.True(host.StartAlways.VerifyDataset());
+        }
+
+        [Fact]
         public void ReadOnlyModeLoadsUploadRoAndRefusesTheDownload()
         {
             var host = new TestHost();

@@ -9,7 +9,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>A write command the device accepted. 36 (URV), 37 (LRV) and 180 (parallel shift) act on the variable mapped to the PV.</summary>
         internal void Execute(int command)
         {
-            string pv = Number("primaryValueMapping") == 1 ? "staticPressure" : "pdp";
+            string pv = Pv;
             double span = Number(pv + "ScaleIn_hiLim") - Number(pv + "ScaleIn_loLim");
             switch (command)
             {
