@@ -67,13 +67,13 @@ namespace Tests
             var page = new General();
             Join(page);
             page.ApplyResources(host.Always);
-            Read("swWriteProtection", 1.0);
+            Read("swWriteProtection", 0.0);
             Assert.Equal("General settings", Group(page, "DTM_GENERAL_SETTINGS").Text);
-            Assert.Equal("On", Shown(page, "swWriteProtection"));
+            Assert.Equal("Off", Shown(page, "swWriteProtection"));
 
-            host.Put("swWriteProtection", 0.0);
-            Apply();
-            Assert.Equal(0.0, host.Manager.Device["swWriteProtection"]);
+            host.Put("swWriteProtection", 1.0);
+            Apply(); // the write protection is written last, after the records it would refuse
+            Assert.Equal(1.0, host.Manager.Device["swWriteProtection"]);
         }
 
         [Fact]

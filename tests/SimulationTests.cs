@@ -135,6 +135,55 @@ namespace Tests
             Assert.True(window.IsDisposed);
         }
 
+        /// <summary>Device locking set (locked) or cleared on the write-protection screen, then OK.</summary>
+        private void Lock(double locked)
+        {
+            Form protection = host.Open("Write protection", new WriteProtection());
+            host.Put("swWriteProtection_DevLock", locked);
+            host.Click(Bottom(protection, OK));
+        }
+
+        [Fact]
+        public void WhileTheDeviceIsWriteProtectedApplyIsRefused()
+        {
+            Lock(1.0);
+            Open();
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Click("chkPressureValue");
+            Find<Control>("txtPressureValue").Text = "5.5";
+            Click(Apply, DialogResult.OK, DialogResult.OK);
+
+            Assert.Equal(host.Always.LoadResString("DTM_SIMCAL_MESSAGE"), Dlg.LastText);
+            Assert.Equal(0.0, host.Manager.Device["pdpSimulation_value"]);
+            Assert.False(Find<CheckBox>("chkSimulationModeOnOff").Checked || Find<CheckBox>("chkPressureValue").Checked);
+
+            Lock(0.0);
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Click("chkPressureValue");
+            Find<Control>("txtPressureValue").Text = "5.5";
+            Click(Apply);
+            Assert.Equal(5.5, host.Manager.Device["pdpSimulation_value"]);
+            Assert.Empty(Dlg.Answers);
+        }
+
+        [Fact]
+        public void ASimulatedPressureIsWhatTheDeviceReportsAndAReopenedScreenShowsIt()
+        {
+            Open();
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Click("chkPressureValue");
+            Find<Control>("txtPressureValue").Text = "33.75";
+            Click(Apply);
+
+            var operate = new Operate();
+            host.Open("Operate", operate);
+            Assert.Equal("33.750", TestHost.Find<Control>(operate, "objObserve1").Controls[1].Text);
+            var reopened = new Simulation();
+            host.Open("Simulation", reopened);
+            Assert.True(TestHost.Find<CheckBox>(reopened, "chkSimulationModeOnOff").Checked && TestHost.Find<CheckBox>(reopened, "chkPressureValue").Checked);
+            Assert.Equal("33.7500", TestHost.Find<Control>(reopened, "txtPressureDevValue").Text);
+        }
+
         [Fact]
         public void ARejectedWriteRestoresThatRecordsValues()
         {

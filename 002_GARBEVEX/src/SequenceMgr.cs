@@ -411,6 +411,7 @@ namespace GARBEVEX
                             {
                                 OnUploadCompletion();
                             }
+                            currReadSequence = null;
                         }
                         break;
                     // Only Busy arms the read cycle. Waiting does not, unlike the write handler.

@@ -43,7 +43,7 @@ namespace DRAVEVIO.DTM500.Library
         private void Exchange(RecordItem record, bool writeSequence)
         {
             bool write = record.Access == "Write" || (record.Access == "ReadWrite" && writeSequence);
-            int[] answer = Device.Answer(record.Name);
+            int[] answer = Device.Answer(record, write);
             record.Response = new[] { write ? record.WriteCommand : record.Command, answer[0], answer[1] };
             if (answer[0] != 0)
                 return;

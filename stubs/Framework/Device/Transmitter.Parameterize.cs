@@ -1,4 +1,4 @@
-// Stand-in for the device: the effect of the commands the Parameterize pages write (range from the applied pressure, PV bias, parallel shift).
+// Stand-in for the device: the effect of the commands the Parameterize pages write (range from the applied pressure, PV bias, parallel shift) and of the device lock (71).
 using System;
 using System.Globalization;
 
@@ -6,7 +6,7 @@ namespace DRAVEVIO.DTM500.Library
 {
     public partial class Transmitter
     {
-        /// <summary>A write command the device accepted. 36 (URV), 37 (LRV) and 180 (parallel shift) act on the variable mapped to the PV.</summary>
+        /// <summary>A write command the device accepted. 36 (URV), 37 (LRV) and 180 (parallel shift) act on the variable mapped to the PV; 71 sets the lock status.</summary>
         internal void Execute(int command)
         {
             string pv = Pv;
@@ -34,6 +34,10 @@ namespace DRAVEVIO.DTM500.Library
                     break;
                 case 218:
                     Bias("staticPressure", Number("staticPressureUnitValue") - Number("staticPressureBias_value"));
+                    break;
+                case 71: // lock status of command 76: 1 locked, 2 lock permanent, 8 configuration locked (lock all); 255 unlocks
+                    int code = (int)Number("deviceLock");
+                    this["deviceLockStatus"] = code == 255 ? 0.0 : new[] { 0, 1, 3, 9 }[code];
                     break;
             }
         }
