@@ -53,10 +53,9 @@ namespace Tests
             Assert.False(Find<CheckBox>("chkSnsrTemperature").Checked || Find<Control>("txtSnsrTemperature").Enabled);
             Assert.True(Find<CheckBox>("chkOutputSimulation").Checked);
             Assert.Equal("12.400", Find<Control>("txtCurOutput").Text);
-            // the tree from the "Simulation" menu data: its sections under the menu's node
+            // the tree from the "Simulation" menu data: its sections under the menu's node, named as the screen's groups
             Telerik.WinControls.UI.RadTreeNode root = Find<Telerik.WinControls.UI.RadTreeView>("simulationTree").Nodes[0];
-            Assert.Equal(new[] { "DTM_INPUT_SIMULATION", "DTM_OUTPUT_SIMULATION", "DTM_DATA_SIMULATION" }.Select(host.Always.LoadResString),
-                root.Nodes.Select(n => n.Name));
+            Assert.Equal(new[] { "Input simulation", "Output simulation", "Data simulation" }, root.Nodes.Select(n => n.Text));
         }
 
         [Fact]
@@ -134,6 +133,55 @@ namespace Tests
 
             AssertSimulationEndedOnDevice();
             Assert.True(window.IsDisposed);
+        }
+
+        /// <summary>Device locking set (locked) or cleared on the write-protection screen, then OK.</summary>
+        private void Lock(double locked)
+        {
+            Form protection = host.Open("Write protection", new WriteProtection());
+            host.Put("swWriteProtection_DevLock", locked);
+            host.Click(Bottom(protection, OK));
+        }
+
+        [Fact]
+        public void WhileTheDeviceIsWriteProtectedApplyIsRefused()
+        {
+            Lock(1.0);
+            Open();
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Click("chkPressureValue");
+            Find<Control>("txtPressureValue").Text = "5.5";
+            Click(Apply, DialogResult.OK, DialogResult.OK);
+
+            Assert.Equal(host.Always.LoadResString("DTM_SIMCAL_MESSAGE"), Dlg.LastText);
+            Assert.Equal(0.0, host.Manager.Device["pdpSimulation_value"]);
+            Assert.False(Find<CheckBox>("chkSimulationModeOnOff").Checked || Find<CheckBox>("chkPressureValue").Checked);
+
+            Lock(0.0);
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Click("chkPressureValue");
+            Find<Control>("txtPressureValue").Text = "5.5";
+            Click(Apply);
+            Assert.Equal(5.5, host.Manager.Device["pdpSimulation_value"]);
+            Assert.Empty(Dlg.Answers);
+        }
+
+        [Fact]
+        public void ASimulatedPressureIsWhatTheDeviceReportsAndAReopenedScreenShowsIt()
+        {
+            Open();
+            Click("chkSimulationModeOnOff", DialogResult.Yes);
+            Click("chkPressureValue");
+            Find<Control>("txtPressureValue").Text = "33.75";
+            Click(Apply);
+
+            var operate = new Operate();
+            host.Open("Operate", operate);
+            Assert.Equal("33.750", TestHost.Find<Control>(operate, "objObserve1").Controls[1].Text);
+            var reopened = new Simulation();
+            host.Open("Simulation", reopened);
+            Assert.True(TestHost.Find<CheckBox>(reopened, "chkSimulationModeOnOff").Checked && TestHost.Find<CheckBox>(reopened, "chkPressureValue").Checked);
+            Assert.Equal("33.7500", TestHost.Find<Control>(reopened, "txtPressureDevValue").Text);
         }
 
         [Fact]
