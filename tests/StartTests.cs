@@ -55,6 +55,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AnOfflineEditSurvivesConnectAndSaveToDeviceWritesIt()
+        {
+            var host = TestHost.Connected();
+            Button connect = TestHost.All(host.Frame).OfType<Button>().First(b => b.Text == "Disconnect");
+            TestHost.Raise(connect, "Click", System.EventArgs.Empty);
+            host.Put("contrast", 55.0);
+            TestHost.Raise(connect, "Click", System.EventArgs.Empty);
+            host.Pump();
+            Assert.True(host.Always.IsConnected);
+            Assert.Equal(55.0, host["contrast"]);
+            Assert.True(host.Request(OnlineParameterizeRequest.Download_Parameter));
+            Assert.Equal(55.0, host.Manager.Device["contrast"]);
+        }
+
+        [Fact]
         public void DampingGoesToTheDeviceWithSaveAndComesBackWithLoad()
         {
             var host = TestHost.Connected();

@@ -79,6 +79,21 @@ namespace Tests
         }
 
         [Fact]
+        public void UnlockingHereLeavesTheProtectionOffForTheNextParameterizeApply()
+        {
+            var host = new TestHost();
+            Form window = Open(host, "swWriteProtection", 1.0);
+            host.Put("swWriteProtection_DevLock", 0.0);
+            host.Click(Bottom(window, OK));
+            var screen = new Parameterize();
+            host.Open("Parameterize", screen);
+            Type(Find<DTGLabelTextUnit>(Find<UserControl>(screen, "processVariable"), "txtUpperRangeValue"), "3");
+            host.Click(Bottom(screen, Apply));
+            Assert.Equal(3.0, host.Manager.Device["pdpScaleIn_hiLim"]);
+            Assert.Equal(0.0, host.Manager.Device["swWriteProtection"]);
+        }
+
+        [Fact]
         public void UserLevelFdtLockAndConnectionDisableTheirControls()
         {
             var host = new TestHost();

@@ -17,7 +17,7 @@ namespace Frame
         // label, item shown
         private static readonly string[,] DeviceInfo =
         {
-            { "Module type", "moduleTypeDisplay" }, { "Device id", "DEVICE_ID" }, { "Device serial number", "DEVICESERIAL_NUMBER" },
+            { "Tag", "tag" }, { "Module type", "moduleTypeDisplay" }, { "Device id", "DEVICE_ID" }, { "Device serial number", "DEVICESERIAL_NUMBER" },
             { "Sensor serial number", "sensorSerialNumber" }, { "Hardware revision", "hardwareRevisionHART_Display" },
             { "Software revision", "softwareRevisionHART_Display" }, { "Print file", "&&private&&PRINT_FILE" }
         };
@@ -33,7 +33,7 @@ namespace Frame
         {
             Text = "DTM 266 HART";
             ClientSize = new Size(640, 360);
-            connect = AddButton("Connect", (s, e) => { if (Dtm.IsConnected) Dtm.Disconnect(); else Connect(); });
+            connect = AddButton("Connect", (s, e) => { if (Dtm.IsConnected) Dtm.Disconnect(); else Dtm.Connect(null); });
             AddButton("Load from device", (s, e) => Request(OnlineParameterizeRequest.Upload_Parameter));
             AddButton("Save to device", (s, e) => Request(OnlineParameterizeRequest.Download_Parameter));
             AddButton("Cancel", (s, e) => Request(OnlineParameterizeRequest.Cancel));
@@ -50,7 +50,7 @@ namespace Frame
             ShowInfo(null);
         }
 
-        /// <summary>Connects; once the identity is read, loads the parameters from the device.</summary>
+        /// <summary>At the start: connects; once the identity is read, loads the parameters from the device. The Connect button only goes online, so the data set's edits stay for Save to device.</summary>
         public void Connect()
         {
             Dtm.Connect(() => Request(OnlineParameterizeRequest.Upload_Parameter));

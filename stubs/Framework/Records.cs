@@ -39,7 +39,7 @@ namespace DRAVEVIO.DTM500.Library
             get { return handles.OfType<RecordItem>(); }
         }
 
-        /// <summary>Sends the record to the transmitter. With response code 0 a read takes the device's values into the items (device and current value), a write gives it the items' current values and commits them.
+        /// <summary>Sends the record to the transmitter. With response code 0 a read takes the device's values into the items (device and current value), a write gives it the items' current values and commits them, and the command's other items at those places hear the device's value.
         /// A cyclic (polled) read leaves an item whose current value is not on the device yet (an edit) as it is.</summary>
         private void Exchange(RecordItem record, bool writeSequence, bool polled = false)
         {
@@ -64,7 +64,16 @@ namespace DRAVEVIO.DTM500.Library
             if (!write && record.Items.Count > 0 && record.Items.All(n => Device[n] is int[]))
                 SetDeviceValue("&&Record_Response&&" + record.Name, record.Items.SelectMany(n => (int[])Device[n]).ToArray());
             if (write)
+            {
                 Device.Execute(record.WriteCommand);
+                // the device answers a write with the data it now holds: items of the command's other records at a written place hear it, but for edits not on the device yet
+                List<string> places = record.Items.Select(Device.Variable).ToList();
+                foreach (string name in Records.Where(r => r != record && r.WriteCommand == record.WriteCommand).SelectMany(r => r.Items).Except(record.Items).ToList())
+                {
+                    if (places.Contains(Device.Variable(name)) && InDevice(Find(name)))
+                        SetDeviceValue(name, Device[name]);
+                }
+            }
         }
     }
 

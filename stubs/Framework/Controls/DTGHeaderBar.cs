@@ -142,9 +142,9 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool ShowOnlyMenuBar { get { return !objToolBar.Visible; } set { objToolBar.Visible = !value; } }
 
-        public bool ShowMenuAndIdent { get; set; }
+        public bool ShowMenuAndIdent { get { return !objToolBar.Visible; } set { objToolBar.Visible = !value; } }
 
-        public bool ShowMenuAndTool { get; set; }
+        public bool ShowMenuAndTool { get { return objToolBar.Visible; } set { objToolBar.Visible = value; } }
         #endregion
 
         #region Buttons this header bar does not have (the screens here keep them hidden or disabled)

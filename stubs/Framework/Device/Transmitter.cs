@@ -33,7 +33,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>The device variable an item is: the PV and its range (commands 1 and 15) are those of the variable mapped to the PV.</summary>
-        private string Variable(string name)
+        internal string Variable(string name)
         {
             string variable;
             if (name == "primaryValue")
