@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using SOLVINIX;
@@ -85,6 +86,22 @@ namespace Tests
             Assert.Contains("In write protect mode", Dlg.LastText);
             Assert.True(Get<RadioButton>("rbtAdjustment20mA").Checked);
             Assert.Equal(20.0, host.Manager.Device["fixedOutputValue"]);
+        }
+
+        [Fact]
+        public void AnUnlistedAnswerIsSentAgainThenReportedAndTheNextLevelCanBeTrimmed()
+        {
+            Open();
+            Choose("rbtAdjustment4mA");
+            host.Manager.Device.SetResponseCode("HART_CMD_040_W", 33);
+            Dlg.Answers.Enqueue(DialogResult.OK);
+            string trace = TestHost.Traced(() => Choose("rbtStandardMode"));
+            Assert.Equal(4, Regex.Matches(trace, "Response code:33").Count);
+            Assert.Equal(4.0, host.Manager.Device["fixedOutputValue"]);
+
+            host.Manager.Device.SetResponseCode("HART_CMD_040_W", 0);
+            Choose("rbtAdjustment4mA");
+            Assert.True(Get<Button>("btnAdjust").Enabled);
         }
 
         [Fact]

@@ -264,7 +264,7 @@ namespace SOLVINIX
         /// </summary>
         internal void AbortSequenceForRecord(int intResponseCode)
         {
-            blnSequenceAborted = true;
+            blnSequenceAborted = intResponseCode == WRITE_ACTIVE && intCurrOutputModes[0] != (int)enmRadioSelction.Enum_None;
             if (intResponseCode == WRITE_ACTIVE)
             {
                 if (intCurrOutputModes[0] == (int)enmRadioSelction.Standard_Mode)
@@ -760,6 +760,18 @@ namespace SOLVINIX
                 }
             }
             catch (NullReferenceException ex)
+            {
+                DebugTrace.LogError(strComponentName, "Exception Occured in btnAdjust_Click :" + ex.Message);
+            }
+            catch (FormatException ex)
+            {
+                DebugTrace.LogError(strComponentName, "Exception Occured in btnAdjust_Click :" + ex.Message);
+            }
+            catch (InvalidCastException ex)
+            {
+                DebugTrace.LogError(strComponentName, "Exception Occured in btnAdjust_Click :" + ex.Message);
+            }
+            catch (OverflowException ex)
             {
                 DebugTrace.LogError(strComponentName, "Exception Occured in btnAdjust_Click :" + ex.Message);
             }
