@@ -122,9 +122,11 @@ namespace SOLVINIX
         {
             InitializeComponent();
 
-            // The designer code also subscribes DeviceButtonClick and DataBaseButtonClick, so each
-            // of these handlers runs twice per click.
+            // The designer code also subscribes DeviceButtonClick and DataBaseButtonClick, so the
+            // earlier subscriptions are removed first and each handler runs once per click.
+            dtgHeaderBar1.DataBaseButtonClick -= new EventHandler(OnDBClicked);
             dtgHeaderBar1.DataBaseButtonClick += new EventHandler(OnDBClicked);
+            dtgHeaderBar1.DeviceButtonClick -= new EventHandler(OnDVCClicked);
             dtgHeaderBar1.DeviceButtonClick += new EventHandler(OnDVCClicked);
             dtgHeaderBar1.IdentficationToolStripMenuItem.Click += new EventHandler(IdentficationToolStripMenuItem_Click);
             dtgHeaderBar1.NavigationToolStripMenuItem.Click += new EventHandler(NavigationToolStripMenuItem_Click);
@@ -612,6 +614,7 @@ namespace SOLVINIX
         {
             RadTreeNode[] nodeArray = parameterizeTree.Nodes.Find(nodeName, true);
 
+            if (parameterizeTree.Nodes.Count > 0)
             foreach (RadTreeNode tn in parameterizeTree.Nodes[0].Nodes)
             {
                 tn.Font = new Font(this.Font, FontStyle.Regular);
@@ -624,9 +627,8 @@ namespace SOLVINIX
                     }
                 }
             }
-            // An empty Find result, such as before the tree is built, reaches nodeArray[0] here
-            // and throws.
-            if (nodeArray.Length > 1 || nodeArray[0].Text.Equals(strParaTransferFunction, StringComparison.InvariantCultureIgnoreCase))
+            // An empty Find result, such as before the tree is built, skips the bolding below.
+            if (nodeArray.Length > 1 || (nodeArray.Length > 0 && nodeArray[0].Text.Equals(strParaTransferFunction, StringComparison.InvariantCultureIgnoreCase)))
             {
                 if (!blnIsStaticPressureOutput)
                 {
@@ -1385,9 +1387,8 @@ namespace SOLVINIX
             RegisterEvent();
         }
         /// <summary>
-        /// The control name and show flag are kept in fields for the queued call. A second event
-        /// arriving before the first is handled overwrites them, so only the latest values are
-        /// applied.
+        /// The control name and show flag are captured for each queued call, so every event
+        /// applies its own values.
         /// </summary>
         private void OnBusinessRuleExecution(object sender, BusinessRuleEventArgs e)
         {
@@ -1395,7 +1396,9 @@ namespace SOLVINIX
             blnShowControl = e.Show;
             if (InvokeRequired)
             {
-                BeginInvoke(new MethodInvoker(HandleBusinessRuleExecution));
+                string controlName = e.ControlName;
+                bool show = e.Show;
+                BeginInvoke(new MethodInvoker(delegate { ShowHideChildTreeNode(controlName, show); }));
             }
             else
             {
@@ -1677,29 +1680,47 @@ namespace SOLVINIX
                         blnFdtLocked = Convert.ToBoolean(objSvItems.GetItemCurrentValue("&&private_Fdt&&Locked"), objAlwaysView.CurrentFrameCulture.NumberFormat);
                         ParamCommonObjects.FDTLock = blnFdtLocked;
 
-                        ApplyUserAccess();
+                        if (InvokeRequired)
+                        {
+                            BeginInvoke(new MethodInvoker(ApplyUserAccess));
+                        }
+                        else
+                        {
+                            ApplyUserAccess();
+                        }
                         return ViewResult.VW_OK;
                     case "&&private&&CurrentSource":
                         // A data set of 2 means the device is the data source, and any other value
                         // means the stored data set. The title suffix follows the same split.
                         dblDataSet = Convert.ToDouble(objValue, objAlwaysView.CurrentFrameCulture);
-                        if (dblDataSet == 2)
+                        MethodInvoker updateSource = delegate
                         {
-                            dtgHeaderBar1.CheckDevice = true;
-                            dtgHeaderBar1.CheckDataBase = false;
-                            strConnectState = " - " + objAlwaysView.LoadResString("DTM_ONLINE");
+                            if (dblDataSet == 2)
+                            {
+                                dtgHeaderBar1.CheckDevice = true;
+                                dtgHeaderBar1.CheckDataBase = false;
+                                strConnectState = " - " + objAlwaysView.LoadResString("DTM_ONLINE");
+                            }
+                            else
+                            {
+                                dtgHeaderBar1.CheckDevice = false;
+                                dtgHeaderBar1.CheckDataBase = true;
+                                strConnectState = " - " + objAlwaysView.LoadResString("DTM_OFFLINE");
+                            }
+                            // The title is rebuilt only after a page has been shown, because the path
+                            // and page name come from the last ShowControl call.
+                            if (strControlName.Length > 0)
+                            {
+                                dtglblWindowName.Text = strParameterize + strControlPath + " " + strSeparator + " " + strControlName + strConnectState;
+                            }
+                        };
+                        if (InvokeRequired)
+                        {
+                            BeginInvoke(updateSource);
                         }
                         else
                         {
-                            dtgHeaderBar1.CheckDevice = false;
-                            dtgHeaderBar1.CheckDataBase = true;
-                            strConnectState = " - " + objAlwaysView.LoadResString("DTM_OFFLINE");
-                        }
-                        // The title is rebuilt only after a page has been shown, because the path
-                        // and page name come from the last ShowControl call.
-                        if (strControlName.Length > 0)
-                        {
-                            dtglblWindowName.Text = strParameterize + strControlPath + " " + strSeparator + " " + strControlName + strConnectState;
+                            updateSource();
                         }
                         return ViewResult.VW_OK;
                     case "&&private&&PreparetoReleaseComm":
@@ -1982,8 +2003,10 @@ namespace SOLVINIX
             catch (Exception ex)
             {
                 // Any exception is rethrown as its inner exception. An exception with no inner
-                // exception would surface as a null throw.
-                throw ex.InnerException;
+                // exception is rethrown as is.
+                if (ex.InnerException != null)
+                    throw ex.InnerException;
+                throw;
             }
         }
         
