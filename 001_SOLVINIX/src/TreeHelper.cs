@@ -41,6 +41,8 @@ namespace SOLVINIX
                     // without a dot is kept whole.
                     sFunc = sFunc.Substring(sFunc.LastIndexOf('.') + 1);
                 }
+                if (objTnode.Tag == null)
+                    objTnode.Tag = sFunc;
 
                 for (int i = 0; i < arrSections.GetLength(0); ++i)
                 {
