@@ -70,6 +70,10 @@ namespace Tests
             host.Put("deviceLock", 1.0);
             host.Click(Bottom(window, OK));
             Assert.Equal(1.0, host.Manager.Device["deviceLock"]);
+            window = Open(host); // the closed screen no longer answers the lock's end before the reopened one
+            host.Put("deviceLock", 2.0);
+            host.Click(Bottom(window, Apply));
+            Assert.Equal("Unlock", Shown(Find<Control>(window, "dtgLCUDevLock")));
 
             host = new TestHost();
             window = Open(host);

@@ -341,6 +341,11 @@ namespace SOLVINIX
                 //Free up the ref
                 objFDTManagerRef = null;
 
+                if (objAlwaysView != null)
+                {
+                    objAlwaysView.CultureChanged -= objAlwaysView_CultureChanged;
+                    objAlwaysView.OnWriteLockCompleted -= objAlwaysView_OnWriteLockCompleted;
+                }
                 objAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
                 blnDisposed = true;
