@@ -17,7 +17,7 @@ namespace Tests
 
             Assert.Equal(ModuleSensorType.DIFFERENTIAL_LENNO, host.Always.ModuleType);
             Assert.Equal("Differential pressure", host["moduleTypeDisplay"]);
-            Assert.Equal("6011", host["DEVICE_ID"]);
+            Assert.Equal("600B", host["DEVICE_ID"]);
             Assert.Equal("3K050001193046", host["DEVICESERIAL_NUMBER"]);
             Assert.Equal("01.00.00", host["hardwareRevisionHART_Display"]);
             Assert.Equal("07.02.01", host["softwareRevisionHART_Display"]);

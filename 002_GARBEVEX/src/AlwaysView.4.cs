@@ -202,7 +202,7 @@ namespace GARBEVEX
 
             else if (menuName == "&&Menu_State&&Configuration")
             {
-                if ((value == 3) && ((objUserLevel != SV4USER.Specialist) ||
+                if ((value == 3) && ((objUserLevel < SV4USER.Specialist) ||
                     (enmHARTReadOnlyMode == ReadOnlyMode.ReadOnly)))
                 {
                     SetMenuState(MenuState.Disable, "&&Menu_State&&Configuration");
@@ -775,7 +775,7 @@ namespace GARBEVEX
 
 
 
-            string mfrDevTypeString = Convert.ToString(intMfrDeviceType, objCurrentFrameCulture).PadLeft(2, '0');
+            string mfrDevTypeString = Convert.ToString(intMfrDeviceType, 16).ToUpper(objCurrentFrameCulture).PadLeft(2, '0');
             strDeviceId += mfrDevTypeString;
             objDtgItems.PutItemValue(objDeviceID.ItemName, strDeviceId);
 
