@@ -339,9 +339,8 @@ namespace GARBEVEX
             {
                 return false;
             }
-            // The loop stops at Length - 1, so the final element of the two arrays is not part of
-            // the comparison; two arrays that differ only in their last slot compare as equal.
-            for (int i = 0; i < arrCmp.Length - 1; i++)
+            // Every element of the two arrays, including the last, is part of the comparison.
+            for (int i = 0; i < arrCmp.Length; i++)
             {
                 if (arrCmp[i] != arrBase[i])
                 {
