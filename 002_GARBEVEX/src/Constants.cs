@@ -1471,7 +1471,7 @@ namespace GARBEVEX
 
         internal const long GALPERDAYTOM3PERSEC = 22824460L;
 
-        internal const long MEGAFEET3PERDAYTOM3PERSEC = 1000000L;
+        internal const double MEGAFEET3PERDAYTOM3PERSEC = FEET3PERDAYTOM3PERSEC / 1000000.0;
 
         /// <summary>
         /// Density factors multiply into kg/m³. For example, 1 g/cm³ * 1000 = 1000 kg/m³.
