@@ -262,7 +262,7 @@ namespace GARBEVEX
                 }
                 else
                 {
-                    currentRecord.DoAction(RecordState.FINISH);
+                    currentRecord.DoAction(rState == RecordState.RETRY ? RecordState.RETRY : RecordState.FINISH);
                 }
             }
 
