@@ -340,8 +340,9 @@ namespace GARBEVEX
                             blnAdjustActive = true;
                             DebugTrace.LogError(strComponentName,
                                 "Sequence state ready for:" + Helper.CurrentSequenceName);
-                            // The sequence is resolved from Helper.CurrentSequenceName only when
-                            // none is cached yet.
+                            // The sequence of this read is resolved again from
+                            // Helper.CurrentSequenceName, dropping one cached by an earlier read.
+                            currReadSequence = null;
                             if (currReadSequence == null)
                             {
                                 currReadSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
