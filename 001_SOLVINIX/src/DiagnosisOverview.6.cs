@@ -433,8 +433,8 @@ namespace SOLVINIX
 
         internal void CleanUp()
         {
-            // The trees are cleaned up and the abort handler is detached only when an application
-            // manager is set.
+            // The trees are cleaned up and the abort and culture handlers are detached only when an
+            // application manager is set.
             if (objAppManager != null)
             {
                 diagOverviewTree.ClearNodes();
@@ -443,6 +443,7 @@ namespace SOLVINIX
                 // This removal works because delegates that wrap the same method on the same
                 // instance compare equal.
                 objAlwaysView.OnAbortSequence -= new EventHandler<AbortSeqEventArgs>(objAlwaysView_OnAbortSequence);
+                objAlwaysView.CultureChanged -= objAlwaysView_CultureChanged;
 
                 objAppManager.fncUnRegisterView(diagnosisTreeSimln);
                 objAppManager.fncUnRegisterView(diagOverviewTree);

@@ -1536,6 +1536,7 @@ namespace SOLVINIX
                 diagOverviewTree.ClearNodes();
                 diagOverviewTree.CleanUp();
                 objAppManager.fncUnRegisterView(diagOverviewTree);
+                objAlwaysView.CultureChanged -= objAlwaysView_CultureChanged;
             }
         }
 

@@ -344,6 +344,7 @@ namespace SOLVINIX
                     objAlwaysView.CultureChanged -= new EventHandler<CustomEventArgs>(objAlwaysView_CultureChanged);
                     objAlwaysView.OnUploadCompleted -= new EventHandler<CustomEventArgs>(objAlwaysView_OnUploadCompleted);
                     objAlwaysView.OnAbortSequence -= new EventHandler<AbortSeqEventArgs>(objAlwaysView_OnAbortSequence);
+                    objAlwaysView.OnParameterizeReadSequenceComplete -= new EventHandler<CustomEventArgs>(objAlwaysView_OnParameterizeReadSequenceComplete);
                     objAlwaysView.OnHARTReadOnlyModeChanged -= new EventHandler<EventArgs>(objAlwaysView_OnHARTReadOnlyModeChanged);
                 }
                 dtgCtrlItemHandler1 = null;
