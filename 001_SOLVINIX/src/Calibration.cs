@@ -71,7 +71,14 @@ namespace SOLVINIX
             }
             else if (objItem.ItemName == "&&private_Fdt&&Locked")
             {
-                ApplyUserAccess();
+                if (InvokeRequired)
+                {
+                    BeginInvoke(new MethodInvoker(ApplyUserAccess));
+                }
+                else
+                {
+                    ApplyUserAccess();
+                }
             }
             return ViewResult.VIEW_OK;
         }

@@ -381,7 +381,14 @@ namespace SOLVINIX
                             blnFdtLocked =
                                 Convert.ToBoolean(objDtgItems.GetItemCurrentValue("&&private_Fdt&&Locked"),
                                                   objCurrentCulture.NumberFormat);
-                            CheckAcess();
+                            if (InvokeRequired)
+                            {
+                                BeginInvoke(new MethodInvoker(CheckAcess));
+                            }
+                            else
+                            {
+                                CheckAcess();
+                            }
                             break;
                         case "diagnosisDeviceStatus":
                             // diagnosisDeviceStatus is read as an int array. Indexes 0, 2, 3, 4

@@ -49,7 +49,14 @@ namespace SOLVINIX
                             blnFdtLocked = Convert.ToBoolean(objDtgItems.GetItemCurrentValue("&&private_Fdt&&Locked"),
                                 objCurrentCulture.NumberFormat);
 
-                            CheckAcess();
+                            if (InvokeRequired)
+                            {
+                                BeginInvoke(new MethodInvoker(CheckAcess));
+                            }
+                            else
+                            {
+                                CheckAcess();
+                            }
                             break;
 
                         #endregion " Fdt Lock "
