@@ -98,7 +98,6 @@ namespace GARBEVEX
                             if (val == true)
                                 val = bols;
                             break;
-						// Start of HUB19299
                         case "mainOperatorView_1_1":        // bargraph Status
                         case "mainOperatorView_1_2":       // display Mode
                         case "mainOperatorView_1_bargraph":
@@ -112,7 +111,6 @@ namespace GARBEVEX
                             if (val == true)
                                 val = bols;
                             break;
-                        // End of HUB19299
                         case "maxWorkingPressure_value":
                         case "pdpScaleIn_loLim":
                         case "pdpScaleIn_hiLim":

@@ -285,7 +285,7 @@ namespace GARBEVEX
                     return string.Empty;
                 }
             }
-            //hart 6 version support - case#7149
+            //hart 6 version support
             if (Helper.AlwaysView.ModuleType == ModuleSensorType.GAUGE_DIFFERENTIAL_PRESSURE
                 || Helper.AlwaysView.ModuleType == ModuleSensorType.GAUGE_PRESSURE
                 || Helper.AlwaysView.ModuleType == ModuleSensorType.ABSOLUTE_DIFFERENTIAL_PRESSURE
@@ -360,7 +360,7 @@ namespace GARBEVEX
                                     bWriteProtect = true;
                                 }
                                 else if (resCode == 2)
-                                {//HART7  //value over limit //affected 190, 191, 194, 165  //case#8040
+                                {//HART7  //value over limit //affected 190, 191, 194, 165
                                     // On these two records code 2 is downgraded to FINISH with no
                                     // text, so the write continues without a dialog.
                                     if ((currentRecord.Identifier.Contains("HART_CMD_164_R_CMD_165_W"))

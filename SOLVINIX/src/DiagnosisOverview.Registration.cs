@@ -328,7 +328,6 @@ namespace SOLVINIX
                     DebugTrace.LogError(COMPONENT_NAME, "Failed to Register ONE_UNDETECT_IMPULSE_LINE_PLUG");
                     blnResult = false;
                 }
-                //// CR741 LcsApplet: warnings and errors for Diagnosis (Too many warnings on HMI and PC/DTM due to Changed Operation Conditions)
 
                 //// SVD_CHANGEDOPERCOND
                 if (objDtgItems.Register(DataTypeId.Integer, "CHANGED_OPER_COND") == null)

@@ -41,7 +41,6 @@ namespace SOLVINIX
         internal System.Globalization.CultureInfo objCurrentFrameCulture = null;
         private DTGRecordManager objRecordMgr;
         private ResponseCodesReader objResCodeReader;
-        //CrCom00077532
         bool blnStatus = false;
         private bool blnOKCancelClicked;
         private double dblPdpPressureOldValue;
@@ -186,7 +185,6 @@ namespace SOLVINIX
                         }
                         break;
                     case "Simulate_Calibrate":
-                        //CrCom00077532
                         if (this.InvokeRequired)
                         {
                             MethodInvoker h = () => { IsCalibrationActive(false); };
@@ -329,7 +327,7 @@ namespace SOLVINIX
                 return intRetVal;
             }
             RegisterNotifyObjects();
-            //CrCE00425524: Private Objects have to be applied on the System Level
+            //Private Objects have to be applied on the System Level
             if (objSvItems.Register(DataTypeId.BOOL, "&&private_Fdt&&Locked", false, DTGSVItemType.DTGSVItem_AppletItem) == null)
             {
                 DebugTrace.LogError(strComponentName, "Failed to Register the Private Applet Item FDT LOCKED");
@@ -455,7 +453,6 @@ namespace SOLVINIX
             // The shared view is told simulation is over before any write, even if the write below
             // fails.
             objAlwaysView.IsSimulationActive = false;
-            //CrCE00469304-Start
             if (blnOKCancelClicked != true && (blnFdtLocked != true) && (objAlwaysView.UserLevel != SV4USER.SV4USER_VIEWER))
             {
                 if (chkSimulationModeOnOff.Checked)
@@ -469,7 +466,6 @@ namespace SOLVINIX
                     CloseSimulation();
                 }
             }
-            //CrCE00469304-End
             blnOKCancelClicked = true;
             this.dtgCtrlItemHandler1.CommitDataChanges();
             Cleanup();
@@ -575,7 +571,6 @@ namespace SOLVINIX
             }
             return obValue;
         }
-        //CrCom00077532
 
         private void IsCalibrationActive(bool showmessage)
         {
@@ -718,7 +713,7 @@ namespace SOLVINIX
             }
         }//ApplyUserAccess
 
-        #region Start "CrCE00493300-Simulation Mode is erroneously enabled"
+        #region Start "Simulation Mode"
         private void HandleCalibrationSimulationActive(bool showmessage)
         {
             IsSimulationActive();
@@ -773,7 +768,7 @@ namespace SOLVINIX
             {
                 txtStaticPressure.Enabled = false;
             }
-            //Output Simulation  CrCE00460707-Start
+            //Output Simulation
             if (simulationActive == SimulationType.BOTH || simulationActive == SimulationType.LOOP_TEST)
             {
                 PutObjectValue("CurOutSimEnable", true, DataTypeId.INT, false);
@@ -786,7 +781,7 @@ namespace SOLVINIX
                 txtCurOutput.Enabled = false;
                 // With no output simulation, the fixed value is parked at 0.
                 PutObjectValue("fixedOutputValue", 0, DataTypeId.FLOAT, false);
-            }  //CrCE00460707-End
+            }
             // Commit pushes all the flag and value changes above to the bound controls in one
             // step.
             dtgCtrlItemHandler1.CommitDataChanges();
@@ -852,7 +847,7 @@ namespace SOLVINIX
         /// <param name="e">e</param>
         private void dtgButtonControl1_OkButtonClick(object sender, EventArgs e)
         {
-            #region Start "CrCE00463682:Pressure/Current Outputs/Current Loop Test not reset to default after closing Simulation Window without deactivating simulation mode"
+            #region Start "Reset of the simulations when the window closes"
             // OK with simulation off just closes. With simulation on, CloseGUI asks before ending
             // simulation.
             if (!this.chkSimulationModeOnOff.Checked)
@@ -867,7 +862,7 @@ namespace SOLVINIX
 
         private void CloseGUI()
         {
-            #region Start "CrCE00463682:Pressure/Current Outputs/Current Loop Test not reset to default after closing Simulation Window without deactivating simulation mode"
+            #region Start "Reset of the simulations when the window closes"
             if (objAlwaysView.IsConnected)
             {
                 if (this.chkSimulationModeOnOff.Checked)
@@ -1074,7 +1069,6 @@ namespace SOLVINIX
         {
             int rc = 0;
             bool bStopSeq = false;
-            //CrCom00082272 - Password not pass on Sim Read
             RecordState recordState = RecordState.ToNextState;
             // Helper decides three things from the record's response: whether the sequence must
             // stop (bStopSeq), what to do with the record next (recordState, ToNextState unless
@@ -1351,20 +1345,20 @@ namespace SOLVINIX
             this.txtPressureDevValue.UnRegister();
             // Each cyclic control must be unregistered before its cycle times change, then
             // registered again.
-            this.txtPressureDevValue.CycleTimeText = 5;//CrCE00432037 CrCom00071213
-            this.txtPressureDevValue.CycleTimeUnit = 5;//CrCE00432037
+            this.txtPressureDevValue.CycleTimeText = 5;
+            this.txtPressureDevValue.CycleTimeUnit = 5;
             this.txtPressureDevValue.Register(objAppletItemManager, this);
             this.txtSnsrTemperatureDevValue.UnRegister();
-            this.txtSnsrTemperatureDevValue.CycleTimeText = 5;//CrCE00432037 CrCom00071213
-            this.txtSnsrTemperatureDevValue.CycleTimeUnit = 5;//CrCE00432037
+            this.txtSnsrTemperatureDevValue.CycleTimeText = 5;
+            this.txtSnsrTemperatureDevValue.CycleTimeUnit = 5;
             this.txtSnsrTemperatureDevValue.Register(objAppletItemManager, this);
             this.txtStaticPressureDevValue.UnRegister();
-            this.txtStaticPressureDevValue.CycleTimeText = 5;//CrCE00432037 CrCom00071213
-            this.txtStaticPressureDevValue.CycleTimeUnit = 5;//CrCE00432037
+            this.txtStaticPressureDevValue.CycleTimeText = 5;
+            this.txtStaticPressureDevValue.CycleTimeUnit = 5;
             this.txtStaticPressureDevValue.Register(objAppletItemManager, this);
             this.txtCurOutputDevValue.UnRegister();
-            this.txtCurOutputDevValue.CycleTimeText = 5;//CrCE00432037 CrCom00071213
-            this.txtCurOutputDevValue.CycleTimeUnit = 5;//CrCE00432037
+            this.txtCurOutputDevValue.CycleTimeText = 5;
+            this.txtCurOutputDevValue.CycleTimeUnit = 5;
             this.txtCurOutputDevValue.Register(objAppletItemManager, this);            
         }//RegisterCyclicControls
 
@@ -1519,7 +1513,6 @@ namespace SOLVINIX
         /// <param name="e"></param>
         private void HelpDTMToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            //Start  CrCom00068476 - 266HART: Help Buttons Throw Exception on Simulation Window
             string strHelpFile = objSvItems.FetchHelpFileName();
             // An empty help file name is logged and no help is shown.
             if (strHelpFile.Length == 0)
@@ -1529,7 +1522,6 @@ namespace SOLVINIX
             }
             // Help opens in the language given by the frame country code.
             this.objHelp.ShowHelp(this, Convert.ToInt32(objAlwaysView.GetCountryCode, objAlwaysView.CurrentFrameCulture), strHelpFile);
-            //End  CrCom00068476
         }//HelpDTMToolStripMenuItem_Click
 
         #endregion
@@ -1728,7 +1720,7 @@ namespace SOLVINIX
             // minimum of 3.5 still in place, the 0 would fall below the limit.
             PutObjectValue(MINLIMIT + "fixedOutputValue", 0, DataTypeId.FLOAT, false);
             // The maximum stays 23.6, the same value set after a read.
-            PutObjectValue(MAXLIMIT + "fixedOutputValue", 23.6, DataTypeId.FLOAT, false);//CrCom00083401
+            PutObjectValue(MAXLIMIT + "fixedOutputValue", 23.6, DataTypeId.FLOAT, false);
             retVal = PutObjectValue("fixedOutputValue", 0, DataTypeId.FLOAT, false);
             if (retVal != GeneralCodes.OK)
             {
@@ -1755,12 +1747,11 @@ namespace SOLVINIX
             double valueUnits = Convert.ToDouble(GetObjectValue("deviceVariableUnitsCode_PDP", DataTypeId.INT, false, false), objCurrentFrameCulture);
             PutObjectValue("simulationUnitSlot_0", valueUnits, DataTypeId.INT, false);
             valueUnits = 0;//Set 0 as ideal value to all 3 simu feasability
-            //CrCE00477227
             if (this.chkStaticPressure.Checked)
             {
                 // A checked static pressure box is honoured only for the two strain-gauge module
                 // types. For any other module, 0 is written even when the box is checked.
-                if (objAlwaysView.ModuleType == ModuleSensorType.ProductLeve_Stain_Gauge || objAlwaysView.ModuleType == ModuleSensorType.ProductLeve_Stain_Gauge_WithGasDensity) //CrCom00073410 - Different Feasability for PL and DPG units
+                if (objAlwaysView.ModuleType == ModuleSensorType.ProductLeve_Stain_Gauge || objAlwaysView.ModuleType == ModuleSensorType.ProductLeve_Stain_Gauge_WithGasDensity)
                 {
                     PutObjectValue("staticPressureSimulation_value", Double.Parse(this.txtStaticPressure.Text, objCurrentFrameCulture), DataTypeId.FLOAT, false);
                 }
@@ -1775,7 +1766,6 @@ namespace SOLVINIX
             }
             valueUnits = Convert.ToDouble(GetObjectValue("deviceVariableUnitsCode_SP", DataTypeId.INT, false, false), objCurrentFrameCulture);
             PutObjectValue("simulationUnitSlot_1", valueUnits, DataTypeId.INT, false);
-            //CrCE00477227
             valueUnits = 0;//Set 0 as ideal value to all 3 simu feasability
             if (this.chkSnsrTemperature.Checked)
             {
@@ -1790,7 +1780,6 @@ namespace SOLVINIX
             }
             valueUnits = Convert.ToDouble(GetObjectValue("deviceVariableUnitsCode_ST", DataTypeId.INT, false, false), objCurrentFrameCulture);
             PutObjectValue("simulationUnitSlot_2", valueUnits, DataTypeId.INT, false);
-            //CrCE00477227
             valueUnits = 0;//Set 0 as ideal value to all 3 simu feasability
             // An unchecked output box writes 0 as the fixed current.
             if (this.chkOutputSimulation.Checked)
@@ -1848,7 +1837,7 @@ namespace SOLVINIX
         /// </summary>
         /// <param name="value"></param>
         /// <param name="showmessage"></param>
-        /// CrCE00469304-New method to handle enable/disabling of Simulation screen
+        /// Handles enabling/disabling of the Simulation screen
         private void EnableSimulation(bool value, bool showmessage)
         {
             try
@@ -1857,7 +1846,6 @@ namespace SOLVINIX
                 // showmessage is true. The reset below runs in every case.
                 if ((value == false) && (objAlwaysView.IsConnected == true))
                 {
-                    //CrCom00077532
                     if (showmessage)
                     {
                         objDlg.DTGMessageBox(objAlwaysView.LoadResString("CAL_ACTIVE_SIM_FAIL"),
@@ -1873,13 +1861,12 @@ namespace SOLVINIX
                 PutObjectValue("AllSimulationEnable", false, DataTypeId.INT, false);
                 objSvItems.PutItemValue("SimulationModeEnable", false);
                 PutObjectValue("CurOutSimEnable", false, DataTypeId.INT, false);
-                //CrCom00082243 "Feasibility of SP SIMULATION retains default value on CANCEL out of Sim Read"
                 grpDataSimulation.Enabled = false;
                 this.SetInputSimValues(false);
                 // The output check box is cleared here, and the main check box is also cleared, so
                 // the UI cannot show simulation as active after a reset.
-                this.chkOutputSimulation.Checked = false; //Added as part of CrCom00077534 - Issue persists
-                this.chkSimulationModeOnOff.Checked = false;//CrCO00008845- Sim Read Failure - Simulation Mode reset
+                this.chkOutputSimulation.Checked = false;
+                this.chkSimulationModeOnOff.Checked = false;
                 ResetItemValues();
                 dtgCtrlItemHandler1.CommitDataChanges();
             }
@@ -1983,7 +1970,6 @@ namespace SOLVINIX
 
         }
 
-        //CrCom00082239: Pressure Input Simulation temporarily erases settings on Sim Read Cancel
         private void chkPressureValue_Click(object sender, EventArgs e)
         {
             txtPressureValue.Enabled = chkPressureValue.Checked;
@@ -1994,7 +1980,6 @@ namespace SOLVINIX
                 chkSetAllInputSimulationOn.Checked = false;
             }
         }
-        //CrCom00082239: Temperature Input Simulation temporarily erases settings on Sim Read Cancel
         private void chkSnsrTemperature_Click(object sender, EventArgs e)
         {
             txtSnsrTemperature.Enabled = chkSnsrTemperature.Checked;
@@ -2003,7 +1988,6 @@ namespace SOLVINIX
                 chkSetAllInputSimulationOn.Checked = false;
             }
         }
-        //CrCom00082239: Static Pressure Input Simulation temporarily erases settings on Sim Read Cancel
         private void chkStaticPressure_Click(object sender, EventArgs e)
         {
             txtStaticPressure.Enabled = chkStaticPressure.Checked;
@@ -2012,7 +1996,6 @@ namespace SOLVINIX
                 chkSetAllInputSimulationOn.Checked = false;
             }
         }
-        //CrCom00082239: Output Simulation temporarily erases settings on Sim Read Cancel
         private void chkOutputSimulation_Click(object sender, EventArgs e)
         {
             txtCurOutput.Enabled = chkOutputSimulation.Checked;
@@ -2171,14 +2154,12 @@ namespace SOLVINIX
                 this.splitContainer1.Panel1Collapsed = false;
                 simulationTree.ExpandAll();
             }
-            //Start of Change - CrCom00080357
             ShowHideTreeNode(strSimulateInputValue, true);
             ShowHideTreeNode(strSimulateOutputValue, true);
             ShowHideTreeNode(strSimulateFlowCalc, true);
             SetNodeText(strSimulateOutputValue, objAlwaysView.LoadResString("DTM_DATA_SIMULATION"));
             ShowHideTreeNode(strSimulateFlowCalc, true);
             SetNodeText(strSimulateOutputValue, objAlwaysView.LoadResString("DTM_DATA_SIMULATION"));
-            //End of Change - CrCom00080357
             this.Visible = true;
         } //LoadTreeNodes
 
@@ -2218,7 +2199,6 @@ namespace SOLVINIX
             PutObjectValue("CurOutSimEnable", false, DataTypeId.INT, false);
             dtgCtrlItemHandler1.CommitDataChanges();
             //Enable Current output always in 266
-            //CrCom00083174
             txtCurOutputDevValue.OutputCurrent = true;
         }
         /// <summary>

@@ -991,7 +991,7 @@ namespace SOLVINIX
                 // to the From Device button.
                 if (value)
                 {
-                    #region "Issue PDDTM00040327 - Inconsistency in the Easy setup info form "
+                    #region "Easy setup info form"
 
                     dtgHeaderBar1.HeaderBarMenuStrip.Items.Clear();
                     dtgHeaderBar1.EnableIdentificationButton = false;
