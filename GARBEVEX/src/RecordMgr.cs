@@ -222,7 +222,7 @@ namespace GARBEVEX
                         //HART 7 - simulation mode exit message
                         if (sCurSeq.Equals("Seq_Write_All", StringComparison.InvariantCultureIgnoreCase))
                         {
-                            if ((bool)bWriteProtect == true)
+                            if (bWriteProtect == true)
                             {
                                 objDlg.DTGMessageBox(Helper.AlwaysView.LoadResString("DTM_SIMCAL_MESSAGE"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1, 0, Helper.AlwaysView.LoadResString("DTM_SIMULATION"), "", 0);
 

@@ -22,9 +22,7 @@ namespace SOLVINIX
             blndontunregister = false;
             foreach (double data in arrOldConditions)
             {
-                double var = (double)data;
-
-                if (var == (255))
+                if (data == 255)
                 {
                     blnunregister = true;
                 }

@@ -92,7 +92,7 @@ namespace SOLVINIX
             RadTreeNode tnode = new RadTreeNode(objAlwaysView.LoadResString(rootName));
             string strTemp = string.Empty;
             FillTree(tnode, menuName, ref strTemp);
-            tnode.Tag = (string)strTemp;
+            tnode.Tag = strTemp;
             radTreeView.Nodes.Add(tnode);
         }
         #endregion
