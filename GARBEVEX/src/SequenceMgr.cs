@@ -342,11 +342,7 @@ namespace GARBEVEX
                                 "Sequence state ready for:" + Helper.CurrentSequenceName);
                             // The sequence of this read is resolved again from
                             // Helper.CurrentSequenceName, dropping one cached by an earlier read.
-                            currReadSequence = null;
-                            if (currReadSequence == null)
-                            {
-                                currReadSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
-                            }
+                            currReadSequence = objSeqMgr.GetSequenceByIdentifier(Helper.CurrentSequenceName);
                             if (currReadSequence != null)
                             {
                                 currReadSequence.Adjust();
