@@ -29,6 +29,16 @@ namespace Tests
             host.Pump();
         }
 
+        /// <summary>Saving the recording where no file can be written (a file as folder, a folder as file) reports the error.</summary>
+        private static void SaveFails(TestHost host, Control screen, string file)
+        {
+            foreach (string path in new[] { Path.Combine(file, "x.csv"), Path.GetTempPath() })
+            {
+                ((IDlg)Dlg.GetInstance).ComDlg.FileName = path;
+                Assert.Contains("->Diagnosis->Overview [", Traced(() => host.Click(Find<Button>(screen, "btnSave"), DialogResult.OK)));
+            }
+        }
+
         [Fact]
         public void StatusBitsRaiseAndClearTheirAlarms()
         {
@@ -85,8 +95,9 @@ namespace Tests
             string file = Path.GetTempFileName();
             ((IDlg)Dlg.GetInstance).ComDlg.FileName = file;
             host.Click(Find<Button>(screen, "btnSave"), DialogResult.OK);
-            Assert.Equal(new[] { "Severity,Condition,Possible cause,Suggested action,Count", "Failure,Sensor temperature failure,The sensor temperature measurement is defective.,Replace the sensor.,2" },
+            Assert.Equal(new[] { "Severity,Condition,Possible cause,Suggested action,Last alarm", "Failure,Sensor temperature failure,The sensor temperature measurement is defective.,Replace the sensor.," + row.SubItems[6].Text },
                 File.ReadAllLines(file).Where((l, i) => i != 1));
+            SaveFails(host, screen, file);
             host.Click(Find<Button>(screen, "btnPrint"));
             Form preview = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Print preview");
             string[][] page = preview.Controls[0].Text.Split('\n').Select(l => Regex.Split(l.Trim(), " {2,}")).ToArray();
@@ -206,7 +217,15 @@ namespace Tests
             Status(host, 0, 0, 0, 0x40, 0, 0);
 
             Assert.Equal(System.Drawing.Color.Red, Alarm(screen, "diagOverviewTree", "INP_SIMLN_ACTIVE").ForeColor);
-            Assert.Equal("Input simulation active", Find<ListView>(screen, "prntlstviewDiagnosisRec").Items[0].SubItems[1].Text);
+            ListViewItem row = Find<ListView>(screen, "prntlstviewDiagnosisRec").Items[0];
+            Assert.Equal("Input simulation active", row.SubItems[1].Text);
+
+            string file = Path.GetTempFileName();
+            ((IDlg)Dlg.GetInstance).ComDlg.FileName = file;
+            host.Click(Find<Button>(screen, "btnSave"), DialogResult.OK);
+            Assert.Equal(new[] { "Severity,Condition,Possible cause,Suggested action,Last alarm", "Function check,Input simulation active,An input value is simulated.,Switch off the simulation.," + row.SubItems[6].Text },
+                File.ReadAllLines(file));
+            SaveFails(host, screen, file);
         }
     }
 }

@@ -376,16 +376,16 @@ namespace SOLVINIX
 				}
 				string fileName = cComDlg.FileName;
 				StreamWriter streamWriter = new StreamWriter(fileName);
-				// The header holds five labels; each row below writes the first five subitems,
-				// joined by commas with no quoting.
-				string value = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + "," + objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_ALARMCOUNT");
+				// The header holds five labels; each row below writes the first four subitems and
+				// the timestamp (subitem 6), joined by commas with no quoting.
+				string value = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") + "," + objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_DIAG_TIMESTAMP");
 				streamWriter.WriteLine(value);
 				for (int i = 0; i < prntlstviewDiagnosisRec.Items.Count; i++)
 				{
 					value = string.Empty;
 					ListViewItem listViewItem = prntlstviewDiagnosisRec.Items[i];
 					StringBuilder stringBuilder = new StringBuilder();
-					for (int j = 0; j < 5; j++)
+					foreach (int j in new int[] { 0, 1, 2, 3, 6 })
 					{
 						// The first value is appended without a leading comma; later values get
 						// one.
@@ -407,6 +407,15 @@ namespace SOLVINIX
 			{
 				DebugTrace.LogError(COMPONENT_NAME, "Exception Occured in DiagOverview:" + ex.Message);
 				DebugTrace.LogError(COMPONENT_NAME, "Stack Trace :" + ex.StackTrace);
+			}
+			// A file that cannot be written (read-only, in use, missing folder) is reported.
+			catch (IOException ex)
+			{
+				objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, ex.Message);
+			}
+			catch (UnauthorizedAccessException ex)
+			{
+				objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.Error, ex.Message);
 			}
 		}
 

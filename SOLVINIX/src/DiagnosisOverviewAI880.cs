@@ -225,14 +225,14 @@ namespace SOLVINIX
                     return;
 
                 string sFilename = cmnDlg.FileName;
-                // The writer is closed only on the success path. Only NullReferenceException is
-                // caught here, so I/O errors propagate to the caller.
+                // The writer is closed only on the success path. A file that cannot be written is
+                // reported below.
                 StreamWriter objWriter = new StreamWriter(sFilename);
 
                 // The header has five fields, matching the five cells written per row below.
                 string strData = objAlwaysView.LoadResString("DTM_DIAG_SEVERITY") + "," + objAlwaysView.LoadResString("DTM_DIAG_COND") + "," + objAlwaysView.LoadResString("DTM_DIAG_POSS_CAUSE") +
                                  "," +
-                                 objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_ALARMCOUNT");
+                                 objAlwaysView.LoadResString("DTM_DIAG_SUGG_ACT") + "," + objAlwaysView.LoadResString("DTM_DIAG_TIMESTAMP");
                 objWriter.WriteLine(strData);
 
                 for (int i = 0; i < prntlstviewDiagnosisRec.Items.Count; i++)
@@ -240,9 +240,9 @@ namespace SOLVINIX
                     strData = "";
                     ListViewItem objCurrentItem = prntlstviewDiagnosisRec.Items[i];
                     System.Text.StringBuilder strBuilder = new System.Text.StringBuilder();
-                    // Only the first five cells are written, indices 0 to 4. Index 4 holds the
-                    // alarm count, and the time-counter and last-timestamp cells are not exported.
-                    for (int j = 0; j < 5; j++)
+                    // The first four cells are written, then the last-timestamp cell (index 6);
+                    // the alarm count and time counter are not exported.
+                    foreach (int j in new int[] { 0, 1, 2, 3, 6 })
                     {
                         // The builder is empty only before the first cell, so a comma precedes
                         // every later cell. An empty first cell is followed by no comma.
@@ -263,6 +263,14 @@ namespace SOLVINIX
             {
                 DebugTrace.LogError(COMPONENT_NAME, "Exception Occured in DiagOverview:" + eX.Message);
                 DebugTrace.LogError(COMPONENT_NAME, "Stack Trace :" + eX.StackTrace);
+            }
+            catch (IOException eX)
+            {
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.MajorError, eX.Message);
+            }
+            catch (UnauthorizedAccessException eX)
+            {
+                objDlg.DTGErrorMsg(COMPONENT_NAME, SeverityLevel.MajorError, eX.Message);
             }
 
         }
