@@ -135,6 +135,18 @@ namespace Tests
             Assert.True(window.IsDisposed);
         }
 
+        [Fact]
+        public void AnsweringNoToTheCloseMenuKeepsTheWindowAndTheSimulation()
+        {
+            StartAndApply();
+            // the OK stands ready for the notice of a window closing while simulating, and stays unused
+            host.Click(Find<DTGHeaderBar>("dtgHeaderBar1").CloseToolStripMenuItem, DialogResult.No, DialogResult.OK);
+
+            Assert.False(window.IsDisposed);
+            Assert.Equal(1.0, host.Manager.Device["pdpSimulationEnable"]);
+            Assert.Single(Dlg.Answers);
+        }
+
         /// <summary>Device locking set (locked) or cleared on the write-protection screen, then OK.</summary>
         private void Lock(double locked)
         {

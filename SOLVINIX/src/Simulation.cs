@@ -2245,8 +2245,14 @@ namespace SOLVINIX
         private void CloseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dtgCtrlItemHandler1.DiscardDataChanges();
-            CloseGUI();           
-            this.objSvItems.CloseActivex(strInvokeID);
+            // As with OK: with simulation on, CloseGUI closes, while connected only when the user
+            // ends the simulation.
+            if (!this.chkSimulationModeOnOff.Checked)
+            {
+                this.objSvItems.CloseActivex(strInvokeID);
+                return;
+            }
+            CloseGUI();
         }
 
         /// <summary>
