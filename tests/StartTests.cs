@@ -31,6 +31,17 @@ namespace Tests
             Assert.True(host.Always.GetMenu("Connect").Enabled);
         }
 
+        [Theory]
+        [InlineData(0x07000F, false)] // 07.00.15: the build is above the threshold's, the minor below
+        [InlineData(0x07010F, true)] // 07.01.15: the minor is the threshold's, the build above
+        public void SensorPolarityIsOfferedAboveTheThresholdRevision(int revision, bool polarity)
+        {
+            var host = new TestHost();
+            host.Manager.Device["softwareRevisionHART"] = (double)revision;
+            host.Connect();
+            Assert.Equal(polarity, host.Always.SensorPolarity);
+        }
+
         [Fact]
         public void LoadFromDeviceTakesTheDeviceValues()
         {

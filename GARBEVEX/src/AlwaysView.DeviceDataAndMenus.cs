@@ -65,12 +65,11 @@ namespace GARBEVEX
             objTrace.DTGTraceMessage(COMPONENT_NAME, Severity.Information,
                 "MID-TIER Build version:" + intBuildSoftVersion.ToString());
 
-            // Polarity is enabled only for the matching sensor type, and only when either the
-            // minor or the build revision is above its threshold. The two revisions are compared
-            // separately, not as one combined version number.
+            // Polarity is enabled only for the matching sensor type, and only when the software
+            // revision (minor, then build) is above the threshold revision.
             if ((intSensorType == Helper.SensorTypeValue) &&
                 (((intMinorSoftVersion > Helper.MinorSoftwareRevision) ||
-                (intBuildSoftVersion > Helper.BuildSoftwareRevision))))
+                (intMinorSoftVersion == Helper.MinorSoftwareRevision && intBuildSoftVersion > Helper.BuildSoftwareRevision))))
             {
                 blnSensorPolarity = true;
             }
